@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DRM.Controls;
-using DRM.Forms;
 
 namespace VideoConVerterApp
 {

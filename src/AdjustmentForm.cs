@@ -6,6 +6,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using VideoConVerterApp.CustContrls;
+using ProjectInfoManger;
 
 namespace VideoConVerterApp
 {

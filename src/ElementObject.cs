@@ -306,7 +306,7 @@ namespace VideoConVerterApp
                         // A Bitmap built from a path keeps the file open until disposed. ClearBmp
                         // releases the sheets once all pieces have been cut.
                         if (File.Exists(PicPathStr[i]))
-                            PicArray[i] = new Bitmap(PicPathStr[i]);
+                            PicArray[i] = new Bitmap(PicPathStr[i].Replace('\\', Path.DirectorySeparatorChar));
                     }
                 }
             }

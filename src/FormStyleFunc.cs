@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ProjectInfoManager;
+using static ProjectInfoManger.ProjectInfoManager;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;

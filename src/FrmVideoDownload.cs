@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ShowMessage;
+using static VideoConVerterApp.ShowMessage;
 using DRM.Basic;
 using DRM.Controls;
 using DRM.MessagePro;

@@ -13,6 +13,7 @@ using DRM;
 using DRM.Basic;
 using DRM.MessagePro;
 using VideoConVerterApp.CustContrls;
+using ProjectInfoManger;
 
 namespace VideoConVerterApp
 {

@@ -6,22 +6,6 @@ using DRM.MessagePro;
 
 namespace VideoConVerterApp
 {
-    static class Program
-    {
-        /// <summary>
-        /// 应用程序的主入口点。
-        /// </summary>
-        [STAThread]
-        static void Main()
-        {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            // Visual styles and text rendering must be set before any form is created, so these
-            // calls stay ahead of starting the splash form.
-            MessageHelper.Instance.Run<SplashForm>();
-        }
-    }
-
     internal static class UConut
     {
         public const int WM_SYSCOMMAND = 0x0112;//窗体

@@ -9,6 +9,7 @@ namespace VideoConVerterApp
 	using DRM.Controls;
 	using DRM.FaceManager;
 	using DRM.MessagePro;
+	using ProjectInfoManger;
     using VideoConVerterApp.Convercer;
     using VideoConVerterApp.Properties;
 

@@ -417,7 +417,7 @@ namespace VideoConVerterApp
             /// <param name="pictype">对话框图标</param>
             /// <param name="messageboxbutton">对话框底层组件</param>
             /// <returns></returns>
-            public static DialogResult Show(string MessageTitle, string MessageBody, ShowMessage.PicType pictype, MessageBoxButtons messageboxbutton, bool isShowCheckBox = false)
+            public static DialogResult Show(string MessageTitle, string MessageBody, ShowMessage.PicType pictype, MessageBoxButtons messageboxbutton = MessageBoxButtons.OK, bool isShowCheckBox = false)
             {
 
                 // Each call builds a fresh dialog and replaces the cached instance, so state from
@@ -432,6 +432,10 @@ namespace VideoConVerterApp
                 showmsgfrm.messageboxbuttons = messageboxbutton;
                 showmsgfrm.pictype = pictype;
                 showmsgfrm.ckb_messageNextShow.Checked = IsChecked;
+                // Mono reads a binding when it is added, before the Show* values are set here.
+                foreach (Control control in showmsgfrm.Controls)
+                    foreach (Binding binding in control.DataBindings)
+                        binding.ReadValue();
                 DialogResult r = showmsgfrm.ShowDialog();
                 // The check state is read back whatever button closed the dialog. It is stored in
                 // the static IsChecked, so it is shared by every dialog.

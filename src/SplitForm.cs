@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VideoConVerterApp.CustContrls;
-using FormStyleFunction;
 using DRM;
 
 namespace VideoConVerterApp

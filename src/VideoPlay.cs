@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VideoConVerterApp.CustContrls;
 using System.IO;
-using VideoConVerterApp.FormPages.Production;
 using System.Drawing;
 using DRM.MessagePro;
 using System.Collections;
 using System.Runtime.InteropServices;
 using ProjectInfoManger;
 using System.Runtime.InteropServices.ComTypes;
-using ProFile.Utils.Data;
 using System.Drawing.Drawing2D;
 
 namespace VideoConVerterApp
@@ -958,7 +956,7 @@ namespace VideoConVerterApp
                 Directory.CreateDirectory(ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture);
             }
 
-            string fileMetaDataNewPicture = VideoConVerterApp.ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture +
+            string fileMetaDataNewPicture = ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture +
                                             System.IO.Path.GetFileNameWithoutExtension(fileName) + ".bmp";
             string path1 = TrimString(fileMetaDataNewPicture, System.Text.Encoding.Unicode.GetByteCount(fileMetaDataNewPicture));
             IntPtr intPtr1 = Marshal.StringToHGlobalUni(path1);

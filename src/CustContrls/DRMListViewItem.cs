@@ -7,7 +7,7 @@ using DRM.Controls;
 using DRM.Basic;
 using DRM.FaceManager;
 using System.ComponentModel;
-using ShowMessage;
+using static VideoConVerterApp.ShowMessage;
 
 namespace VideoConVerterApp.CustContrls
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using VideoConVerterApp;
 using VideoConVerterApp.CustContrls;
-using StructDLL;
+using static VideoConVerterApp.StructDLL;
 
 namespace VideoConVerterApp.CustContrls
 {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Xml;
 using ProFile.Controls;
-using StructDLL;
+using static VideoConVerterApp.StructDLL;
 using VideoConVerterApp.Convercer;
 using System.Drawing.Imaging;
 using ProjectInfoManger;

@@ -364,10 +364,10 @@ namespace VideoConVerterApp.CustContrls
             mediaItemInfo.Video_FadeIn_len = 0;
             mediaItemInfo.Video_FadeOut_len = 0;
             mediaItemInfo.EnableHwaccel = false;
-            mediaItemInfo.VideoDisable = (mediaInfo.m_bVideoStream) ? false : true;
+            mediaItemInfo.VideoDisable = (mediaInfo.m_bVideoStream != 0) ? 0 : 1;
             // The default audio stream index is used directly into m_AudioStreamInfo. Audio is
             // disabled when that stream reports no audio.
-            mediaItemInfo.AudioDisable = (mediaInfo.m_AudioStreamInfo[mediaInfo.m_defaultAudioStream].m_bAudioStream) ? false : true;
+            mediaItemInfo.AudioDisable = (mediaInfo.m_AudioStreamInfo[mediaInfo.m_defaultAudioStream].m_bAudioStream != 0) ? 0 : 1;
             mediaItemInfo.AudioStreamIndex = mediaInfo.m_defaultAudioStream;
             
             mediaItemInfo.EffectID = StructDLL.Effects.No_Effect;

@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VideoConVerterApp.Tests
+{
+    /// <summary>
+    /// Drives the program's windows from a test: each window runs its own message loop on an STA
+    /// thread; the test reaches it through Invoke and clicks buttons through their OnClick.
+    /// </summary>
+    internal static class Ui
+    {
+        public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+        public static Thread StartSta(Action action)
+        {
+            var thread = new Thread(() => action());
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>Creates a window on its own UI thread and waits until it is shown.</summary>
+        public static T Show<T>(Func<T> create) where T : Form
+        {
+            T form = null;
+            var shown = new ManualResetEventSlim();
+            StartSta(() =>
+            {
+                form = create();
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
+            });
+            Assert(shown.Wait(Timeout), "window not shown");
+            return form;
+        }
+
+        /// <summary>Waits for an open window of type T (a dialog another call opened).</summary>
+        public static T WaitForm<T>(Func<T, bool> match = null) where T : Form
+        {
+            var end = DateTime.Now + Timeout;
+            while (DateTime.Now < end)
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
+                if (form != null && form.IsHandleCreated)
+                {
+                    Thread.Sleep(200);
+                    return form;
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("no " + typeof(T).Name + " window");
+        }
+
+        public static void On(Control control, Action action)
+        {
+            control.Invoke(action);
+        }
+
+        public static TResult On<TResult>(Control control, Func<TResult> func)
+        {
+            return (TResult)control.Invoke(func);
+        }
+
+        /// <summary>Clicks a control as the user does; a click that opens a dialog does not wait for it.</summary>
+        public static void Click(Control control)
+        {
+            control.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty })));
+            Thread.Sleep(100);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Close(Form form)
+        {
+            if (!form.IsDisposed)
+                form.Invoke((Action)form.Close);
+        }
+
+        public static void WaitUntil(Func<bool> condition, string what)
+        {
+            Assert(SpinWait.SpinUntil(condition, Timeout), what);
+        }
+
+        private static void Assert(bool condition, string message)
+        {
+            if (!condition)
+                throw new TimeoutException(message);
+        }
+    }
+}
