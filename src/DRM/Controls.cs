@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -42,5 +43,25 @@ namespace DRM.Controls
             int index = IndexOf(key);
             return index < 0 ? string.Empty : _items[index].Value;
         }
+    }
+
+    /// <summary>
+    /// The watermark's font dialog: the standard font dialog with its colour choice. It opens
+    /// centred on the screen, the one StartPosition its callers ask for.
+    /// </summary>
+    public class FontDialog : System.Windows.Forms.FontDialog
+    {
+        public FontDialog()
+        {
+            ShowColor = true;
+        }
+
+        public Color FontColor
+        {
+            get { return Color; }
+            set { Color = value; }
+        }
+
+        public FormStartPosition StartPosition { get; set; }
     }
 }
