@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DRM.Controls;
+using ProFile.Controls;
 using ProjectInfoManger;
+using VideoConVerterApp.Convercer;
 using VideoConVerterApp.CustContrls;
 
 namespace VideoConVerterApp
@@ -22,7 +26,17 @@ namespace VideoConVerterApp
         private XuImageButton ExitBtn;
         private XuImageButton RegistBtn;
         private XuImageButton AboutBtn;
+        private XuImageButton AddBtn;
+        private XuImageButton SettingBtn;
+        private XuImageButton PropertyBtn;
+        private DRMLabel OutputLab;
+        private TextBox OutputPathText;
+        private XuImageButton BrowseBtn;
         public PlayListView playListView;
+
+        /// <summary>Profiles given to added files: video files get MP4, audio files MP3.</summary>
+        private const int VideoProfileId = 1;
+        private const int AudioProfileId = 10;
 
         /// <summary>The rows queued for the running conversion.</summary>
         public List<PlayListItem> ItemsTempConverter = new List<PlayListItem>();
@@ -45,7 +59,16 @@ namespace VideoConVerterApp
                 return;
             }
             TitleLab.Text = this.Text;
-            foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, playListView })
+            ConverterManager.ConvertProFile = new ProfileManager(Path.Combine(Application.StartupPath, "Profile", "profiles.xml"),
+                ProjectInfoManager.SysSetInfo.SysUserSetInfo.SetInfoFileDir + "HiddenProfiles.txt");
+            ConverterManager.ConvertProFile.ProfileSelected += (s, id) =>
+            {
+                if (playListView.SelectedItem != null)
+                    playListView.SelectedItem.ConverterTypeId = id;
+            };
+            OutputPathText.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath;
+            foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, AddBtn, SettingBtn, PropertyBtn,
+                OutputLab, OutputPathText, BrowseBtn, playListView })
             {
                 control.Parent = MainImage;
             }
@@ -69,6 +92,74 @@ namespace VideoConVerterApp
         private void ExitBtn_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void AddBtn_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new OpenFileDialog())
+            {
+                dlg.Multiselect = true;
+                dlg.Filter = "Media files|*.mp4;*.m4v;*.mov;*.avi;*.wmv;*.asf;*.mkv;*.webm;*.flv;*.mpg;*.mpeg;*.vob;*.ts;*.3gp;*.ogv;"
+                    + "*.mp3;*.wav;*.wma;*.m4a;*.aac;*.ac3;*.flac;*.ogg;*.mka;*.amr;*.aiff|All files|*.*";
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    AddFiles(dlg.FileNames);
+            }
+        }
+
+        /// <summary>
+        /// Reads each file with the engine and adds it to the playlist; a file the engine cannot
+        /// read is reported and left out.
+        /// </summary>
+        public void AddFiles(string[] files)
+        {
+            foreach (string file in files)
+            {
+                IntPtr name = Marshal.StringToHGlobalUni(file);
+                IntPtr temp = Marshal.StringToHGlobalUni(ProjectInfoManager.SysSetInfo.SysUserSetInfo.TempFileDir);
+                try
+                {
+                    IntPtr info;
+                    if (FuncDLL.GetMediaInfo(name, temp, out info) != 0 || info == IntPtr.Zero)
+                    {
+                        ShowMessage.MsgBox.Show("Information", "Failed to read the file:\n" + file, ShowMessage.PicType.error);
+                        continue;
+                    }
+                    var mediaInfo = (StructDLL.MediaInfo)Marshal.PtrToStructure(info, typeof(StructDLL.MediaInfo));
+                    playListView.AddItem(VideoPlay.IsVideo(file) ? VideoProfileId : AudioProfileId, file, mediaInfo, mediaInfo.m_Thumbnail);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(name);
+                    Marshal.FreeHGlobal(temp);
+                }
+            }
+        }
+
+        private void SettingBtn_Click(object sender, EventArgs e)
+        {
+            if (playListView.SelectedItem != null)
+                new SettingForm(playListView.SelectedItem).ShowDialog();
+        }
+
+        private void PropertyBtn_Click(object sender, EventArgs e)
+        {
+            if (playListView.SelectedItem != null)
+                new PropertForm { mainForm = this }.ShowDialog();
+        }
+
+        private void BrowseBtn_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new FolderBrowserDialog())
+            {
+                dlg.SelectedPath = OutputPathText.Text;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    OutputPathText.Text = dlg.SelectedPath;
+            }
+        }
+
+        private void OutputPathText_TextChanged(object sender, EventArgs e)
+        {
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath = OutputPathText.Text;
         }
 
         private void RegistBtn_Click(object sender, EventArgs e)
@@ -113,6 +204,12 @@ namespace VideoConVerterApp
             this.ExitBtn = NewButton("ExitBtn", "X", this.ExitBtn_Click);
             this.RegistBtn = NewButton("RegistBtn", "Register", this.RegistBtn_Click);
             this.AboutBtn = NewButton("AboutBtn", "About", this.AboutBtn_Click);
+            this.AddBtn = NewButton("AddBtn", "Add", this.AddBtn_Click);
+            this.SettingBtn = NewButton("SettingBtn", "Settings", this.SettingBtn_Click);
+            this.PropertyBtn = NewButton("PropertyBtn", "Properties", this.PropertyBtn_Click);
+            this.BrowseBtn = NewButton("BrowseBtn", "Browse", this.BrowseBtn_Click);
+            this.OutputLab = new DRMLabel();
+            this.OutputPathText = new TextBox();
             this.playListView = new PlayListView();
             ((System.ComponentModel.ISupportInitialize)(this.MainImage)).BeginInit();
             this.SuspendLayout();
@@ -133,6 +230,21 @@ namespace VideoConVerterApp
             this.TitleLab.Size = new Size(400, 16);
             this.TitleLab.MouseDown += new MouseEventHandler(this.MainImage_MouseDown);
             // 
+            // OutputLab
+            // 
+            this.OutputLab.BackColor = Color.Transparent;
+            this.OutputLab.Location = new Point(12, 560);
+            this.OutputLab.Name = "OutputLab";
+            this.OutputLab.Size = new Size(90, 16);
+            this.OutputLab.Text = "Output folder:";
+            // 
+            // OutputPathText
+            // 
+            this.OutputPathText.Location = new Point(104, 556);
+            this.OutputPathText.Name = "OutputPathText";
+            this.OutputPathText.Size = new Size(400, 22);
+            this.OutputPathText.TextChanged += new EventHandler(this.OutputPathText_TextChanged);
+            // 
             // playListView
             // 
             this.playListView.BackColor = Color.White;
@@ -144,6 +256,12 @@ namespace VideoConVerterApp
             // 
             this.ClientSize = new Size(960, 640);
             this.Controls.Add(this.playListView);
+            this.Controls.Add(this.BrowseBtn);
+            this.Controls.Add(this.OutputPathText);
+            this.Controls.Add(this.OutputLab);
+            this.Controls.Add(this.PropertyBtn);
+            this.Controls.Add(this.SettingBtn);
+            this.Controls.Add(this.AddBtn);
             this.Controls.Add(this.AboutBtn);
             this.Controls.Add(this.RegistBtn);
             this.Controls.Add(this.ExitBtn);

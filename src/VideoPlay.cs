@@ -320,7 +320,7 @@ namespace VideoConVerterApp
                         // Items are placed Cbsize bytes apart. The readers in SetPlayStyle,
                         // SetVideoTransitionStyle and getItem step by Marshal.SizeOf, so Cbsize
                         // must equal that size for both sides to hit the same slots.
-                        IntPtr ptr = new IntPtr((int)_pMediaItemsArray + mediaItem.Cbsize * iLoop);
+                        IntPtr ptr = new IntPtr((long)_pMediaItemsArray + mediaItem.Cbsize * iLoop);
                         
                         // fDeleteOld is false because the freshly allocated memory holds no
                         // previous struct to release.
@@ -519,7 +519,7 @@ namespace VideoConVerterApp
                 if (ArryIndex <= -1 || i != ArryIndex)
                 {
                     StructDLL.MediaItem tmpItem;
-                    IntPtr ptr = new IntPtr((int)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * i);
+                    IntPtr ptr = new IntPtr((long)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * i);
 
                     objItem = Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
                     tmpItem = (StructDLL.MediaItem)objItem;
@@ -572,7 +572,7 @@ namespace VideoConVerterApp
                 if (ArryIndex <= -1 || i != ArryIndex)
                 {
                     StructDLL.MediaItem tmpItem;
-                    IntPtr ptr = new IntPtr((int)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * i);
+                    IntPtr ptr = new IntPtr((long)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * i);
 
                     objItem = Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
                     tmpItem = (StructDLL.MediaItem)objItem;
@@ -608,7 +608,7 @@ namespace VideoConVerterApp
         {
 
             StructDLL.MediaItem mediaItem;
-            IntPtr ptr = new IntPtr((int)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * ArrayIndex);
+            IntPtr ptr = new IntPtr((long)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * ArrayIndex);
             Object objItem = Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
             mediaItem = (StructDLL.MediaItem)objItem;
             return mediaItem;

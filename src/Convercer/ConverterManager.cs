@@ -959,7 +959,7 @@ namespace VideoConVerterApp.Convercer
                 // Offsets come from each item's Cbsize while the block is sized with
                 // Marshal.SizeOf, so the two must match. ToInt32 truncates pointers in a 64-bit
                 // process.
-                IntPtr ptr = new IntPtr(pItems.ToInt32() + mediaInfoArr[i].Cbsize * i);
+                IntPtr ptr = new IntPtr(pItems.ToInt64() + mediaInfoArr[i].Cbsize * i);
                 Marshal.StructureToPtr(mediaInfoArr[i], ptr, false);
             }
 

@@ -1054,7 +1054,7 @@ namespace VideoConVerterApp.CustContrls
                     {
                         StructDLL.MediaItem temp2 = ItemConfigInfo.MediaItemInfo;
                         Options.Width = temp2.CropW;
-                        Options.Height = ItemConfigInfo.MediaItemInfo.CropW;
+                        Options.Height = ItemConfigInfo.MediaItemInfo.CropH;
                     }
                     else if (temp == "Smart-Fit") { Options.Width = Options.Height = 0; }
                 }

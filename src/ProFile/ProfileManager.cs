@@ -69,7 +69,7 @@ namespace ProFile.Controls
             doc.Load(profilesFile);
             var lists = new Dictionary<string, List<TListItem>>();
             foreach (XmlElement list in doc.SelectNodes("/Profiles/List"))
-                lists[list.GetAttribute("Id")] = list.ChildNodes.OfType<XmlElement>()
+                lists[list.GetAttribute("Id")] = list.SelectNodes("I").OfType<XmlElement>()
                     .Select(i => new TListItem { StrValue = i.GetAttribute("Value"), StrName = i.GetAttribute("Name") }).ToList();
             foreach (XmlElement p in doc.SelectNodes("/Profiles/Group/Profile"))
             {
@@ -149,6 +149,10 @@ namespace ProFile.Controls
             using (var dlg = new Customize())
             {
                 dlg.treeView1.Nodes.Clear();
+                // Mono draws the tree's state images only with check boxes on; the dialog toggles
+                // the boxes itself, so the tree's own mouse toggling is turned off.
+                dlg.treeView1.CheckBoxes = true;
+                dlg.treeView1.BeforeCheck += (s, e) => e.Cancel = e.Action == TreeViewAction.ByMouse;
                 foreach (var group in _profiles.GroupBy(p => p.Group))
                 {
                     var groupNode = dlg.treeView1.Nodes.Add(group.Key);
