@@ -32,7 +32,23 @@ namespace VideoConVerterApp
         private DRMLabel OutputLab;
         private TextBox OutputPathText;
         private XuImageButton BrowseBtn;
+        private XuImageButton EditBtn;
+        private XuImageButton SplitBtn;
+        private XuImageButton OptionBtn;
+        private XuImageButton ConvertBtn;
+        private XuImageButton StopBtn;
+        private NewCheckButton MergeCheck;
+        private NewCheckButton ApplyAllCheck;
+        private Panel PreviewPanel;
+        private PlayProgressBar PlayProgress;
+        private XuImageButton PlayBtn;
+        private XuImageButton StopPlayBtn;
+        private XuImageButton SnapshotBtn;
+        private DRMLabel PlayTimeLab;
         public PlayListView playListView;
+
+        /// <summary>The player posts this when the preview reaches the end of the timeline.</summary>
+        private const int MSG_RENDER_END = 2026;
 
         /// <summary>Profiles given to added files: video files get MP4, audio files MP3.</summary>
         private const int VideoProfileId = 1;
@@ -67,8 +83,12 @@ namespace VideoConVerterApp
                     playListView.SelectedItem.ConverterTypeId = id;
             };
             OutputPathText.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath;
+            MergeCheck.Checked = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles;
+            ConverterManager.ConvertStateChanged += ConverterManager_ConvertStateChanged;
+            playListView.MetaInfoClicks += (s, args) => new MediaDataSet().ShowDialog(playListView.ItemsList);
             foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, AddBtn, SettingBtn, PropertyBtn,
-                OutputLab, OutputPathText, BrowseBtn, playListView })
+                OutputLab, OutputPathText, BrowseBtn, EditBtn, SplitBtn, OptionBtn, ConvertBtn, StopBtn, MergeCheck, ApplyAllCheck,
+                PreviewPanel, PlayProgress, PlayBtn, StopPlayBtn, SnapshotBtn, PlayTimeLab, playListView })
             {
                 control.Parent = MainImage;
             }
@@ -162,6 +182,133 @@ namespace VideoConVerterApp
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath = OutputPathText.Text;
         }
 
+        private void EditBtn_Click(object sender, EventArgs e)
+        {
+            if (playListView.ItemsList.Count > 0)
+            {
+                VideoPlay.VideoPlayer.StopPlay();
+                new AdjustmentForm().ShowDialog(playListView.ItemsList);
+            }
+        }
+
+        private void SplitBtn_Click(object sender, EventArgs e)
+        {
+            if (playListView.ItemsList.Count > 0)
+                new SplitForm().ShowDialog(playListView.ItemsList);
+        }
+
+        private void OptionBtn_Click(object sender, EventArgs e)
+        {
+            new OptionForm(this).ShowDialog();
+        }
+
+        /// <summary>
+        /// Queues every row that is not stopped and converts them on a worker thread; the engine's
+        /// messages reach the rows on this thread.
+        /// </summary>
+        private void ConvertBtn_Click(object sender, EventArgs e)
+        {
+            if (playListView.ItemsList.Count == 0 || ConverterManager.IsConverting)
+                return;
+            VideoPlay.VideoPlayer.StopPlay();
+            ItemsTempConverter.Clear();
+            foreach (PlayListItem item in playListView.ItemsList)
+            {
+                if (item.Visible && item.ConvertState != ConvertStates.FORBIDDEN)
+                {
+                    item.ConvertState = ConvertStates.ALLOWCONVERT;
+                    ItemsTempConverter.Add(item);
+                }
+            }
+            if (ItemsTempConverter.Count == 0)
+                return;
+            ConverterManager.IsMergeFiles = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles = MergeCheck.Checked;
+            ConverterManager.IsApplyToAll = ApplyAllCheck.Checked;
+            ConverterManager.LastOptionItem = playListView.SelectedItem ?? ItemsTempConverter[0];
+            ConverterManager.IsConverting = true;
+            var thread = new Thread(() => new ConverterManager(this).StartConvert());
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void StopBtn_Click(object sender, EventArgs e)
+        {
+            if (ConverterManager.IsConverting)
+                ConverterManager.FunctionIdens = 1;
+        }
+
+        private void ConverterManager_ConvertStateChanged(object sender, EventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(ConverterManager_ConvertStateChanged), sender, e);
+                return;
+            }
+            bool converting = ConverterManager.IsConverting;
+            StopBtn.Enabled = converting;
+            foreach (Control control in new Control[] { ConvertBtn, AddBtn, EditBtn, SplitBtn, SettingBtn, OptionBtn, MergeCheck, ApplyAllCheck, PlayBtn })
+                control.Enabled = !converting;
+        }
+
+        private void PlayBtn_Click(object sender, EventArgs e)
+        {
+            VideoPlay player = VideoPlay.VideoPlayer;
+            if (player.PlayProgress != PlayProgress)
+            {
+                player.PlayProgress = PlayProgress;
+                player.PlayStateChanged += VideoPlayer_PlayStateChanged;
+            }
+            if (!PlayBtn.BtnState)
+            {
+                player.PausePlay();
+            }
+            else if (player.PlayState == VideoPlay.PlayerState.IsPausing)
+            {
+                player.ResumePlay();
+            }
+            else if (playListView.SelectedItem == null
+                || player.StartPlay(VideoPlay.GetMediaItemInfoByListItem(playListView.SelectedItem), PreviewPanel) != 0)
+            {
+                PlayBtn.BtnState = false;
+            }
+        }
+
+        private void StopPlayBtn_Click(object sender, EventArgs e)
+        {
+            VideoPlay.VideoPlayer.StopPlay();
+        }
+
+        private void SnapshotBtn_Click(object sender, EventArgs e)
+        {
+            if (VideoPlay.VideoPlayer.PlayState != VideoPlay.PlayerState.Default)
+                VideoPlay.VideoPlayer.ClipPicture();
+        }
+
+        private void VideoPlayer_PlayStateChanged(object sender, EventArgs e)
+        {
+            switch (VideoPlay.VideoPlayer.PlayState)
+            {
+                case VideoPlay.PlayerState.Finished:
+                case VideoPlay.PlayerState.Default:
+                    PlayBtn.BtnState = false;
+                    PlayTimeLab.Text = "00:00:00/00:00:00";
+                    break;
+            }
+            StopPlayBtn.Enabled = SnapshotBtn.Enabled = VideoPlay.VideoPlayer.PlayState != VideoPlay.PlayerState.Default;
+        }
+
+        private void PlayProgress_ValueChanged(object sender, EventArgs e)
+        {
+            PlayTimeLab.Text = VideoPlay.FormatTime(PlayProgress.Value) + "/" + VideoPlay.FormatTime(PlayProgress.MaxValue);
+        }
+
+        protected override void DefWndProc(ref Message m)
+        {
+            if (m.Msg == MSG_RENDER_END)
+                VideoPlay.VideoPlayer.PlayState = VideoPlay.PlayerState.Finished;
+            base.DefWndProc(ref m);
+        }
+
         private void RegistBtn_Click(object sender, EventArgs e)
         {
             new Regist().ShowDialog();
@@ -208,8 +355,21 @@ namespace VideoConVerterApp
             this.SettingBtn = NewButton("SettingBtn", "Settings", this.SettingBtn_Click);
             this.PropertyBtn = NewButton("PropertyBtn", "Properties", this.PropertyBtn_Click);
             this.BrowseBtn = NewButton("BrowseBtn", "Browse", this.BrowseBtn_Click);
+            this.EditBtn = NewButton("EditBtn", "Edit", this.EditBtn_Click);
+            this.SplitBtn = NewButton("SplitBtn", "Split", this.SplitBtn_Click);
+            this.OptionBtn = NewButton("OptionBtn", "Options", this.OptionBtn_Click);
+            this.ConvertBtn = NewButton("ConvertBtn", "Convert", this.ConvertBtn_Click);
+            this.StopBtn = NewButton("StopBtn", "Stop", this.StopBtn_Click);
+            this.PlayBtn = NewButton("PlayBtn", "Play", this.PlayBtn_Click);
+            this.StopPlayBtn = NewButton("StopPlayBtn", "Stop", this.StopPlayBtn_Click);
+            this.SnapshotBtn = NewButton("SnapshotBtn", "Snapshot", this.SnapshotBtn_Click);
             this.OutputLab = new DRMLabel();
             this.OutputPathText = new TextBox();
+            this.MergeCheck = new NewCheckButton(this.components);
+            this.ApplyAllCheck = new NewCheckButton(this.components);
+            this.PreviewPanel = new Panel();
+            this.PlayProgress = new PlayProgressBar();
+            this.PlayTimeLab = new DRMLabel();
             this.playListView = new PlayListView();
             ((System.ComponentModel.ISupportInitialize)(this.MainImage)).BeginInit();
             this.SuspendLayout();
@@ -245,6 +405,57 @@ namespace VideoConVerterApp
             this.OutputPathText.Size = new Size(400, 22);
             this.OutputPathText.TextChanged += new EventHandler(this.OutputPathText_TextChanged);
             // 
+            // MergeCheck
+            // 
+            this.MergeCheck.BackColor = Color.Transparent;
+            this.MergeCheck.Location = new Point(624, 520);
+            this.MergeCheck.Name = "MergeCheck";
+            this.MergeCheck.Size = new Size(200, 20);
+            this.MergeCheck.Text = "Merge into one file";
+            // 
+            // ApplyAllCheck
+            // 
+            this.ApplyAllCheck.BackColor = Color.Transparent;
+            this.ApplyAllCheck.Location = new Point(624, 544);
+            this.ApplyAllCheck.Name = "ApplyAllCheck";
+            this.ApplyAllCheck.Size = new Size(200, 20);
+            this.ApplyAllCheck.Text = "Apply to all";
+            // 
+            // PlayBtn
+            // 
+            this.PlayBtn.BtnType = true;
+            // 
+            // StopBtn
+            // 
+            this.StopBtn.Enabled = false;
+            // 
+            // PreviewPanel
+            // 
+            this.PreviewPanel.BackColor = Color.Black;
+            this.PreviewPanel.Location = new Point(624, 100);
+            this.PreviewPanel.Name = "PreviewPanel";
+            this.PreviewPanel.Size = new Size(324, 243);
+            // 
+            // PlayProgress
+            // 
+            this.PlayProgress.AlwayChangeValue = false;
+            this.PlayProgress.CanChangeProgressByMouse = true;
+            this.PlayProgress.ElementOffset_X = 6;
+            this.PlayProgress.Location = new Point(624, 350);
+            this.PlayProgress.Name = "PlayProgress";
+            this.PlayProgress.ProgressHeight = 6;
+            this.PlayProgress.ProgressWidth = 312;
+            this.PlayProgress.Size = new Size(324, 14);
+            this.PlayProgress.ValueChanged += new EventHandler(this.PlayProgress_ValueChanged);
+            // 
+            // PlayTimeLab
+            // 
+            this.PlayTimeLab.BackColor = Color.Transparent;
+            this.PlayTimeLab.Location = new Point(830, 376);
+            this.PlayTimeLab.Name = "PlayTimeLab";
+            this.PlayTimeLab.Size = new Size(118, 16);
+            this.PlayTimeLab.Text = "00:00:00/00:00:00";
+            // 
             // playListView
             // 
             this.playListView.BackColor = Color.White;
@@ -256,6 +467,19 @@ namespace VideoConVerterApp
             // 
             this.ClientSize = new Size(960, 640);
             this.Controls.Add(this.playListView);
+            this.Controls.Add(this.PlayTimeLab);
+            this.Controls.Add(this.SnapshotBtn);
+            this.Controls.Add(this.StopPlayBtn);
+            this.Controls.Add(this.PlayBtn);
+            this.Controls.Add(this.PlayProgress);
+            this.Controls.Add(this.PreviewPanel);
+            this.Controls.Add(this.ApplyAllCheck);
+            this.Controls.Add(this.MergeCheck);
+            this.Controls.Add(this.StopBtn);
+            this.Controls.Add(this.ConvertBtn);
+            this.Controls.Add(this.OptionBtn);
+            this.Controls.Add(this.SplitBtn);
+            this.Controls.Add(this.EditBtn);
             this.Controls.Add(this.BrowseBtn);
             this.Controls.Add(this.OutputPathText);
             this.Controls.Add(this.OutputLab);

@@ -957,8 +957,7 @@ namespace VideoConVerterApp.Convercer
             for (int i = 0; i < mediaInfoArr.Length; i++)
             {
                 // Offsets come from each item's Cbsize while the block is sized with
-                // Marshal.SizeOf, so the two must match. ToInt32 truncates pointers in a 64-bit
-                // process.
+                // Marshal.SizeOf, so the two must match.
                 IntPtr ptr = new IntPtr(pItems.ToInt64() + mediaInfoArr[i].Cbsize * i);
                 Marshal.StructureToPtr(mediaInfoArr[i], ptr, false);
             }
