@@ -85,6 +85,8 @@ namespace VideoConVerterApp
             OutputPathText.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath;
             MergeCheck.Checked = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles;
             ConverterManager.ConvertStateChanged += ConverterManager_ConvertStateChanged;
+            // The run is stopped after the window closes (Program.ExitHandle): it no longer reports here.
+            FormClosed += (s, args) => ConverterManager.ConvertStateChanged -= ConverterManager_ConvertStateChanged;
             playListView.MetaInfoClicks += (s, args) => new MediaDataSet().ShowDialog(playListView.ItemsList);
             foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, AddBtn, SettingBtn, PropertyBtn,
                 OutputLab, OutputPathText, BrowseBtn, EditBtn, SplitBtn, OptionBtn, ConvertBtn, StopBtn, MergeCheck, ApplyAllCheck,

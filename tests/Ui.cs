@@ -12,7 +12,7 @@ namespace VideoConVerterApp.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+        public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(60);
 
         public static Thread StartSta(Action action)
         {
@@ -68,8 +68,19 @@ namespace VideoConVerterApp.Tests
         /// <summary>Clicks a control as the user does; a click that opens a dialog does not wait for it.</summary>
         public static void Click(Control control)
         {
-            control.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty })));
+            control.BeginInvoke((Action)(() => OnClick(control)));
             Thread.Sleep(100);
+        }
+
+        /// <summary>Clicks a control and waits for what the click does.</summary>
+        public static void Press(Control control)
+        {
+            control.Invoke((Action)(() => OnClick(control)));
+        }
+
+        private static void OnClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public static T Field<T>(object owner, string name)

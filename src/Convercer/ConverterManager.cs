@@ -381,8 +381,9 @@ namespace VideoConVerterApp.Convercer
                         {
                             curItem.StopBtn.Enabled = false;
                             // The output path is picked fresh for each start, so an existing file
-                            // leads to a numbered name instead of an overwrite.
-                            curItem.VideoOutFileNameEX = converterItemsOption[_convertIndex].outfile = GetFileName(curItem.VideoOutName, curItem.ItemConfigInfo.ConvertOptionInfo.outfile);
+                            // leads to a numbered name instead of an overwrite. The extension is the
+                            // one of the options converted with (the applied or merged options).
+                            curItem.VideoOutFileNameEX = converterItemsOption[_convertIndex].outfile = GetFileName(curItem.VideoOutName, converterItemsOption[_convertIndex].outfile);
                             IntPtr pMediaItems = GetMediaItemsPtr(converterItemsInfo[_convertIndex]);
                             IntPtr pOption = GetOptionPtr(converterItemsOption[_convertIndex]);
                             // The unmanaged blocks from GetMediaItemsPtr and GetOptionPtr are

@@ -56,6 +56,7 @@ namespace ProFile.Controls
         private readonly HashSet<int> _hidden = new HashSet<int>();
         private readonly string _iconDir;
         private readonly string _hiddenFile;
+        private ContextMenuStrip _menu;
 
         /// <summary>Raised with the id of the profile picked in the popup.</summary>
         public event EventHandler<int> ProfileSelected;
@@ -116,7 +117,9 @@ namespace ProFile.Controls
         /// <summary>Pops up the visible profiles by group at a screen point, currentId checked.</summary>
         public void Show(Point point, int currentId)
         {
-            var menu = new ContextMenuStrip();
+            if (_menu != null)
+                _menu.Dispose();
+            var menu = _menu = new ContextMenuStrip();
             foreach (var group in _profiles.Where(p => !_hidden.Contains(p.Id)).GroupBy(p => p.Group))
             {
                 var groupItem = new ToolStripMenuItem(group.Key);

@@ -1,0 +1,96 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VideoConVerterApp.Convercer;
+using VideoConVerterApp.CustContrls;
+using Xunit;
+
+namespace VideoConVerterApp.Tests
+{
+    [Collection("main window")]
+    public class ConvertTests
+    {
+        private readonly MainWindow _window;
+        private readonly string _output;
+
+        public ConvertTests(MainWindow window)
+        {
+            _window = window;
+            _output = _window.Reset();
+        }
+
+        private string Output(string name)
+        {
+            return Path.Combine(_output, name);
+        }
+
+        [Fact]
+        public void ConvertWritesEachRowWithItsProfileAndMarksItDone()
+        {
+            var rows = _window.Add(Media.Clip, Media.Tone);
+            _window.Convert();
+
+            Assert.All(rows, r => Assert.Equal(ConvertStates.SUCCESS, r.ConvertState));
+            Assert.Equal(100, Ui.On(rows[0], () => Ui.Field<PlayProgressBar>(rows[0], "ConvertProgressBar").Value * 100 / Ui.Field<PlayProgressBar>(rows[0], "ConvertProgressBar").MaxValue));
+            Assert.Equal("h264\naac", Media.Probe(Output("clip.mp4"), "stream=codec_name"));
+            Assert.Equal("320\n240", Media.Probe(Output("clip.mp4"), "stream=width,height", "v:0"));
+            Assert.InRange(Media.Duration(Output("clip.mp4")), 4.8, 5.3);
+            Assert.Equal("mp3", Media.Probe(Output("tone.mp3"), "stream=codec_name"));
+            Assert.InRange(Media.Duration(Output("tone.mp3")), 3.8, 4.3);
+            Assert.True(Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled));
+        }
+
+        [Fact]
+        public void ARowsStopSkipsItAndTheMainStopEndsTheRun()
+        {
+            var rows = _window.Add(Media.Long, Media.Clip);
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            Ui.WaitUntil(() => rows[0].ConvertState == ConvertStates.CONVERTING, "first row not converting");
+            Ui.Press(rows[0].StopBtn);
+            Ui.WaitUntil(() => !ConverterManager.IsConverting, "run not ended");
+            Assert.Equal(ConvertStates.FORBIDDEN, rows[0].ConvertState);
+            Assert.Equal(ConvertStates.SUCCESS, rows[1].ConvertState);
+            Assert.True(File.Exists(Output("clip.mp4")));
+
+            Ui.Press(rows[0].StopBtn);
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            Ui.WaitUntil(() => rows[0].ConvertState == ConvertStates.CONVERTING, "first row not converting again");
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopBtn"));
+            Ui.WaitUntil(() => !ConverterManager.IsConverting, "main stop did not end the run");
+            Assert.True(Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled));
+            Assert.NotEqual(ConvertStates.CONVERTING, rows[1].ConvertState);
+        }
+
+        [Fact]
+        public void MergeWritesOneFileAsLongAsAllRows()
+        {
+            var rows = _window.Add(Media.Clip, Media.Tone);
+            Ui.On(_window.Form, () =>
+            {
+                _window.List.SelectedItem = rows[0];
+                Ui.Field<CheckBox>(_window.Form, "MergeCheck").Checked = true;
+            });
+            _window.Convert();
+
+            Assert.Equal(new[] { "clip.mp4" }, Directory.GetFiles(_output).Select(Path.GetFileName));
+            Assert.InRange(Media.Duration(Output("clip.mp4")), 8.7, 9.4);
+            Assert.Equal("h264", Media.Probe(Output("clip.mp4"), "stream=codec_name", "v:0"));
+        }
+
+        [Fact]
+        public void ApplyToAllGivesEveryRowTheSelectedRowsProfile()
+        {
+            var rows = _window.Add(Media.Clip, Media.Tone);
+            Ui.On(_window.Form, () =>
+            {
+                _window.List.SelectedItem = rows[0];
+                Ui.Field<CheckBox>(_window.Form, "ApplyAllCheck").Checked = true;
+            });
+            _window.Convert();
+
+            Assert.Equal(new[] { "clip.mp4", "tone.mp4" }, Directory.GetFiles(_output).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Contains("mp4", Media.Probe(Output("tone.mp4"), "format=format_name"));
+            Assert.Equal("aac", Media.Probe(Output("tone.mp4"), "stream=codec_name", "a:0"));
+        }
+    }
+}
