@@ -9,4 +9,4 @@ dotnet build tests -nologo -v q
 cd tests/bin/Debug/net48
 # The tests write the program's settings and log under a home folder of their own.
 export HOME="$(mktemp -d)" MONO_IOMAP=all PATH="$root/stubs/bin:$PATH"
-mono xunit.console.exe VideoConVerterApp.Tests.dll -parallel none -noshadow
+mono xunit.console.exe VideoConVerterApp.Tests.dll -parallel none -noshadow -appdomains denied

@@ -510,7 +510,8 @@ namespace VideoConVerterApp.Convercer
                     {
                         // A field whose upper-cased name is not a MetadataType member throws here.
                         // The error is logged and curType stays NONE, so the field is skipped.
-                        curType = (MetadataType)Enum.Parse(typeof(MetadataType), item.Name.ToUpper());
+                        // TruckNumber is the TRACKNUMBER tag.
+                        curType = (MetadataType)Enum.Parse(typeof(MetadataType), item.Name.ToUpper().Replace("TRUCK", "TRACK"));
 
                         // The engine is given a JPEG cover. Any other existing image is saved next
                         // to the original as name.jpg, replacing a file of that name if one
@@ -521,8 +522,8 @@ namespace VideoConVerterApp.Convercer
                             string dn = System.IO.Path.GetDirectoryName(curFieldInfoItem.ToString());
                             string name = System.IO.Path.GetFileNameWithoutExtension(curFieldInfoItem.ToString());
                             System.Drawing.Image img = System.Drawing.Image.FromFile(curFieldInfoItem.ToString());
-                            img.Save(dn + "\\" + name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                            curFieldInfoItem = dn + "\\" + name + ".jpg";
+                            img.Save(dn + System.IO.Path.DirectorySeparatorChar + name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                            curFieldInfoItem = dn + System.IO.Path.DirectorySeparatorChar + name + ".jpg";
                         }
                     }
                     catch (Exception ex)
