@@ -92,5 +92,26 @@ namespace VideoConVerterApp.Tests
             Assert.Contains("mp4", Media.Probe(Output("tone.mp4"), "format=format_name"));
             Assert.Equal("aac", Media.Probe(Output("tone.mp4"), "stream=codec_name", "a:0"));
         }
+
+        [Fact]
+        public void SplitByTimeWritesPartsOfThatLength()
+        {
+            var row = _window.Add(Media.Long)[0];
+            Ui.Click(Ui.Field<XuImageButton>(_window.Form, "SplitBtn"));
+            var split = Ui.WaitForm<SplitForm>();
+            Ui.On(split, () =>
+            {
+                Ui.Field<RadioButton>(split, "splitByTimeRadio").Checked = true;
+                Ui.Field<TextBox>(split, "splitByTimeText").Text = "1";
+            });
+            Ui.Click(Ui.Field<XuImageButton>(split, "OkBtn"));
+            Ui.WaitUntil(() => split.IsDisposed || !split.Visible, "split window not closed");
+            Assert.Equal(1, row.SplitByTime);
+            _window.Convert();
+
+            string[] parts = Directory.GetFiles(_output).OrderBy(f => f).ToArray();
+            Assert.Equal(new[] { "long.mp4", "long_2.mp4", "long_3.mp4" }, parts.Select(Path.GetFileName));
+            Assert.All(parts, p => Assert.InRange(Media.Duration(p), 58, 62));
+        }
     }
 }
