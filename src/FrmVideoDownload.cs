@@ -196,9 +196,12 @@ namespace VideoConVerterApp
                     }
                     finally
                     {
+                        // Quick work can end before ShowDialog has shown the box; wait for it, and
+                        // close it on its own thread.
+                        SpinWait.SpinUntil(() => frm.Visible && frm.IsHandleCreated, 10000);
                         if (frm != null && frm.Visible)
                         {
-                            frm.Close();
+                            frm.Invoke(new Action(frm.Close));
                         }
                     }
                 }));
@@ -377,7 +380,7 @@ namespace VideoConVerterApp
                 string path = (this.lsv_videoInfo.SelectedItem.Tag as ParseItem).FileName;
                 if (!string.IsNullOrEmpty(path))
                 {
-                    FileInfo fi = new FileInfo(path);
+                    FileInfo fi = new FileInfo(path.Replace('\\', Path.DirectorySeparatorChar));
                     if (Directory.Exists(fi.DirectoryName))
                     {
                         Process.Start("explorer.exe", fi.DirectoryName);
@@ -474,7 +477,7 @@ namespace VideoConVerterApp
             {
                 try
                 {
-                    img = Image.FromFile(path);
+                    img = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
                 }
                 catch (Exception ex)
                 {

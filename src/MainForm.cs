@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DRM.Controls;
 using ProjectInfoManger;
+using VideoConVerterApp.Convercer;
 using VideoConVerterApp.CustContrls;
 
 namespace VideoConVerterApp
@@ -22,6 +23,8 @@ namespace VideoConVerterApp
         private XuImageButton ExitBtn;
         private XuImageButton RegistBtn;
         private XuImageButton AboutBtn;
+        private XuImageButton DownloadBtn;
+        private FrmVideoDownload downloadForm;
         public PlayListView playListView;
 
         /// <summary>The rows queued for the running conversion.</summary>
@@ -45,7 +48,7 @@ namespace VideoConVerterApp
                 return;
             }
             TitleLab.Text = this.Text;
-            foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, playListView })
+            foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, DownloadBtn, playListView })
             {
                 control.Parent = MainImage;
             }
@@ -81,6 +84,33 @@ namespace VideoConVerterApp
             new About().ShowDialog();
         }
 
+        /// <summary>
+        /// Shows the one download window; closing it only hides it, so its list and downloads go
+        /// on. It is disposed with the main window, which stops its downloads.
+        /// </summary>
+        private void DownloadBtn_Click(object sender, EventArgs e)
+        {
+            if (this.downloadForm == null)
+            {
+                this.downloadForm = new FrmVideoDownload();
+                this.downloadForm.ImportFiles = this.AddFiles;
+                this.downloadForm.FormClosing += this.DownloadForm_FormClosing;
+                this.components.Add(this.downloadForm);
+            }
+            this.downloadForm.CanImport = !ConverterManager.IsConverting;
+            this.downloadForm.Show();
+            this.downloadForm.Activate();
+        }
+
+        private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.downloadForm.Hide();
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -113,6 +143,7 @@ namespace VideoConVerterApp
             this.ExitBtn = NewButton("ExitBtn", "X", this.ExitBtn_Click);
             this.RegistBtn = NewButton("RegistBtn", "Register", this.RegistBtn_Click);
             this.AboutBtn = NewButton("AboutBtn", "About", this.AboutBtn_Click);
+            this.DownloadBtn = NewButton("DownloadBtn", "Download", this.DownloadBtn_Click);
             this.playListView = new PlayListView();
             ((System.ComponentModel.ISupportInitialize)(this.MainImage)).BeginInit();
             this.SuspendLayout();
@@ -140,10 +171,15 @@ namespace VideoConVerterApp
             this.playListView.Name = "playListView";
             this.playListView.Size = new Size(600, 440);
             // 
+            // DownloadBtn
+            // 
+            this.DownloadBtn.Location = new Point(614, 44);
+            // 
             // MainForm
             // 
             this.ClientSize = new Size(960, 640);
             this.Controls.Add(this.playListView);
+            this.Controls.Add(this.DownloadBtn);
             this.Controls.Add(this.AboutBtn);
             this.Controls.Add(this.RegistBtn);
             this.Controls.Add(this.ExitBtn);
@@ -158,5 +194,7 @@ namespace VideoConVerterApp
             ((System.ComponentModel.ISupportInitialize)(this.MainImage)).EndInit();
             this.ResumeLayout(false);
         }
+
+        public void AddFiles(string[] files) { throw new NotImplementedException(); }
     }
 }

@@ -1,6 +1,11 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using DRM.Basic;
 
 namespace DRM.FaceManager
 {
@@ -13,6 +18,7 @@ namespace DRM.FaceManager
         private static readonly List<string> _skins = new List<string>();
         private static string _skin;
         private static string _language;
+        private static string _skinsDir;
 
         public static Icon Icon { get; set; }
 
@@ -29,6 +35,7 @@ namespace DRM.FaceManager
         public static void LoadSkins(string dir)
         {
             _skins.Clear();
+            _skinsDir = dir.Replace('\\', Path.DirectorySeparatorChar);
             if (Directory.Exists(dir))
                 foreach (var folder in Directory.GetDirectories(dir))
                     _skins.Add(folder);
@@ -38,6 +45,69 @@ namespace DRM.FaceManager
         {
             _skin = skin;
             _language = language;
+        }
+
+        /// <summary>
+        /// Applies the face file skins\&lt;skin&gt;\face\&lt;control's Name&gt;.xml, when there is
+        /// one: each &lt;Property Name="..."&gt;value&lt;/Property&gt; sets that property of the
+        /// control, and those inside &lt;Control Name="..."&gt; set the named child's. A value is
+        /// read with the property type's TypeConverter; an Image is a file name in the face
+        /// folder, a ControlImage four of them split by ';' (Default;MouseEnter;MouseDown;Disabled),
+        /// a Control the name of another control of the same face.
+        /// </summary>
+        public static void LoadFaceForControl(Control control)
+        {
+            if (_skinsDir == null || _skin == null)
+                return;
+            string dir = Path.Combine(_skinsDir, _skin, "face");
+            string file = Path.Combine(dir, control.Name + ".xml");
+            if (!File.Exists(file))
+                return;
+            var doc = new XmlDocument();
+            doc.Load(file);
+            foreach (XmlElement element in doc.DocumentElement.ChildNodes.OfType<XmlElement>())
+            {
+                if (element.Name == "Property")
+                {
+                    SetProperty(control, control, element, dir);
+                    continue;
+                }
+                Control child = control.Controls.Find(element.GetAttribute("Name"), true).FirstOrDefault();
+                if (child == null)
+                    throw new InvalidDataException(file + ": no control named " + element.GetAttribute("Name"));
+                foreach (XmlElement property in element.ChildNodes.OfType<XmlElement>())
+                    SetProperty(control, child, property, dir);
+            }
+        }
+
+        private static void SetProperty(Control root, Control control, XmlElement element, string dir)
+        {
+            string name = element.GetAttribute("Name");
+            string text = element.InnerText.Trim();
+            PropertyDescriptor property = TypeDescriptor.GetProperties(control)[name];
+            if (property == null)
+                throw new InvalidDataException(control.Name + " has no property " + name);
+            object value;
+            if (typeof(Image).IsAssignableFrom(property.PropertyType))
+                value = LoadImage(dir, text);
+            else if (property.PropertyType == typeof(ControlImage))
+            {
+                string[] names = text.Split(';');
+                value = new ControlImage { Default = LoadImage(dir, names[0]), MouseEnter = LoadImage(dir, names[1]), MouseDown = LoadImage(dir, names[2]), Disabled = LoadImage(dir, names[3]) };
+            }
+            else if (typeof(Control).IsAssignableFrom(property.PropertyType))
+                value = text == root.Name ? root : root.Controls.Find(text, true).First();
+            else
+                value = property.Converter.ConvertFromInvariantString(text);
+            property.SetValue(control, value);
+        }
+
+        /// <summary>The image in the file, read whole so the file is not held open.</summary>
+        private static Bitmap LoadImage(string dir, string name)
+        {
+            using (var stream = new MemoryStream(File.ReadAllBytes(Path.Combine(dir, name))))
+            using (var image = Image.FromStream(stream))
+                return new Bitmap(image);
         }
     }
 }
