@@ -45,6 +45,8 @@ namespace VideoConVerterApp
         private XuImageButton StopPlayBtn;
         private XuImageButton SnapshotBtn;
         private DRMLabel PlayTimeLab;
+        private XuImageButton DownloadBtn;
+        private FrmVideoDownload downloadForm;
         public PlayListView playListView;
 
         /// <summary>The player posts this when the preview reaches the end of the timeline.</summary>
@@ -75,26 +77,36 @@ namespace VideoConVerterApp
                 return;
             }
             TitleLab.Text = this.Text;
-            ConverterManager.ConvertProFile = new ProfileManager(Path.Combine(Application.StartupPath, "Profile", "profiles.xml"),
-                ProjectInfoManager.SysSetInfo.SysUserSetInfo.SetInfoFileDir + "HiddenProfiles.txt");
-            ConverterManager.ConvertProFile.ProfileSelected += (s, id) =>
+            if (ConverterManager.ConvertProFile == null)
             {
-                if (playListView.SelectedItem != null)
-                    playListView.SelectedItem.ConverterTypeId = id;
-            };
+                ConverterManager.ConvertProFile = new ProfileManager(Path.Combine(Application.StartupPath, "Profile", "profiles.xml"),
+                    ProjectInfoManager.SysSetInfo.SysUserSetInfo.SetInfoFileDir + "HiddenProfiles.txt");
+            }
+            ConverterManager.ConvertProFile.ProfileSelected += ConvertProFile_ProfileSelected;
             OutputPathText.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath;
             MergeCheck.Checked = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles;
             ConverterManager.ConvertStateChanged += ConverterManager_ConvertStateChanged;
             // The run is stopped after the window closes (Program.ExitHandle): it no longer reports here.
-            FormClosed += (s, args) => ConverterManager.ConvertStateChanged -= ConverterManager_ConvertStateChanged;
+            FormClosed += (s, args) =>
+            {
+                ConverterManager.ConvertStateChanged -= ConverterManager_ConvertStateChanged;
+                ConverterManager.ConvertProFile.ProfileSelected -= ConvertProFile_ProfileSelected;
+            };
             playListView.MetaInfoClicks += (s, args) => new MediaDataSet().ShowDialog(playListView.ItemsList);
             foreach (Control control in new Control[] { TitleLab, MinBtn, ExitBtn, RegistBtn, AboutBtn, AddBtn, SettingBtn, PropertyBtn,
-                OutputLab, OutputPathText, BrowseBtn, EditBtn, SplitBtn, OptionBtn, ConvertBtn, StopBtn, MergeCheck, ApplyAllCheck,
+                OutputLab, OutputPathText, BrowseBtn, EditBtn, SplitBtn, OptionBtn, DownloadBtn, ConvertBtn, StopBtn, MergeCheck, ApplyAllCheck,
                 PreviewPanel, PlayProgress, PlayBtn, StopPlayBtn, SnapshotBtn, PlayTimeLab, playListView })
             {
                 control.Parent = MainImage;
             }
             MainImage.SendToBack();
+        }
+
+        /// <summary>The profile picked in the popup goes to the selected row.</summary>
+        private void ConvertProFile_ProfileSelected(object sender, int id)
+        {
+            if (playListView.SelectedItem != null)
+                playListView.SelectedItem.ConverterTypeId = id;
         }
 
         private void MainImage_MouseDown(object sender, MouseEventArgs e)
@@ -321,6 +333,33 @@ namespace VideoConVerterApp
             new About().ShowDialog();
         }
 
+        /// <summary>
+        /// Shows the one download window; closing it only hides it, so its list and downloads go
+        /// on. It is disposed with the main window, which stops its downloads.
+        /// </summary>
+        private void DownloadBtn_Click(object sender, EventArgs e)
+        {
+            if (this.downloadForm == null)
+            {
+                this.downloadForm = new FrmVideoDownload();
+                this.downloadForm.ImportFiles = this.AddFiles;
+                this.downloadForm.FormClosing += this.DownloadForm_FormClosing;
+                this.components.Add(this.downloadForm);
+            }
+            this.downloadForm.CanImport = !ConverterManager.IsConverting;
+            this.downloadForm.Show();
+            this.downloadForm.Activate();
+        }
+
+        private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.downloadForm.Hide();
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -372,6 +411,7 @@ namespace VideoConVerterApp
             this.PreviewPanel = new Panel();
             this.PlayProgress = new PlayProgressBar();
             this.PlayTimeLab = new DRMLabel();
+            this.DownloadBtn = NewButton("DownloadBtn", "Download", this.DownloadBtn_Click);
             this.playListView = new PlayListView();
             ((System.ComponentModel.ISupportInitialize)(this.MainImage)).BeginInit();
             this.SuspendLayout();
@@ -488,6 +528,7 @@ namespace VideoConVerterApp
             this.Controls.Add(this.PropertyBtn);
             this.Controls.Add(this.SettingBtn);
             this.Controls.Add(this.AddBtn);
+            this.Controls.Add(this.DownloadBtn);
             this.Controls.Add(this.AboutBtn);
             this.Controls.Add(this.RegistBtn);
             this.Controls.Add(this.ExitBtn);
