@@ -75,11 +75,11 @@ namespace VideoConVerterApp
 
         private void OkBtn_Click(object sender, EventArgs e)
         {
-            // The skin is re-applied to this dialog and the main window only when the chosen
-            // entries differ from the saved options. Otherwise only the values below are stored.
+            // The skin is re-applied to this dialog and the main window when the chosen skin or
+            // language differs from the saved options. Otherwise only the values below are stored.
             if (ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr
-                &&
-                ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Skin_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
+                ||
+                ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
                 )
             {
                 String SinkStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
@@ -89,8 +89,8 @@ namespace VideoConVerterApp
                 ElementObject.StartSetSkin(main, SinkStr, LangStr);
             }
             // The options are written back and saved after any re-skin, whether or not the skin
-            // changed.
-            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = Skin_Com.Text;
+            // changed. The skin is kept as its folder name, the combo shows its caption.
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir = PicPathTextBox.Text;
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat = Format_Com.Text;
@@ -160,10 +160,11 @@ namespace VideoConVerterApp
                 Lang_Com.Items.Add(str);
             }
 
-            // IndexOf returns -1 when the saved value is not in the list, which leaves the combo
-            // box with no selection.
-            Skin_Com.SelectedIndex = Skin_Com.Items.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
-            int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[0].IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
+            // The saved skin folder and language code are found in SinkArr and LangArr, whose order
+            // the captions follow. IndexOf returns -1 when the saved value is not in the list,
+            // which leaves the combo box with no selection.
+            Skin_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
+            int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
             Lang_Com.SelectedIndex = index;
 
             PicPathTextBox.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir;

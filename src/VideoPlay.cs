@@ -660,9 +660,9 @@ namespace VideoConVerterApp
                     picName = SavePicPath + "\\00000." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat;
                 }
 
-                // Pins a char copy of the path for the native call. It is valid only inside this
-                // block.
-                fixed (char* pathPic = &picName.ToCharArray()[0])
+                // Pins a NUL-terminated char copy of the path for the native call, which reads up
+                // to the NUL. It is valid only inside this block.
+                fixed (char* pathPic = &(picName + "\0").ToCharArray()[0])
                 {
                     FuncDLL.ClipPicture(pathPic);
                 }

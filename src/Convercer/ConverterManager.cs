@@ -822,8 +822,10 @@ namespace VideoConVerterApp.Convercer
             {
                 if (pliTemp.ItemConfigInfo.MediaItemInfo.CropW != 0 && pliTemp.ItemConfigInfo.MediaItemInfo.CropH != 0)
                 {
-                    width = pliTemp.ItemConfigInfo.MediaItemInfo.CropW;
-                    height = pliTemp.ItemConfigInfo.MediaItemInfo.CropH;
+                    // A quarter turn (90 or 270) swaps the crop's sides in the output.
+                    bool quarter = (int)pliTemp.ItemConfigInfo.MediaItemInfo.RotateAngle % 180 == 90;
+                    width = quarter ? pliTemp.ItemConfigInfo.MediaItemInfo.CropH : pliTemp.ItemConfigInfo.MediaItemInfo.CropW;
+                    height = quarter ? pliTemp.ItemConfigInfo.MediaItemInfo.CropW : pliTemp.ItemConfigInfo.MediaItemInfo.CropH;
                 }
                 else
                 {

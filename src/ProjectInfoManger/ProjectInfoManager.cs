@@ -48,7 +48,7 @@ namespace ProjectInfoManger
                     using (var stream = File.OpenRead(info.SetInfoFileDir + "Setting.xml"))
                         info = (UserSetInfo)new XmlSerializer(typeof(UserSetInfo)).Deserialize(stream);
                 }
-                foreach (var dir in new[] { info.SetInfoFileDir, info.TempFileDir, info.Options.OutPutPath, info.VideoDownloadPath })
+                foreach (var dir in new[] { info.SetInfoFileDir, info.TempFileDir, info.Options.OutPutPath, info.Options.SnapShotDir, info.VideoDownloadPath })
                     Directory.CreateDirectory(dir);
 
                 string skins = Path.Combine(Application.StartupPath, "skins");
