@@ -48,9 +48,9 @@ intptr_t winmsg(int post, intptr_t hwnd, int32_t msg, intptr_t wparam, intptr_t 
     int ok = symbols();
     pthread_mutex_unlock(&lock);
     if (!ok || !hwnd) return 0;
-    /* Attaching a thread Mono already runs is a no-op that returns its MonoThread. */
-    void *t = M.thread_attach(M.get_root_domain());
-    if (ours && !own_thread) own_thread = t;
+    /* Only the stand-ins' own threads are attached: a managed thread calling in through a P/Invoke
+       is already Mono's, and attaching it again from inside the call can abort the runtime. */
+    if (ours && !own_thread) own_thread = M.thread_attach(M.get_root_domain());
     pthread_mutex_lock(&lock);
     if (!M.post) {
         void *img = M.image_loaded("System.Windows.Forms");

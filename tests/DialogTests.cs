@@ -53,7 +53,12 @@ namespace VideoConVerterApp.Tests
         {
             DialogResult result = DialogResult.None;
             ShowMessage.IsChecked = false;
-            var thread = Ui.StartSta(() => result = ShowMessage.MsgBox.Show("Title", "Delete it?", ShowMessage.PicType.question, MessageBoxButtons.YesNo, true));
+            var answered = new System.Threading.ManualResetEventSlim();
+            Ui.Run(() =>
+            {
+                result = ShowMessage.MsgBox.Show("Title", "Delete it?", ShowMessage.PicType.question, MessageBoxButtons.YesNo, true);
+                answered.Set();
+            });
             var box = Ui.WaitForm<ShowMessage>();
 
             Ui.On(box, () =>
@@ -69,7 +74,7 @@ namespace VideoConVerterApp.Tests
                 check.Checked = true;
             });
             Assert.Equal("Delete it?", Answer("YesBtn"));
-            Assert.True(thread.Join(Ui.Timeout));
+            Assert.True(answered.Wait(Ui.Timeout));
             Assert.Equal(DialogResult.Yes, result);
             Assert.True(ShowMessage.IsChecked);
         }

@@ -7,12 +7,35 @@ using System.Windows.Forms;
 namespace VideoConVerterApp.Tests
 {
     /// <summary>
-    /// Drives the program's windows from a test: each window runs its own message loop on an STA
-    /// thread; the test reaches it through Invoke and clicks buttons through their OnClick.
+    /// Drives the program's windows from a test: they run on one UI thread of the tests, as the
+    /// program's windows run on its one UI thread (the drawing libraries under Mono are not safe
+    /// across threads); the test reaches them through Invoke and clicks buttons through OnClick.
     /// </summary>
     internal static class Ui
     {
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(60);
+        private static readonly Control UiThread = StartUiThread();
+
+        private static Control StartUiThread()
+        {
+            Control control = null;
+            var ready = new ManualResetEventSlim();
+            StartSta(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            ready.Wait();
+            return control;
+        }
+
+        /// <summary>Runs an action on the UI thread without waiting for it (it may open a dialog).</summary>
+        public static void Run(Action action)
+        {
+            UiThread.BeginInvoke(action);
+        }
 
         public static Thread StartSta(Action action)
         {
@@ -23,16 +46,16 @@ namespace VideoConVerterApp.Tests
             return thread;
         }
 
-        /// <summary>Creates a window on its own UI thread and waits until it is shown.</summary>
+        /// <summary>Creates a window on the UI thread and waits until it is shown.</summary>
         public static T Show<T>(Func<T> create) where T : Form
         {
             T form = null;
             var shown = new ManualResetEventSlim();
-            StartSta(() =>
+            Run(() =>
             {
                 form = create();
                 form.Shown += (s, e) => shown.Set();
-                Application.Run(form);
+                form.Show();
             });
             Assert(shown.Wait(Timeout), "window not shown");
             return form;
