@@ -15,7 +15,6 @@ namespace DRM.FaceManager
     public static class FaceOption
     {
         private static readonly List<string> _languages = new List<string>();
-        private static readonly List<string> _skins = new List<string>();
         private static string _skin;
         private static string _language;
         private static string _skinsDir;
@@ -31,14 +30,10 @@ namespace DRM.FaceManager
                     _languages.Add(Path.GetFileNameWithoutExtension(file));
         }
 
-        /// <summary>Lists the skin folders in dir.</summary>
+        /// <summary>The folder holding the skins, each face in &lt;skin&gt;\face.</summary>
         public static void LoadSkins(string dir)
         {
-            _skins.Clear();
             _skinsDir = dir.Replace('\\', Path.DirectorySeparatorChar);
-            if (Directory.Exists(dir))
-                foreach (var folder in Directory.GetDirectories(dir))
-                    _skins.Add(folder);
         }
 
         public static void SetInfo(string skin, string language)
@@ -57,6 +52,9 @@ namespace DRM.FaceManager
         /// </summary>
         public static void LoadFaceForControl(Control control)
         {
+            var form = control as Form;
+            if (form != null && Icon != null)
+                form.Icon = Icon;
             if (_skinsDir == null || _skin == null)
                 return;
             string dir = Path.Combine(_skinsDir, _skin, "face");

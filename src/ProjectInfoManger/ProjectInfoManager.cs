@@ -43,9 +43,9 @@ namespace ProjectInfoManger
             public static void LoadSysSetInfo()
             {
                 var info = new UserSetInfo();
-                if (File.Exists(info.SetInfoFileDir + "Setting.xml"))
+                if (File.Exists(SetInfoFile))
                 {
-                    using (var stream = File.OpenRead(info.SetInfoFileDir + "Setting.xml"))
+                    using (var stream = File.OpenRead(SetInfoFile))
                         info = (UserSetInfo)new XmlSerializer(typeof(UserSetInfo)).Deserialize(stream);
                 }
                 foreach (var dir in new[] { info.SetInfoFileDir, info.TempFileDir, info.Options.OutPutPath, info.Options.SnapShotDir, info.VideoDownloadPath })
