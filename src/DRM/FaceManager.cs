@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -14,20 +13,14 @@ namespace DRM.FaceManager
     /// </summary>
     public static class FaceOption
     {
-        private static readonly List<string> _languages = new List<string>();
         private static string _skin;
-        private static string _language;
         private static string _skinsDir;
 
         public static Icon Icon { get; set; }
 
-        /// <summary>Lists the language files ("&lt;code&gt;.lan") in dir.</summary>
+        /// <summary>The face keeps no language list, so dir is not read.</summary>
         public static void LoadLanguages(string dir)
         {
-            _languages.Clear();
-            if (Directory.Exists(dir))
-                foreach (var file in Directory.GetFiles(dir, "*.lan"))
-                    _languages.Add(Path.GetFileNameWithoutExtension(file));
         }
 
         /// <summary>The folder holding the skins, each face in &lt;skin&gt;\face.</summary>
@@ -36,10 +29,10 @@ namespace DRM.FaceManager
             _skinsDir = dir.Replace('\\', Path.DirectorySeparatorChar);
         }
 
+        /// <summary>The face is drawn with skin; nothing reads language, so it is not kept.</summary>
         public static void SetInfo(string skin, string language)
         {
             _skin = skin;
-            _language = language;
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace DRM.MessagePro
     }
 
     /// <summary>
-    /// Reads command-line parameters of the form "name", "-name", "/name" or "name=value".
+    /// Reads the command-line parameters: each argument is a key, with an empty value.
     /// </summary>
     public static class ArgvManager
     {
@@ -85,15 +85,9 @@ namespace DRM.MessagePro
         {
             if (argv == null)
                 return null;
-            var ps = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var ps = new Dictionary<string, string>();
             foreach (var arg in argv)
-            {
-                string a = arg.TrimStart('-', '/');
-                if (a.Length == 0)
-                    continue;
-                int eq = a.IndexOf('=');
-                ps[eq < 0 ? a : a.Substring(0, eq)] = eq < 0 ? string.Empty : a.Substring(eq + 1);
-            }
+                ps[arg] = string.Empty;
             return ps;
         }
     }
