@@ -38,10 +38,14 @@ namespace VideoConVerterApp.CustContrls
             set
             {
                 if (_selectedItem == value)
+                {
                     return;
+                }
                 _selectedItem = value;
                 if (SelectedItemChanged != null)
+                {
                     SelectedItemChanged(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -49,7 +53,9 @@ namespace VideoConVerterApp.CustContrls
         public void ShowSubItem(Control item)
         {
             if (item != null && Controls.Contains(item))
+            {
                 ScrollControlIntoView(item);
+            }
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -61,7 +67,9 @@ namespace VideoConVerterApp.CustContrls
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             if (e.Control == _selectedItem)
+            {
                 SelectedItem = null;
+            }
             UpdateBackImage();
             base.OnControlRemoved(e);
         }

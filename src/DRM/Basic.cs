@@ -28,10 +28,14 @@ namespace DRM.Basic
         {
             result = text;
             if (graphics.MeasureString(text, font).Width <= width)
+            {
                 return false;
+            }
             int length = text.Length;
             while (length > 0 && graphics.MeasureString(text.Substring(0, length) + tail, font).Width > width)
+            {
                 length--;
+            }
             result = text.Substring(0, length) + tail;
             return true;
         }
@@ -58,7 +62,9 @@ namespace DRM.Basic
         private void OnPropertyChanged(string name)
         {
             if (PropertyChanged != null)
+            {
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
+            }
         }
     }
 }

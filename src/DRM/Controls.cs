@@ -24,12 +24,16 @@ namespace DRM.Controls
         {
             _items.Clear();
             if (!File.Exists(fileName))
+            {
                 return;
+            }
             foreach (var line in File.ReadAllLines(fileName))
             {
                 int eq = line.IndexOf('=');
                 if (eq > 0)
+                {
                     _items.Add(new KeyValuePair<string, string>(line.Substring(0, eq).Trim(), line.Substring(eq + 1).Replace("\\n", Environment.NewLine)));
+                }
             }
         }
 

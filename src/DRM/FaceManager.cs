@@ -47,13 +47,19 @@ namespace DRM.FaceManager
         {
             var form = control as Form;
             if (form != null && Icon != null)
+            {
                 form.Icon = Icon;
+            }
             if (_skinsDir == null || _skin == null)
+            {
                 return;
+            }
             string dir = Path.Combine(_skinsDir, _skin, "face");
             string file = Path.Combine(dir, control.Name + ".xml");
             if (!File.Exists(file))
+            {
                 return;
+            }
             var doc = new XmlDocument();
             doc.Load(file);
             foreach (XmlElement element in doc.DocumentElement.ChildNodes.OfType<XmlElement>())
@@ -65,9 +71,13 @@ namespace DRM.FaceManager
                 }
                 Control child = control.Controls.Find(element.GetAttribute("Name"), true).FirstOrDefault();
                 if (child == null)
+                {
                     throw new InvalidDataException(file + ": no control named " + element.GetAttribute("Name"));
+                }
                 foreach (XmlElement property in element.ChildNodes.OfType<XmlElement>())
+                {
                     SetProperty(control, child, property, dir);
+                }
             }
         }
 
@@ -77,19 +87,27 @@ namespace DRM.FaceManager
             string text = element.InnerText.Trim();
             PropertyDescriptor property = TypeDescriptor.GetProperties(control)[name];
             if (property == null)
+            {
                 throw new InvalidDataException(control.Name + " has no property " + name);
+            }
             object value;
             if (typeof(Image).IsAssignableFrom(property.PropertyType))
+            {
                 value = LoadImage(dir, text);
+            }
             else if (property.PropertyType == typeof(ControlImage))
             {
                 string[] names = text.Split(';');
                 value = new ControlImage { Default = LoadImage(dir, names[0]), MouseEnter = LoadImage(dir, names[1]), MouseDown = LoadImage(dir, names[2]), Disabled = LoadImage(dir, names[3]) };
             }
             else if (typeof(Control).IsAssignableFrom(property.PropertyType))
+            {
                 value = text == root.Name ? root : root.Controls.Find(text, true).First();
+            }
             else
+            {
                 value = property.Converter.ConvertFromInvariantString(text);
+            }
             property.SetValue(control, value);
         }
 
@@ -97,8 +115,12 @@ namespace DRM.FaceManager
         private static Bitmap LoadImage(string dir, string name)
         {
             using (var stream = new MemoryStream(File.ReadAllBytes(Path.Combine(dir, name))))
-            using (var image = Image.FromStream(stream))
-                return new Bitmap(image);
+            {
+                using (var image = Image.FromStream(stream))
+                {
+                    return new Bitmap(image);
+                }
+            }
         }
     }
 }

@@ -33,7 +33,9 @@ namespace DRM.MessagePro
             lock (_lock)
             {
                 if (_logFile != null)
+                {
                     File.WriteAllText(_logFile, string.Empty);
+                }
             }
         }
 
@@ -45,11 +47,15 @@ namespace DRM.MessagePro
         public static void WriteLine(string message, InfoType type)
         {
             if (type == InfoType.DEBUG && !IsDebug)
+            {
                 return;
+            }
             lock (_lock)
             {
                 if (_logFile == null)
+                {
                     return;
+                }
                 try
                 {
                     File.AppendAllText(_logFile, string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}{3}", DateTime.Now, type, message, Environment.NewLine));
@@ -84,10 +90,14 @@ namespace DRM.MessagePro
         public static Dictionary<string, string> GetParameters(string[] argv)
         {
             if (argv == null)
+            {
                 return null;
+            }
             var ps = new Dictionary<string, string>();
             foreach (var arg in argv)
+            {
                 ps[arg] = string.Empty;
+            }
             return ps;
         }
     }

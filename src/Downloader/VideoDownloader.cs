@@ -58,7 +58,9 @@ namespace Downloader
                     request.Timeout = TimeoutMs;
                     request.ReadWriteTimeout = TimeoutMs;
                     if (Downloaded > 0)
+                    {
                         request.AddRange(Downloaded);
+                    }
                     using (var response = GetResponse(request))
                     {
                         if (response == null)
@@ -95,7 +97,9 @@ namespace Downloader
             Speed = 0;
             Downloading = false;
             if (DownloadComplete != null)
+            {
                 DownloadComplete(this, new DownloadCompleteEventArgs(status, error));
+            }
         }
 
         /// <summary>The response, or null when the range starts past the end of the file.</summary>
@@ -134,17 +138,23 @@ namespace Downloader
                     clock.Restart();
                 }
                 if (_abort)
+                {
                     return DownLoadStatus.Abord;
+                }
             }
             if (Length >= 0 && Downloaded < Length)
+            {
                 throw new IOException("The connection closed before the end of the file.");
+            }
             return DownLoadStatus.Complete;
         }
 
         private void OnStartDownload()
         {
             if (StartDownload != null)
+            {
                 StartDownload(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -41,11 +41,15 @@ namespace Downloader
                     return info;
                 }
                 if (!response.ContentType.StartsWith("text/html", StringComparison.OrdinalIgnoreCase))
+                {
                     return info;
+                }
                 siteID = WebSiteID.WebPage;
                 pageUri = response.ResponseUri;
                 using (var reader = new StreamReader(response.GetResponseStream()))
+                {
                     page = reader.ReadToEnd();
+                }
             }
             Match title = Regex.Match(page, @"<title[^>]*>([^<]*)</title>", RegexOptions.IgnoreCase);
             Match poster = Regex.Match(page, @"<video\b[^>]*\bposter\s*=\s*[""']?([^""'\s>]+)", RegexOptions.IgnoreCase);
@@ -54,16 +58,22 @@ namespace Downloader
             {
                 var uri = new Uri(pageUri, WebUtility.HtmlDecode(link.Groups[1].Value));
                 if (info.Any(item => item.DownloadUrl == uri.AbsoluteUri))
+                {
                     continue;
+                }
                 try
                 {
                     using (var response = Request(uri))
                     {
                         VideoInfo media = MediaInfo(response);
                         if (media == null)
+                        {
                             continue;
+                        }
                         if (title.Success && title.Groups[1].Value.Trim().Length > 0)
+                        {
                             media.VideoTitle = WebUtility.HtmlDecode(title.Groups[1].Value.Trim());
+                        }
                         media.Thumbnails = thumbnails == null ? null : (Image)thumbnails.Clone();
                         info.Add(media);
                     }
@@ -92,9 +102,13 @@ namespace Downloader
             string extension = Path.GetExtension(name).TrimStart('.').ToLowerInvariant();
             bool isMedia = type.StartsWith("video/") || type.StartsWith("audio/");
             if (type == "text/html" || !(isMedia || MediaExtensions.Contains(extension)))
+            {
                 return null;
+            }
             if (!MediaExtensions.Contains(extension))
+            {
                 extension = type.Substring(type.IndexOf('/') + 1);
+            }
             var info = new VideoInfo();
             info.VideoTitle = name.Length > 0 ? Path.GetFileNameWithoutExtension(name) : response.ResponseUri.Host;
             info.Extention = extension;
@@ -108,8 +122,12 @@ namespace Downloader
             try
             {
                 using (var client = new WebClient())
-                using (var stream = new MemoryStream(client.DownloadData(uri)))
-                    return new Bitmap(Image.FromStream(stream));
+                {
+                    using (var stream = new MemoryStream(client.DownloadData(uri)))
+                    {
+                        return new Bitmap(Image.FromStream(stream));
+                    }
+                }
             }
             catch (Exception)
             {

@@ -70,8 +70,10 @@ namespace ProFile.Controls
             doc.Load(profilesFile);
             var lists = new Dictionary<string, List<TListItem>>();
             foreach (XmlElement list in doc.SelectNodes("/Profiles/List"))
+            {
                 lists[list.GetAttribute("Id")] = list.SelectNodes("I").OfType<XmlElement>()
                     .Select(i => new TListItem { StrValue = i.GetAttribute("Value"), StrName = i.GetAttribute("Name") }).ToList();
+            }
             foreach (XmlElement p in doc.SelectNodes("/Profiles/Group/Profile"))
             {
                 var info = new ProfileInfo
@@ -88,12 +90,18 @@ namespace ProFile.Controls
                     MaxResolution = ParseSize(p.GetAttribute("MaxResolution")),
                 };
                 foreach (XmlElement tag in p.SelectNodes("Tag"))
+                {
                     info.CusConfigList.Add(new TagConfigItem { name = tag.GetAttribute("Name"), defaultValue = tag.GetAttribute("Default"), ListItems = lists[tag.GetAttribute("List")] });
+                }
                 _profiles.Add(info);
             }
             if (File.Exists(_hiddenFile))
+            {
                 foreach (var line in File.ReadAllLines(_hiddenFile))
+                {
                     _hidden.Add(int.Parse(line));
+                }
+            }
         }
 
         private static Size ParseSize(string text)
@@ -118,7 +126,9 @@ namespace ProFile.Controls
         public void Show(Point point, int currentId)
         {
             if (_menu != null)
+            {
                 _menu.Dispose();
+            }
             var menu = _menu = new ContextMenuStrip();
             foreach (var group in _profiles.Where(p => !_hidden.Contains(p.Id)).GroupBy(p => p.Group))
             {
@@ -140,7 +150,9 @@ namespace ProFile.Controls
         private void OnSelected(int id)
         {
             if (ProfileSelected != null)
+            {
                 ProfileSelected(this, id);
+            }
         }
 
         /// <summary>
@@ -169,12 +181,20 @@ namespace ProFile.Controls
                 }
                 dlg.treeView1.ExpandAll();
                 if (dlg.ShowDialog() != DialogResult.OK)
+                {
                     return;
+                }
                 _hidden.Clear();
                 foreach (TreeNode groupNode in dlg.treeView1.Nodes)
+                {
                     foreach (TreeNode node in groupNode.Nodes)
+                    {
                         if (!node.Checked && (int)node.Tag != currentId)
+                        {
                             _hidden.Add((int)node.Tag);
+                        }
+                    }
+                }
                 Directory.CreateDirectory(Path.GetDirectoryName(_hiddenFile));
                 File.WriteAllLines(_hiddenFile, _hidden.Select(i => i.ToString()));
             }

@@ -46,16 +46,22 @@ namespace ProjectInfoManger
                 if (File.Exists(SetInfoFile))
                 {
                     using (var stream = File.OpenRead(SetInfoFile))
+                    {
                         info = (UserSetInfo)new XmlSerializer(typeof(UserSetInfo)).Deserialize(stream);
+                    }
                 }
                 foreach (var dir in new[] { info.SetInfoFileDir, info.TempFileDir, info.Options.OutPutPath, info.Options.SnapShotDir, info.VideoDownloadPath })
+                {
                     Directory.CreateDirectory(dir);
+                }
 
                 string skins = Path.Combine(Application.StartupPath, "skins");
                 foreach (var dir in Directory.Exists(skins) ? Directory.GetDirectories(skins) : new string[0])
                 {
                     if (!File.Exists(Path.Combine(dir, "MainForm.xml")))
+                    {
                         continue;
+                    }
                     string name = Path.GetFileName(dir);
                     info.SinkArr.Add(name);
                     info.SkinArrCaption.Add(char.ToUpper(name[0]) + name.Substring(1));
@@ -74,7 +80,9 @@ namespace ProjectInfoManger
             {
                 Directory.CreateDirectory(SysUserSetInfo.SetInfoFileDir);
                 using (var stream = File.Create(SetInfoFile))
+                {
                     new XmlSerializer(typeof(UserSetInfo)).Serialize(stream, SysUserSetInfo);
+                }
             }
         }
 

@@ -67,11 +67,15 @@ namespace Downloader.DataStruct
         public void Save()
         {
             if (IsLoading || string.IsNullOrEmpty(_saveFileName))
+            {
                 return;
+            }
             lock (_saveLock)
             {
                 using (var stream = File.Create(_saveFileName))
+                {
                     Serializer.Serialize(stream, this.ToList());
+                }
             }
         }
 
@@ -83,10 +87,14 @@ namespace Downloader.DataStruct
         public void Load()
         {
             if (string.IsNullOrEmpty(_saveFileName) || !File.Exists(_saveFileName))
+            {
                 return;
+            }
             List<ParseItem> items;
             using (var stream = File.OpenRead(_saveFileName))
+            {
                 items = (List<ParseItem>)Serializer.Deserialize(stream);
+            }
             IsLoading = true;
             try
             {
@@ -108,7 +116,9 @@ namespace Downloader.DataStruct
                         case VideoItemStatus.CompleteDownload:
                         case VideoItemStatus.CanImport:
                             if (!exists)
+                            {
                                 item.Status = VideoItemStatus.FileLost;
+                            }
                             break;
                     }
                     Add(item);
