@@ -13,7 +13,6 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-#include <strings.h>
 #include <sys/stat.h>
 #include <time.h>
 #include <unistd.h>
@@ -314,8 +313,9 @@ static int crop_of(const src_t *S, int c[4])
     return 1;
 }
 
-/* Video chain of one item: crop, brightness/contrast/saturation, effect, 3D, watermark, rotation,
-   flips; then (ow,oh > 0) the view type into ow x oh, fps and fades (full = 1).
+/* Video chain of one item: crop, brightness/contrast/saturation, effect, 3D, rotation, flips,
+   watermark (upright; its box is given on the unturned frame and turns with the picture); then
+   (ow,oh > 0) the view type into ow x oh, fps and fades (full = 1).
    *w,*h: the frame size at the end. Output label in cur. */
 static void video_chain(graph_t *G, src_t *S, int idx, char *cur, int *w, int *h, int ow, int oh,
                         const char *fps, int full)
@@ -347,10 +347,20 @@ static void video_chain(graph_t *G, src_t *S, int idx, char *cur, int *w, int *h
         sprintf(cur, "l%d", l);
     }
     const WatermarkInfo *wm = &it->wm;
-    if (wm->type && wm->w > 0 && wm->h > 0) {
+    int wx = wm->x - c[0], wy = wm->y - c[1], ww = wm->w, wh = wm->h;
+    const char *turn = transpose_of(it->rotate);
+    if (turn) step(G, cur, "%s", turn);
+    for (int q = turn ? (it->rotate % 360 + 360) % 360 / 90 : 0; q > 0; q--) { /* a quarter turn anticlockwise */
+        int t = wx; wx = wy; wy = W - t - ww;
+        t = ww; ww = wh; wh = t;
+        t = W; W = H; H = t;
+    }
+    if (it->flip_x) { step(G, cur, "hflip"); wx = W - wx - ww; }
+    if (it->flip_y) { step(G, cur, "vflip"); wy = H - wy - wh; }
+    if (wm->type && ww > 0 && wh > 0) {
         const char *tr = transpose_of(wm->rotate);
         int quarter = tr && tr[0] == 't';
-        int pw = quarter ? wm->h : wm->w, ph = quarter ? wm->w : wm->h, l = G->label++;
+        int pw = quarter ? wh : ww, ph = quarter ? ww : wh, l = G->label++;
         char *text = wm->type == 2 ? w2u(wm->text, 2048, 0) : NULL;
         int ok = 0;
         if (wm->type == 1 && S->wm_in >= 0) {
@@ -389,17 +399,10 @@ static void video_chain(graph_t *G, src_t *S, int idx, char *cur, int *w, int *h
             if (wm->flip_x) sb(&G->g, ",hflip");
             if (wm->flip_y) sb(&G->g, ",vflip");
             sb(&G->g, ",colorchannelmixer=aa=%.3f[w%d];[%s][w%d]overlay=x=%d:y=%d:shortest=1[l%d];",
-               (255 - t) / 255.0, l, cur, l, wm->x - c[0], wm->y - c[1], l);
+               (255 - t) / 255.0, l, cur, l, wx, wy, l);
             sprintf(cur, "l%d", l);
         }
     }
-    const char *tr = transpose_of(it->rotate);
-    if (tr) {
-        step(G, cur, "%s", tr);
-        if (tr[0] == 't') { int t = W; W = H; H = t; }
-    }
-    if (it->flip_x) step(G, cur, "hflip");
-    if (it->flip_y) step(G, cur, "vflip");
     if (ow > 0 && oh > 0) {
         if (it->view == 3) step(G, cur, "scale=%d:%d", ow, oh);
         else {
@@ -545,7 +548,8 @@ static int build_convert(job_t *J, src_t *S, argv_t *a, int64_t *total)
         free(img);
     }
     int logo_in = -1;
-    if (has_v && o->unregistered && *logo && access(logo, R_OK) == 0) {
+    if (has_v && o->unregistered) { /* a trial conversion without its logo fails */
+        if (!*logo || access(logo, R_OK)) { fprintf(stderr, "engine: cannot read %s\n", logo); goto out; }
         arg_add(a, "-loop"); arg_add(a, "1"); arg_add(a, "-i"); arg_add(a, "%s", logo);
         logo_in = n_in++;
     }
@@ -622,7 +626,10 @@ static int build_convert(job_t *J, src_t *S, argv_t *a, int64_t *total)
     }
     arg_add(a, "-max_muxing_queue_size"); arg_add(a, "4096");
     double split = o->split_time / 1e6;
-    if (split > 0 && split < sum) {
+    /* a remainder under 1 ms is the rounding of m_SplitTime (whole µs, total / number of parts):
+       it stays in the last part */
+    int parts = split > 0 ? (int)ceil((sum - 1e-3) / split) : 1;
+    if (parts > 1) {
         /* parts <name>_1.<ext>, <name>_2.<ext>, ...; the first is renamed to the output name after */
         const char *slash = strrchr(J->outfile, '/'), *dot = strrchr(J->outfile, '.');
         if (!dot || (slash && dot < slash)) dot = J->outfile + strlen(J->outfile);
@@ -631,7 +638,10 @@ static int build_convert(job_t *J, src_t *S, argv_t *a, int64_t *total)
         sb(&p, "_%%d%s", dot);
         J->part_pattern = p.s;
         if (has_v) { arg_add(a, "-force_key_frames"); arg_add(a, "expr:gte(t,n_forced*%.6f)", split); }
-        arg_add(a, "-f"); arg_add(a, "segment"); arg_add(a, "-segment_time"); arg_add(a, "%.6f", split);
+        sb_t t = {0};
+        for (int k = 1; k < parts; k++) sb(&t, "%s%.6f", k > 1 ? "," : "", k * split);
+        arg_add(a, "-f"); arg_add(a, "segment"); arg_add(a, "-segment_times"); arg_add(a, "%s", t.s);
+        free(t.s);
         arg_add(a, "-segment_start_number"); arg_add(a, "1"); arg_add(a, "-reset_timestamps"); arg_add(a, "1");
         if (*format) { arg_add(a, "-segment_format"); arg_add(a, "%s", format); }
         arg_add(a, "%s", J->part_pattern);
@@ -774,7 +784,6 @@ static struct {
     int count, state, quit, have_thread;
     int64_t base_pos, base_time; /* position at base_time (playing) or position (paused) */
     intptr_t msg_hwnd;
-    int crop[4];
     pthread_t thread;
     pthread_cond_t cond;
 } P = {.cond = PTHREAD_COND_INITIALIZER};
@@ -803,9 +812,10 @@ static void *clock_thread(void *arg)
     winmsg_thread_begin();
     pthread_mutex_lock(&g_lock);
     while (!P.quit) {
-        if (P.state == P_PLAYING && P.base_pos + now_us() - P.base_time >= preview_dur()) {
+        int64_t d = preview_dur();
+        if (P.state == P_PLAYING && P.base_pos + now_us() - P.base_time >= d) {
             P.state = P_FINISHED;
-            P.base_pos = preview_dur();
+            P.base_pos = d;
             intptr_t h = P.msg_hwnd;
             pthread_mutex_unlock(&g_lock);
             winmsg(1, h, MSG_RENDER_END, 0, 0);
@@ -907,25 +917,12 @@ void VideoConverter_SetMsgHWND(intptr_t h)
     pthread_mutex_unlock(&g_lock);
 }
 
-void VideoConverter_Render_SetCrop(int x, int y, int w, int h)
-{
-    pthread_mutex_lock(&g_lock);
-    P.crop[0] = x, P.crop[1] = y, P.crop[2] = w, P.crop[3] = h;
-    pthread_mutex_unlock(&g_lock);
-}
+void VideoConverter_Render_SetCrop(int x, int y, int w, int h) { (void)x, (void)y, (void)w, (void)h; }
 
-/* The frame at the clock's time, with the item's edits, written as jpg/bmp/png by extension.
-   The program may hand the path without a terminating NUL: it ends after the picture extension. */
+/* The frame at the clock's time, with the item's edits, written as jpg/bmp/png by extension. */
 int VideoConverter_GetCurrentBitmap2(const uint16_t *wpath)
 {
-    char *path = w2u(wpath, 1024, 1), *end = NULL;
-    for (char *c = path; *c; c++) {
-        if ((unsigned char)*c < 0x20) { *c = 0; break; }
-        static const char *ext[] = {".jpeg", ".jpg", ".bmp", ".png"};
-        for (int i = 0; i < 4; i++)
-            if (!strncasecmp(c, ext[i], strlen(ext[i]))) end = c + strlen(ext[i]);
-    }
-    if (end) *end = 0;
+    char *path = w2u(wpath, 1024, 1);
     pthread_mutex_lock(&g_lock);
     int idx = -1;
     MediaItem it;
@@ -1010,33 +1007,3 @@ void VideoConverter_Destory(void)
     pthread_mutex_unlock(&g_lock);
     if (join) pthread_join(C.thread, NULL);
 }
-
-/* ---- declared by the program but never called: plain answers ---- */
-int VideoConverter_GetMediaInfo2(const uint16_t *file, const uint16_t *tempdir, MediaInfo **out, int64_t t)
-{
-    (void)file, (void)tempdir, (void)t;
-    if (out) *out = NULL;
-    return -1;
-}
-int VideoConverter_RenderEx(const MediaItem *v, int n, const MediaItem *a, intptr_t p, int w, int h, intptr_t cp, int cw, int ch)
-{
-    (void)v, (void)n, (void)a, (void)p, (void)w, (void)h, (void)cp, (void)cw, (void)ch;
-    return -1;
-}
-void VideoConverter_GetCurrentBitmap(void **buf, int *w, int *h, int *stride, int *format)
-{
-    if (buf) *buf = NULL;
-    if (w) *w = 0;
-    if (h) *h = 0;
-    if (stride) *stride = 0;
-    if (format) *format = 0;
-}
-void VideoConverter_Render_SetWatermark(int x, int y, int w, int h) { (void)x, (void)y, (void)w, (void)h; }
-void VideoConverter_Render_GetDefaultWatermark(void *wm) { (void)wm; }
-void VideoConverter_ConvertOnCurThreadEx(void *obj, const MediaItem *v, int n, const MediaItem *a, const ConvertOption *o,
-                                         intptr_t p, int w, int h, intptr_t hmsg)
-{
-    (void)obj, (void)v, (void)n, (void)a, (void)o, (void)p, (void)w, (void)h, (void)hmsg;
-}
-void *VideoConverter_CreateConverterObj(void) { return NULL; }
-void VideoConverter_DestoryObj(void *obj) { (void)obj; }

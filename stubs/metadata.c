@@ -125,11 +125,6 @@ int GetMetaDataInfo(const uint16_t *wfile, MetaDataInfos **out, const uint16_t *
     return m ? 0 : 1;
 }
 
-void FreeMetaDataInfo(MetaDataInfos *m)
-{
-    free(m);
-}
-
 int SetMetaDataInfo(const uint16_t *wfile, const MetaDataInfos *m)
 {
     if (!m) return 1;

@@ -13,11 +13,6 @@ intptr_t SendMessage(intptr_t hwnd, intptr_t msg, intptr_t wparam, intptr_t lpar
     return winmsg(0, hwnd, (int32_t)msg, (int32_t)wparam, lparam);
 }
 
-int PostMessage(intptr_t hwnd, intptr_t msg, intptr_t wparam, intptr_t lparam)
-{
-    return (int)winmsg(1, hwnd, (int32_t)msg, (int32_t)wparam, lparam);
-}
-
 /* No other instance's window can be found here. */
 intptr_t FindWindow(const char *cls, const char *title) { (void)cls; (void)title; return 0; }
 
@@ -46,13 +41,3 @@ int CallNextHookEx(int hook, int code, int wparam, intptr_t lparam)
     (void)hook; (void)code; (void)wparam; (void)lparam;
     return 0;
 }
-
-/* No key is reported down. */
-short GetKeyState(int vkey) { (void)vkey; return 0; }
-
-int AnimateWindow(intptr_t hwnd, int time, int flags) { (void)hwnd; (void)time; (void)flags; return 1; }
-
-/* No Win32 device context exists for an X window. */
-intptr_t GetDCEx(intptr_t hwnd, intptr_t region, unsigned flags) { (void)hwnd; (void)region; (void)flags; return 0; }
-
-intptr_t SetFocus(intptr_t hwnd) { (void)hwnd; return 0; }
