@@ -735,6 +735,12 @@ static void *convert_thread(void *arg)
     return NULL;
 }
 
+static int64_t item_len(const MediaItem *it)
+{
+    int64_t s = it->start > 0 ? it->start : 0, e = it->end > s ? it->end : it->info.duration;
+    return e > s ? e - s : 0;
+}
+
 int VideoConverter_Convert(const MediaItem *items, int count, const ConvertOption *opt, intptr_t rend, int rw,
                            int rh, intptr_t hmsg)
 {
@@ -756,10 +762,7 @@ int VideoConverter_Convert(const MediaItem *items, int count, const ConvertOptio
     if (!mkdtemp(J->tmp)) J->tmp[0] = 0;
     /* the length is known at once: the program reads it right after this returns */
     int64_t total = 0;
-    for (int i = 0; i < count; i++) {
-        int64_t s = items[i].start > 0 ? items[i].start : 0, e = items[i].end > s ? items[i].end : items[i].info.duration;
-        if (e > s) total += e - s;
-    }
+    for (int i = 0; i < count; i++) total += item_len(&items[i]);
     C.dur = total > 0 ? total : 1;
     C.cur = 0;
     C.abort = 0;
@@ -788,11 +791,6 @@ static struct {
     pthread_cond_t cond;
 } P = {.cond = PTHREAD_COND_INITIALIZER};
 
-static int64_t item_len(const MediaItem *it)
-{
-    int64_t s = it->start > 0 ? it->start : 0, e = it->end > s ? it->end : it->info.duration;
-    return e > s ? e - s : 0;
-}
 static int64_t preview_dur(void) /* g_lock held; the program rewrites the items in place */
 {
     int64_t d = 0;
