@@ -237,7 +237,8 @@ namespace VideoConVerterApp
             string url = null;
             IDataObject iData = null;
             iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(DataFormats.Text) || iData.GetDataPresent(DataFormats.OemText) || iData.GetDataPresent(DataFormats.StringFormat))
+            // Under Mono an empty clipboard gives no data object.
+            if (iData != null && (iData.GetDataPresent(DataFormats.Text) || iData.GetDataPresent(DataFormats.OemText) || iData.GetDataPresent(DataFormats.StringFormat)))
             {
                 url = iData.GetData(DataFormats.Text).ToString().Trim();
             }

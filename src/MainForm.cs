@@ -236,6 +236,7 @@ namespace VideoConVerterApp
             }
             if (ItemsTempConverter.Count == 0)
                 return;
+            Directory.CreateDirectory(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
             ConverterManager.IsMergeFiles = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles = MergeCheck.Checked;
             ConverterManager.IsApplyToAll = ApplyAllCheck.Checked;
             ConverterManager.LastOptionItem = playListView.SelectedItem ?? ItemsTempConverter[0];
@@ -248,7 +249,18 @@ namespace VideoConVerterApp
         private void StopBtn_Click(object sender, EventArgs e)
         {
             if (ConverterManager.IsConverting)
+            {
+                // The engine ends the aborted row with its end message: marked failed first, it
+                // is not taken for converted.
+                foreach (PlayListItem item in playListView.ItemsList)
+                {
+                    if (item.ConvertState == ConvertStates.CONVERTING)
+                    {
+                        item.ConvertState = ConvertStates.FAILED;
+                    }
+                }
                 ConverterManager.FunctionIdens = 1;
+            }
         }
 
         private void ConverterManager_ConvertStateChanged(object sender, EventArgs e)
@@ -262,6 +274,23 @@ namespace VideoConVerterApp
             StopBtn.Enabled = converting;
             foreach (Control control in new Control[] { ConvertBtn, AddBtn, EditBtn, SplitBtn, SettingBtn, OptionBtn, MergeCheck, ApplyAllCheck, PlayBtn })
                 control.Enabled = !converting;
+            if (downloadForm != null)
+            {
+                downloadForm.CanImport = !converting;
+            }
+            if (!converting)
+            {
+                // The rows keep their success or failed marks until the user has seen the end of
+                // the run, then can be worked on again.
+                if (ConverterManager.IsSuccess)
+                {
+                    ShowMessage.MsgBox.Show("Information", "Conversion completed.", ShowMessage.PicType.right);
+                }
+                foreach (PlayListItem item in playListView.ItemsList)
+                {
+                    item.ConvertState = ConvertStates.DEFAULT;
+                }
+            }
         }
 
         private void PlayBtn_Click(object sender, EventArgs e)

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using VideoConVerterApp.Convercer;
 using VideoConVerterApp.CustContrls;
@@ -25,12 +28,11 @@ namespace VideoConVerterApp.Tests
         }
 
         [Fact]
-        public void ConvertWritesEachRowWithItsProfileAndMarksItDone()
+        public void ConvertWritesEachRowWithItsProfileMarksItDoneAndHandsTheRowsBack()
         {
             var rows = _window.Add(Media.Clip, Media.Tone);
-            _window.Convert();
+            Assert.Equal(new[] { ConvertStates.SUCCESS, ConvertStates.SUCCESS }, _window.Convert());
 
-            Assert.All(rows, r => Assert.Equal(ConvertStates.SUCCESS, r.ConvertState));
             Assert.Equal(100, Ui.On(rows[0], () => Ui.Field<PlayProgressBar>(rows[0], "ConvertProgressBar").Value * 100 / Ui.Field<PlayProgressBar>(rows[0], "ConvertProgressBar").MaxValue));
             Assert.Equal("h264\naac", Media.Probe(Output("clip.mp4"), "stream=codec_name"));
             Assert.Equal("320\n240", Media.Probe(Output("clip.mp4"), "stream=width,height", "v:0"));
@@ -38,27 +40,58 @@ namespace VideoConVerterApp.Tests
             Assert.Equal("mp3", Media.Probe(Output("tone.mp3"), "stream=codec_name"));
             Assert.InRange(Media.Duration(Output("tone.mp3")), 3.8, 4.3);
             Assert.True(Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled));
+            // The rows can be worked on again: the profile button is back and the marks are gone.
+            Assert.All(rows, r => Assert.True(Ui.On(r, () => Ui.Field<XuImageButton>(r, "ConvertTypeBtn").Visible && !Ui.Field<PictureBox>(r, "ConvertStatePic").Visible)));
         }
 
         [Fact]
-        public void ARowsStopSkipsItAndTheMainStopEndsTheRun()
+        public void ATypedOutputFolderThatDoesNotExistYetReceivesTheFiles()
+        {
+            string folder = Path.Combine(_output, "new", "folder");
+            _window.Add(Media.Tone);
+            Ui.On(_window.Form, () => Ui.Field<TextBox>(_window.Form, "OutputPathText").Text = folder);
+            Assert.Equal(new[] { ConvertStates.SUCCESS }, _window.Convert());
+            Assert.True(File.Exists(Path.Combine(folder, "tone.mp3")));
+        }
+
+        [Fact]
+        public void ARowsStopSkipsItAndTheMainStopMarksTheConvertingRowFailedAndEndsTheRun()
         {
             var rows = _window.Add(Media.Long, Media.Clip);
-            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            var convert = Ui.Field<XuImageButton>(_window.Form, "ConvertBtn");
+            Ui.Press(convert);
             Ui.WaitUntil(() => rows[0].ConvertState == ConvertStates.CONVERTING, "first row not converting");
             Ui.Press(rows[0].StopBtn);
-            Ui.WaitUntil(() => !ConverterManager.IsConverting, "run not ended");
-            Assert.Equal(ConvertStates.FORBIDDEN, rows[0].ConvertState);
-            Assert.Equal(ConvertStates.SUCCESS, rows[1].ConvertState);
+            Assert.Equal(new[] { ConvertStates.FORBIDDEN, ConvertStates.SUCCESS }, _window.Done());
             Assert.True(File.Exists(Output("clip.mp4")));
 
-            Ui.Press(rows[0].StopBtn);
-            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            var states = new List<ConvertStates>();
+            Ui.On(rows[0], () => rows[0].ConvertStateChanged += (s, old) => states.Add(rows[0].ConvertState));
+            Ui.Press(convert);
             Ui.WaitUntil(() => rows[0].ConvertState == ConvertStates.CONVERTING, "first row not converting again");
             Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopBtn"));
-            Ui.WaitUntil(() => !ConverterManager.IsConverting, "main stop did not end the run");
+            // No done message: the rows come back at once, and the stopped row was never taken for converted.
+            Ui.WaitUntil(() => Ui.On(_window.Form, () => rows.All(r => r.ConvertState == ConvertStates.DEFAULT)), "rows not back after the stop");
+            Thread.Sleep(1000);
+            Assert.Equal(new[] { ConvertStates.ALLOWCONVERT, ConvertStates.CONVERTING, ConvertStates.FAILED, ConvertStates.DEFAULT }, states.ToArray());
+            Assert.Equal(new[] { "clip.mp4" }, Directory.GetFiles(_output, "clip*").Select(Path.GetFileName));
             Assert.True(Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled));
-            Assert.NotEqual(ConvertStates.CONVERTING, rows[1].ConvertState);
+        }
+
+        [Fact]
+        public void ARowThatFailsKeepsItsBarWhileTheNextRowConverts()
+        {
+            string gone = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mp4");
+            File.Copy(Media.Clip, gone);
+            var rows = _window.Add(gone, Media.Long);
+            File.Delete(gone);
+            var bars = rows.Select(r => Ui.Field<PlayProgressBar>(r, "ConvertProgressBar")).ToArray();
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            Ui.WaitUntil(() => rows[0].ConvertState == ConvertStates.FAILED && bars[1].Value > 0, "next row not converting after the failed one");
+            // A tick of the progress timer the failed row had.
+            Thread.Sleep(1500);
+            Assert.Equal(0, Ui.On(rows[0], () => bars[0].Value));
+            Assert.Equal(new[] { ConvertStates.FAILED, ConvertStates.SUCCESS }, _window.Done());
         }
 
         [Fact]

@@ -7,15 +7,6 @@ namespace VideoConVerterApp.Tests
 {
     public class DialogTests
     {
-        private static string Answer(string click)
-        {
-            var box = Ui.WaitForm<ShowMessage>();
-            string text = Ui.On(box, () => Ui.Field<Label>(box, "textBoxMessage").Text);
-            Ui.Click(Ui.Field<XuImageButton>(box, click));
-            Ui.WaitUntil(() => box.IsDisposed || !box.Visible, "message box not closed");
-            return text;
-        }
-
         [Fact]
         public void RegisterAsksForTheEmailAndRefusesEveryCode()
         {
@@ -23,7 +14,7 @@ namespace VideoConVerterApp.Tests
             var register = Ui.Field<XuImageButton>(regist, "RegistNowBtn");
 
             Ui.Click(register);
-            Assert.Equal("Enter your License Email.", Answer("OkBtn"));
+            Assert.Equal("Enter your License Email.", Ui.Answer());
 
             Ui.On(regist, () =>
             {
@@ -31,7 +22,7 @@ namespace VideoConVerterApp.Tests
                 Ui.Field<TextBox>(regist, "txtRegistrationCode").Text = "ABCD-EFGH-1234";
             });
             Ui.Click(register);
-            Assert.Equal("Register failure.", Answer("OkBtn"));
+            Assert.Equal("Register failure.", Ui.Answer());
             Assert.NotEqual(0, ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsRegist);
             Assert.NotEqual(DialogResult.OK, regist.DialogResult);
             Ui.Close(regist);
@@ -73,7 +64,7 @@ namespace VideoConVerterApp.Tests
                 Assert.True(check.Visible);
                 check.Checked = true;
             });
-            Assert.Equal("Delete it?", Answer("YesBtn"));
+            Assert.Equal("Delete it?", Ui.Answer("YesBtn"));
             Assert.True(answered.Wait(Ui.Timeout));
             Assert.Equal(DialogResult.Yes, result);
             Assert.True(ShowMessage.IsChecked);

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Downloader.DataStruct;
 using DRM.FaceManager;
 using ProjectInfoManger;
+using VideoConVerterApp.CustContrls;
 using Xunit;
 
 namespace VideoConVerterApp.Tests
@@ -167,9 +168,24 @@ namespace VideoConVerterApp.Tests
 
             foreach (var file in new[] { "clip.mp4", "Test page.mp4" })
                 Assert.Equal(_clip, File.ReadAllBytes(Path.Combine(_dir, "Download", file)));
-            Ui.Click(Ui.Field<XuImageButton>(_window, "btn_importAll"));
-            Ui.WaitUntil(() => Ui.On(_main, () => _main.playListView.ItemsList.Count) == 2, "files not in the playlist");
-            Assert.Equal(new[] { clip.FileName, page.FileName }, Ui.On(_main, () => _main.playListView.ItemsList.Select(r => r.ItemConfigInfo.MediaItemInfo.FileName).ToArray()));
+
+            // Nothing is imported while the main window converts, and all can be once it is done.
+            var importAll = Ui.Field<XuImageButton>(_window, "btn_importAll");
+            Func<bool[]> imports = () => Ui.On(_window, () => Ui.Field<Control>(_window, "lsv_videoInfo").Controls.OfType<DRMListViewItem>()
+                .Select(i => i.Btn_import_enabled).Concat(new[] { importAll.Enabled }).ToArray());
+            Ui.On(_main, () =>
+            {
+                _main.AddFiles(new[] { Media.Long });
+                Ui.Field<TextBox>(_main, "OutputPathText").Text = _dir;
+            });
+            Ui.Press(Ui.Field<XuImageButton>(_main, "ConvertBtn"));
+            Assert.Equal(new[] { false, false, false }, imports());
+            Assert.Equal("Conversion completed.", Ui.Answer());
+            Ui.WaitUntil(() => imports().All(enabled => enabled), "import not enabled after the run");
+
+            Ui.Click(importAll);
+            Ui.WaitUntil(() => Ui.On(_main, () => _main.playListView.ItemsList.Count) == 3, "files not in the playlist");
+            Assert.Equal(new[] { clip.FileName, page.FileName }, Ui.On(_main, () => _main.playListView.ItemsList.Skip(1).Select(r => r.ItemConfigInfo.MediaItemInfo.FileName).ToArray()));
             Close();
         }
 
@@ -195,9 +211,12 @@ namespace VideoConVerterApp.Tests
         }
 
         [Fact]
-        public void UrlsServingNoMediaGiveParseErrorAndNoFile()
+        public void AnEmptyClipboardAndUrlsServingNoMediaGiveNoFile()
         {
             Open();
+            Ui.On(_window, () => Clipboard.Clear());
+            Ui.Click(Ui.Field<XuImageButton>(_window, "btn_paste"));
+            Assert.Equal("URL can not be null or empty.", Ui.Answer());
             foreach (var name in new[] { "text.txt", "empty.html", "missing.mp4" })
             {
                 Paste(name);

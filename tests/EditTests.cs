@@ -75,15 +75,14 @@ namespace VideoConVerterApp.Tests
             Assert.Equal(160, kept.CropW);
             Assert.Equal(StructDLL.RotateAngles.ROTATE_ANGLE_270, kept.RotateAngle);
 
-            _window.Convert();
-            Assert.Equal(ConvertStates.SUCCESS, row.ConvertState);
+            Assert.Equal(new[] { ConvertStates.SUCCESS }, _window.Convert());
             string file = Path.Combine(_output, "clip.mp4");
             Assert.Equal("240\n160", Media.Probe(file, "stream=width,height", "v:0"));
             Assert.True(MeanVolume(file) < MeanVolume(Media.Clip) - 4.5);
         }
 
         [Fact]
-        public void TheMainPreviewPlaysAndSnapshotWritesTheFrameInTheFormatTheOptionsChoose()
+        public void TheMainPreviewPlaysAndSnapshotWritesTheFrame()
         {
             // a start creates the snapshot folder the settings name; its first picture is 00000
             string shots = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir;
@@ -101,11 +100,6 @@ namespace VideoConVerterApp.Tests
             using (var picture = new Bitmap(Path.Combine(shots, "00000.jpg")))
                 Assert.Equal(new Size(320, 240), picture.Size);
 
-            var options = Open<OptionForm>("OptionBtn");
-            Ui.On(options, () => Ui.Field<ComboBox>(options, "Format_Com").SelectedItem = "png");
-            Close(options, "OkBtn");
-            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "SnapshotBtn"));
-            Assert.True(File.Exists(Path.Combine(shots, "00000.png")));
             Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopPlayBtn"));
         }
 

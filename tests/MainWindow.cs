@@ -47,11 +47,24 @@ namespace VideoConVerterApp.Tests
             return Ui.On(Form, () => List.ItemsList.ToArray());
         }
 
-        /// <summary>Clicks Convert and waits until the run has ended.</summary>
-        public void Convert()
+        /// <summary>
+        /// Clicks Convert, waits for the message that ends a run and answers it; returns the rows'
+        /// states while it was shown (after it the rows are back to DEFAULT).
+        /// </summary>
+        public ConvertStates[] Convert()
         {
             Ui.Press(Ui.Field<XuImageButton>(Form, "ConvertBtn"));
-            Ui.WaitUntil(() => !ConverterManager.IsConverting, "conversion not ended");
+            return Done();
+        }
+
+        public ConvertStates[] Done()
+        {
+            Ui.WaitForm<ShowMessage>();
+            ConvertStates[] states = Ui.On(Form, () => List.ItemsList.Select(r => r.ConvertState).ToArray());
+            Assert.Equal("Conversion completed.", Ui.Answer());
+            Assert.False(ConverterManager.IsConverting);
+            Ui.WaitUntil(() => Ui.On(Form, () => List.ItemsList.All(r => r.ConvertState == ConvertStates.DEFAULT)), "rows not back to DEFAULT");
+            return states;
         }
 
         public void Dispose()

@@ -28,7 +28,7 @@ namespace VideoConVerterApp.Tests
         [Fact]
         public void TagsAndCoverSetInTheEditorAreInTheConvertedMp4()
         {
-            var row = AddClip("tagged", "-metadata title=\"Clip title\"");
+            var row = AddClip("tagged", "-metadata title=\"Clip title\" -metadata track=7");
             string cover = Picture("cover", "red");
 
             var editor = OpenEditor(row);
@@ -47,7 +47,7 @@ namespace VideoConVerterApp.Tests
                 typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Field<PictureBox>(editor, "Audio_PicBox"), new object[] { drop });
             });
             Close(editor, "OKBtn");
-            Convert(row);
+            Assert.Equal(new[] { ConvertStates.SUCCESS }, window.Convert());
 
             var tags = Tags(Output(row));
             foreach (string tag in new[] { "title=New title", "artist=An artist", "album=An album", "genre=Jazz", "date=2024", "track=3/12" })
@@ -72,7 +72,7 @@ namespace VideoConVerterApp.Tests
                 "Audio_Truck1_TextBox", "Audio_Truck2_TextBox" }.Select(name => Box(editor, name).Text).ToArray()));
             Assert.NotSame(Ui.Field<PictureBox>(editor, "TempPicBox").Image, Ui.Field<PictureBox>(editor, "Audio_PicBox").Image);
             Close(editor, "OKBtn");
-            Convert(row);
+            Assert.Equal(new[] { ConvertStates.SUCCESS }, window.Convert());
 
             var tags = Tags(Output(row));
             foreach (string tag in new[] { "title=Source title", "artist=Source artist", "track=7" })
@@ -92,16 +92,6 @@ namespace VideoConVerterApp.Tests
             var editor = OpenEditor(row);
             Assert.Equal(new[] { "Kept title", "" }, Ui.On(editor, () => new[] { Box(editor, "Audio_Title_TextBox").Text, Box(editor, "Audio_Album_TextBox").Text }));
             Close(editor, "CancelBtn");
-        }
-
-        [Fact]
-        public void TrackNumberSetInTheEditorReplacesTheSourceOne()
-        {
-            var row = AddClip("track", "-metadata track=7");
-            Edit(row, "OKBtn", ("Audio_Truck1_TextBox", "2"), ("Audio_Truck2_TextBox", "9"));
-            Convert(row);
-
-            Assert.Contains("track=2/9", Tags(Output(row)));
         }
 
         /// <summary>Makes a short clip with ffmpeg (tags as ffmpeg options, and a cover picture if given) and adds it as the only row.</summary>
@@ -144,13 +134,6 @@ namespace VideoConVerterApp.Tests
         private static TextBox Box(MediaDataSet editor, string name)
         {
             return Ui.Field<TextBox>(editor, name);
-        }
-
-        /// <summary>Clicks Convert and waits for the row's success and the end of the run, which follows the tag writing.</summary>
-        private void Convert(PlayListItem row)
-        {
-            Ui.Click(Ui.Field<XuImageButton>(window.Form, "ConvertBtn"));
-            Ui.WaitUntil(() => row.ConvertState == ConvertStates.SUCCESS && !ConverterManager.IsConverting, "conversion not ended");
         }
 
         /// <summary>The row's output file; the program names it with Windows separators, which the stand-ins map.</summary>

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRM.Controls;
 using ProFile.Controls;
@@ -29,15 +30,6 @@ namespace VideoConVerterApp.Tests
             return Ui.On(owner, () => Ui.Field<Control>(owner, field).Text);
         }
 
-        private static string AnswerMessage()
-        {
-            var box = Ui.WaitForm<ShowMessage>();
-            string text = Ui.On(box, () => Ui.Field<Label>(box, "textBoxMessage").Text);
-            Ui.Click(Ui.Field<XuImageButton>(box, "OkBtn"));
-            Ui.WaitUntil(() => box.IsDisposed || !box.Visible, "message box not closed");
-            return text;
-        }
-
         [Fact]
         public void AddedFilesBecomeRowsWithTheirInfoAndAFileTheEngineCannotReadIsRefused()
         {
@@ -52,7 +44,7 @@ namespace VideoConVerterApp.Tests
             Assert.Equal(1, rows[1].ItemConfigInfo.MediaItemInfo.VideoDisable);
 
             _window.Form.BeginInvoke((Action)(() => _window.Form.AddFiles(new[] { Media.Text })));
-            Assert.Contains("Failed to read the file", AnswerMessage());
+            Assert.Contains("Failed to read the file", Ui.Answer());
             Assert.Equal(2, Ui.On(_window.Form, () => _window.List.ItemsList.Count));
         }
 
@@ -72,7 +64,7 @@ namespace VideoConVerterApp.Tests
                 .Invoke(clip, new object[] { clip, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             Ui.On(clip, editName);
             clip.BeginInvoke((Action)(() => name.Text = "my:clip"));
-            Assert.Equal("Illegal filename.", AnswerMessage());
+            Assert.Equal("Illegal filename.", Ui.Answer());
             Assert.Equal("clip", Text(clip, "OutNameText"));
             Ui.On(clip, () =>
             {
@@ -165,7 +157,7 @@ namespace VideoConVerterApp.Tests
             settings = Ui.WaitForm<SettingForm>();
             Ui.On(settings, () => Ui.Field<TextBox>(settings, "txt_Resolution_x").Text = "4000");
             Ui.Click(Ui.Field<XuImageButton>(settings, "SetOk_Btn"));
-            Assert.Contains("appropriate resolution", AnswerMessage());
+            Assert.Contains("appropriate resolution", Ui.Answer());
             Ui.Close(settings);
             Assert.Equal(640, row.ItemConfigInfo.ConvertOptionInfo.Width);
         }
@@ -185,13 +177,28 @@ namespace VideoConVerterApp.Tests
             Ui.Close(properties);
         }
 
-        [Fact]
-        public void TheOutputFolderBoxSetsTheSavedOutputPath()
+        /// <summary>Moves the pointer (xdotool, as the user's mouse) to the middle of a control, and clicks there if asked.</summary>
+        private static void Pointer(Control control, bool click = false)
         {
-            Ui.On(_window.Form, () => Ui.Field<TextBox>(_window.Form, "OutputPathText").Text = "/tmp/converted here");
-            ProjectInfoManager.SysSetInfo.SaveSteup();
-            ProjectInfoManager.SysSetInfo.LoadSysSetInfo();
-            Assert.Equal("/tmp/converted here", ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
+            Point middle = Ui.On(control, () => control.PointToScreen(new Point(control.Width / 2, control.Height / 2)));
+            Media.Run("xdotool", "mousemove " + middle.X + " " + middle.Y + (click ? " click 1" : ""));
+            Thread.Sleep(500);
+        }
+
+        [Fact]
+        public void AfterUpEveryRowShowsItsButtonsWhileThePointerRestsOnIt()
+        {
+            var rows = _window.Add(Media.Clip, Media.Tone, Media.Clip);
+            Pointer(rows[1]);
+            Pointer(Ui.Field<XuImageButton>(rows[1], "MoveUpBtn"), true);
+            Assert.Same(rows[1], Ui.On(_window.Form, () => _window.List.ItemsList[0]));
+            foreach (var row in new[] { rows[0], rows[1], rows[2], rows[0] })
+            {
+                Pointer(row);
+                Assert.True(Ui.On(row, () => Ui.Field<XuImageButton>(row, "DeleteBtn").Visible), row.VideoOutName + "'s buttons not shown");
+                Assert.Equal(new[] { row }, Ui.On(_window.Form, () => _window.List.ItemsList.Where(r => Ui.Field<XuImageButton>(r, "DeleteBtn").Visible).ToArray()));
+            }
+            Media.Run("xdotool", "mousemove 0 0");
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using DRM.MessagePro;
 using ProjectInfoManger;
 using Xunit;
@@ -27,8 +27,11 @@ namespace VideoConVerterApp.Tests
             Assert.Equal(1, info.IsRegist);
             Assert.Contains("default", info.SinkArr);
             Assert.Contains("en_us", info.LangArr);
-            Assert.Equal(new Size(960, 640), Ui.On(form, () => form.Size));
-            Assert.NotNull(Ui.On(form, () => form.Icon));
+            // The skin's layout and picture, and the program's own icon.
+            Assert.Equal(500, Ui.On(form, () => Ui.Field<Control>(form, "TitleLab").Width));
+            Assert.NotNull(Ui.On(form, () => Ui.Field<PictureBox>(form, "MainImage").Image));
+            Assert.NotNull(FormStyleFunc.Icon);
+            Assert.Same(FormStyleFunc.Icon, Ui.On(form, () => form.Icon));
             Assert.True(Directory.Exists(info.TempFileDir));
 
             info.Options.PicFormat = "png";

@@ -117,6 +117,16 @@ namespace VideoConVerterApp.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>Waits for the message box, clicks its button and returns its message.</summary>
+        public static string Answer(string button = "OkBtn")
+        {
+            var box = WaitForm<ShowMessage>();
+            string text = On(box, () => Field<Label>(box, "textBoxMessage").Text);
+            Click(Field<XuImageButton>(box, button));
+            WaitUntil(() => box.IsDisposed || !box.Visible, "message box not closed");
+            return text;
+        }
+
         public static void Close(Form form)
         {
             if (!form.IsDisposed)

@@ -1375,7 +1375,10 @@ namespace VideoConVerterApp.CustContrls
                                     timer1.Stop();
                                     timer1.Dispose();
                                 }
-                                this.IsMouseEntered--;
+                                // Enter and leave can be lost while a button is held, so the count
+                                // follows where the pointer is now.
+                                bool inside = this.ClientRectangle.Contains(this.PointToClient(Control.MousePosition));
+                                this.IsMouseEntered = inside ? Math.Max(this.IsMouseEntered - 1, 1) : 0;
                             };
                         t.Interval = 50;
                         t.Start();
@@ -2121,6 +2124,10 @@ namespace VideoConVerterApp.CustContrls
                     break;
                 case ConvertStates.FAILED:
                     StopBtn.Visible = false; 
+                    if (timerConverter != null)
+                    {
+                        timerConverter.Stop();
+                    }
                     PlayListView pv = this.Parent as PlayListView;
                     if (pv != null && pv.ListItemsConvertStateFailedImage != null)
                     {
