@@ -106,7 +106,9 @@ namespace VideoConVerterApp
         private void ConvertProFile_ProfileSelected(object sender, int id)
         {
             if (playListView.SelectedItem != null)
+            {
                 playListView.SelectedItem.ConverterTypeId = id;
+            }
         }
 
         private void MainImage_MouseDown(object sender, MouseEventArgs e)
@@ -136,7 +138,9 @@ namespace VideoConVerterApp
                 dlg.Filter = "Media files|*.mp4;*.m4v;*.mov;*.avi;*.wmv;*.asf;*.mkv;*.webm;*.flv;*.mpg;*.mpeg;*.vob;*.ts;*.3gp;*.ogv;"
                     + "*.mp3;*.wav;*.wma;*.m4a;*.aac;*.ac3;*.flac;*.ogg;*.mka;*.amr;*.aiff|All files|*.*";
                 if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
                     AddFiles(dlg.FileNames);
+                }
             }
         }
 
@@ -172,13 +176,17 @@ namespace VideoConVerterApp
         private void SettingBtn_Click(object sender, EventArgs e)
         {
             if (playListView.SelectedItem != null)
+            {
                 new SettingForm(playListView.SelectedItem).ShowDialog();
+            }
         }
 
         private void PropertyBtn_Click(object sender, EventArgs e)
         {
             if (playListView.SelectedItem != null)
+            {
                 new PropertForm { mainForm = this }.ShowDialog();
+            }
         }
 
         private void BrowseBtn_Click(object sender, EventArgs e)
@@ -187,7 +195,9 @@ namespace VideoConVerterApp
             {
                 dlg.SelectedPath = OutputPathText.Text;
                 if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
                     OutputPathText.Text = dlg.SelectedPath;
+                }
             }
         }
 
@@ -208,7 +218,9 @@ namespace VideoConVerterApp
         private void SplitBtn_Click(object sender, EventArgs e)
         {
             if (playListView.ItemsList.Count > 0)
+            {
                 new SplitForm().ShowDialog(playListView.ItemsList);
+            }
         }
 
         private void OptionBtn_Click(object sender, EventArgs e)
@@ -223,7 +235,9 @@ namespace VideoConVerterApp
         private void ConvertBtn_Click(object sender, EventArgs e)
         {
             if (playListView.ItemsList.Count == 0 || ConverterManager.IsConverting)
+            {
                 return;
+            }
             VideoPlay.VideoPlayer.StopPlay();
             ItemsTempConverter.Clear();
             foreach (PlayListItem item in playListView.ItemsList)
@@ -235,7 +249,9 @@ namespace VideoConVerterApp
                 }
             }
             if (ItemsTempConverter.Count == 0)
+            {
                 return;
+            }
             Directory.CreateDirectory(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
             ConverterManager.IsMergeFiles = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles = MergeCheck.Checked;
             ConverterManager.IsApplyToAll = ApplyAllCheck.Checked;
@@ -273,7 +289,9 @@ namespace VideoConVerterApp
             bool converting = ConverterManager.IsConverting;
             StopBtn.Enabled = converting;
             foreach (Control control in new Control[] { ConvertBtn, AddBtn, EditBtn, SplitBtn, SettingBtn, OptionBtn, MergeCheck, ApplyAllCheck, PlayBtn })
+            {
                 control.Enabled = !converting;
+            }
             if (downloadForm != null)
             {
                 downloadForm.CanImport = !converting;
@@ -324,7 +342,9 @@ namespace VideoConVerterApp
         private void SnapshotBtn_Click(object sender, EventArgs e)
         {
             if (VideoPlay.VideoPlayer.PlayState != VideoPlay.PlayerState.Default)
+            {
                 VideoPlay.VideoPlayer.ClipPicture();
+            }
         }
 
         private void VideoPlayer_PlayStateChanged(object sender, EventArgs e)
@@ -348,7 +368,9 @@ namespace VideoConVerterApp
         protected override void DefWndProc(ref Message m)
         {
             if (m.Msg == MSG_RENDER_END)
+            {
                 VideoPlay.VideoPlayer.PlayState = VideoPlay.PlayerState.Finished;
+            }
             base.DefWndProc(ref m);
         }
 

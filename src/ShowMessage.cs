@@ -434,8 +434,12 @@ namespace VideoConVerterApp
                 showmsgfrm.ckb_messageNextShow.Checked = IsChecked;
                 // Mono reads a binding when it is added, before the Show* values are set here.
                 foreach (Control control in showmsgfrm.Controls)
+                {
                     foreach (Binding binding in control.DataBindings)
+                    {
                         binding.ReadValue();
+                    }
+                }
                 DialogResult r = showmsgfrm.ShowDialog();
                 // The check state is read back whatever button closed the dialog. It is stored in
                 // the static IsChecked, so it is shared by every dialog.

@@ -65,8 +65,14 @@ namespace VideoConVerterApp.Tests
             while (_server.IsListening)
             {
                 HttpListenerContext context;
-                try { context = _server.GetContext(); }
-                catch (Exception) { return; }
+                try
+                {
+                    context = _server.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
                 var response = context.Response;
                 try
                 {
@@ -79,7 +85,9 @@ namespace VideoConVerterApp.Tests
                     }
                     string range = context.Request.Headers["Range"];
                     lock (_ranges)
+                    {
                         _ranges.Add(range);
+                    }
                     int start = range == null ? 0 : int.Parse(range.Substring(6).TrimEnd('-'));
                     if (range != null)
                     {
@@ -93,7 +101,9 @@ namespace VideoConVerterApp.Tests
                         response.OutputStream.Write(data, i, Math.Min(2048, data.Length - i));
                         response.OutputStream.Flush();
                         if (_slow)
+                        {
                             Thread.Sleep(100);
+                        }
                     }
                     response.Close();
                 }
@@ -167,7 +177,9 @@ namespace VideoConVerterApp.Tests
             ParseItem page = Downloaded("page.html");
 
             foreach (var file in new[] { "clip.mp4", "Test page.mp4" })
+            {
                 Assert.Equal(_clip, File.ReadAllBytes(Path.Combine(_dir, "Download", file)));
+            }
 
             // Nothing is imported while the main window converts, and all can be once it is done.
             var importAll = Ui.Field<XuImageButton>(_window, "btn_importAll");
@@ -255,7 +267,9 @@ namespace VideoConVerterApp.Tests
         public void Dispose()
         {
             if (_main != null && !_main.IsDisposed)
+            {
                 Ui.Close(_main);
+            }
             _server.Close();
             Directory.Delete(_dir, true);
         }

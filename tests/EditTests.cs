@@ -53,7 +53,9 @@ namespace VideoConVerterApp.Tests
             Ui.Press(Ui.Field<XuImageButton>(edit, "ClockwiseVideoBtn"));
             Ui.Press(Ui.Field<XuImageButton>(edit, "TabAudioEffectBtn"));
             for (int i = 0; i < 5; i++)
+            {
                 Ui.Press(Ui.Field<XuImageButton>(edit, "btn_subVol"));
+            }
             Ui.Press(Ui.Field<XuImageButton>(edit, "TabWatermarkBtn"));
             Ui.Press(Ui.Field<NewRadioButton>(edit, "rbTextType"));
             Ui.On(edit, () => Ui.Field<TextBox>(edit, "WaterText").Text = "HELLO");
@@ -98,7 +100,9 @@ namespace VideoConVerterApp.Tests
             Ui.WaitUntil(() => progress.Value > first, "preview clock not moving");
             Ui.Press(Ui.Field<XuImageButton>(_window.Form, "SnapshotBtn"));
             using (var picture = new Bitmap(Path.Combine(shots, "00000.jpg")))
+            {
                 Assert.Equal(new Size(320, 240), picture.Size);
+            }
 
             Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopPlayBtn"));
         }

@@ -31,7 +31,9 @@ namespace VideoConVerterApp.Tests
             Ui.On(Form, () =>
             {
                 foreach (PlayListItem item in List.ItemsList.ToArray())
+                {
                     List.DeleteItem(item);
+                }
                 Ui.Field<CheckBox>(Form, "MergeCheck").Checked = false;
                 Ui.Field<CheckBox>(Form, "ApplyAllCheck").Checked = false;
             });

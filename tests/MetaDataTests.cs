@@ -51,7 +51,9 @@ namespace VideoConVerterApp.Tests
 
             var tags = Tags(Output(row));
             foreach (string tag in new[] { "title=New title", "artist=An artist", "album=An album", "genre=Jazz", "date=2024", "track=3/12" })
+            {
                 Assert.Contains(tag, tags);
+            }
             Assert.True(HasCover(Output(row)));
         }
 
@@ -76,7 +78,9 @@ namespace VideoConVerterApp.Tests
 
             var tags = Tags(Output(row));
             foreach (string tag in new[] { "title=Source title", "artist=Source artist", "track=7" })
+            {
                 Assert.Contains(tag, tags);
+            }
             // The source's cover comes back as a picture that is not a jpg, which the tag writing converts.
             Assert.True(HasCover(Output(row)));
         }
@@ -100,7 +104,9 @@ namespace VideoConVerterApp.Tests
             string file = Path.Combine(dir, "src-" + name + ".mp4"), clip = cover == null ? file : file + ".plain.mp4";
             Media.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=duration=2:size=160x120:rate=25 -f lavfi -i sine=duration=2 -shortest -c:v libx264 -c:a aac " + tags + " \"" + clip + "\"");
             if (cover != null)
+            {
                 Media.Run("ffmpeg", "-v error -y -i \"" + clip + "\" -i \"" + cover + "\" -map 0 -map 1 -c copy -disposition:v:1 attached_pic " + tags + " \"" + file + "\"");
+            }
             return window.Add(file).Single();
         }
 
@@ -120,7 +126,9 @@ namespace VideoConVerterApp.Tests
             Ui.On(editor, () =>
             {
                 foreach (var edit in edits)
+                {
                     Box(editor, edit.box).Text = edit.text;
+                }
             });
             Close(editor, button);
         }

@@ -112,7 +112,9 @@ namespace VideoConVerterApp.Tests
             {
                 var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (field != null)
+                {
                     return (T)field.GetValue(owner);
+                }
             }
             throw new MissingFieldException(owner.GetType().Name, name);
         }
@@ -130,7 +132,9 @@ namespace VideoConVerterApp.Tests
         public static void Close(Form form)
         {
             if (!form.IsDisposed)
+            {
                 form.Invoke((Action)form.Close);
+            }
         }
 
         public static void WaitUntil(Func<bool> condition, string what)
@@ -141,7 +145,9 @@ namespace VideoConVerterApp.Tests
         private static void Assert(bool condition, string message)
         {
             if (!condition)
+            {
                 throw new TimeoutException(message);
+            }
         }
     }
 }
