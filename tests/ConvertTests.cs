@@ -72,6 +72,7 @@ namespace VideoConVerterApp.Tests
             Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopBtn"));
             // No done message: the rows come back at once, and the stopped row was never taken for converted.
             Ui.WaitUntil(() => Ui.On(_window.Form, () => rows.All(r => r.ConvertState == ConvertStates.DEFAULT)), "rows not back after the stop");
+            // The engine's end message for the aborted row may come after that: a second for it.
             Thread.Sleep(1000);
             Assert.Equal(new[] { ConvertStates.ALLOWCONVERT, ConvertStates.CONVERTING, ConvertStates.FAILED, ConvertStates.DEFAULT }, states.ToArray());
             Assert.Equal(new[] { "clip.mp4" }, Directory.GetFiles(_output, "clip*").Select(Path.GetFileName));
