@@ -252,7 +252,10 @@ namespace VideoConVerterApp
             {
                 return;
             }
-            Directory.CreateDirectory(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
+            if (!string.IsNullOrEmpty(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath))
+            {
+                Directory.CreateDirectory(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
+            }
             ConverterManager.IsMergeFiles = ProjectInfoManager.SysSetInfo.SysUserSetInfo.IsMergeFiles = MergeCheck.Checked;
             ConverterManager.IsApplyToAll = ApplyAllCheck.Checked;
             ConverterManager.LastOptionItem = playListView.SelectedItem ?? ItemsTempConverter[0];

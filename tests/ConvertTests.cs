@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using ProjectInfoManger;
 using VideoConVerterApp.Convercer;
 using VideoConVerterApp.CustContrls;
 using Xunit;
@@ -52,6 +53,23 @@ namespace VideoConVerterApp.Tests
             Ui.On(_window.Form, () => Ui.Field<TextBox>(_window.Form, "OutputPathText").Text = folder);
             Assert.Equal(new[] { ConvertStates.SUCCESS }, _window.Convert());
             Assert.True(File.Exists(Path.Combine(folder, "tone.mp3")));
+        }
+
+        [Fact]
+        public void AnEmptyOutputFolderFailsTheStartWithAMessageAndLoadsAgainAfterASave()
+        {
+            _window.Add(Media.Tone);
+            Ui.On(_window.Form, () => Ui.Field<TextBox>(_window.Form, "OutputPathText").Text = "");
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "ConvertBtn"));
+            var box = Ui.WaitForm<Form>(f => f.GetType().Name == "MessageBoxForm");
+            Assert.StartsWith("Failed to convert.", Ui.Field<string>(box, "msgbox_text"));
+            Ui.Close(box);
+            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopBtn"));
+            Ui.WaitUntil(() => Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled), "run not ended by the stop");
+
+            ProjectInfoManager.SysSetInfo.SaveSteup();
+            ProjectInfoManager.SysSetInfo.LoadSysSetInfo();
+            Assert.Equal("", ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.OutPutPath);
         }
 
         [Fact]

@@ -52,6 +52,10 @@ namespace ProjectInfoManger
                 }
                 foreach (var dir in new[] { info.SetInfoFileDir, info.TempFileDir, info.Options.OutPutPath, info.Options.SnapShotDir, info.VideoDownloadPath })
                 {
+                    if (string.IsNullOrEmpty(dir))
+                    {
+                        continue;
+                    }
                     Directory.CreateDirectory(dir);
                 }
 
