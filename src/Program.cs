@@ -58,22 +58,23 @@ namespace VideoConVerterApp
 
 		/// <summary>
 		/// Kills each process whose main module path equals fileName exactly; the comparison is
-		/// ordinal and case-sensitive. A failed kill only shows a message, so startup goes on.
+		/// ordinal and case-sensitive. A failed read or kill only shows a message, so startup goes
+		/// on.
 		/// </summary>
 		private static void KillEqualsProcess(Process[] pro_enc, string fileName)
 		{
 			foreach (var process in pro_enc)
 			{
-				if (process.MainModule.FileName.Equals(fileName))
+				try
 				{
-					try
+					if (process.MainModule.FileName.Equals(fileName))
 					{
 						process.Kill();
 					}
-					catch (Exception e)
-					{
-						MessageBox.Show("Please end the process of " + Path.GetFileName(process.MainModule.FileName) + " in Task Manager, error:\n " + e.Message, "Message");
-					}
+				}
+				catch (Exception e)
+				{
+					MessageBox.Show("Please end the process of " + Path.GetFileName(fileName) + " in Task Manager, error:\n " + e.Message, "Message");
 				}
 			}
 		}
@@ -84,10 +85,6 @@ namespace VideoConVerterApp
 		[STAThread]
 		private static void Main(string[] argv)
 		{
-			// Stops ffenc/ffdec copies left behind by an earlier run of this install before
-			// anything else starts. Copies from other folders are left running because only
-			// matching paths are killed.
-			ClearCodec();
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
@@ -100,6 +97,10 @@ namespace VideoConVerterApp
 				ShowWindow(ProjectInfoManager.ReleaseInfo.CompanyName + " " + ProjectInfoManager.ReleaseInfo.ProductName);
 				return;
 			}
+			// Stops ffenc/ffdec copies left behind by an earlier run of this install, once no
+			// other copy of the program runs. Copies from other folders are left running because
+			// only matching paths are killed.
+			ClearCodec();
 			try
 			{
 				string logDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Log Files";

@@ -45,8 +45,8 @@ namespace VideoConVerterApp
         private int _mediaItemsArrayNum = 0;
         /// <summary>
         /// Unmanaged block holding _mediaItemsArrayNum MediaItem structs. It is allocated in
-        /// StartPlay and freed only when the state returns to Default, so StartPlay(null, ...) can
-        /// replay it.
+        /// StartPlay and freed when the state returns to Default or new items are played, so
+        /// StartPlay(null, ...) can replay it.
         /// </summary>
         private IntPtr _pMediaItemsArray = IntPtr.Zero;
         #endregion
@@ -292,6 +292,8 @@ namespace VideoConVerterApp
         public int StartPlay(StructDLL.MediaItem[] mediaItems, Panel pan1, Panel pan2 = null)
         {
             int ret = -1;
+            // The block of an earlier start, released once the engine plays the new one.
+            IntPtr oldItemsArray = IntPtr.Zero;
 
             panelPlayer1 = pan1;
             panelPlayer2 = pan2;
@@ -301,6 +303,7 @@ namespace VideoConVerterApp
                 if (mediaItems != null)
                 {
                     LogManager.WriteLine("Play media, count=" + mediaItems.Length + ".");
+                    oldItemsArray = _pMediaItemsArray;
                     _mediaItemsArrayNum = mediaItems.Length;
                     // One contiguous block of count × the marshalled struct size. SetPlayStyle and
                     // getItem read it back with the same stride.
@@ -355,6 +358,7 @@ namespace VideoConVerterApp
                 int result = FuncDLL.VideoPlayer(_pMediaItemsArray, pan1.Handle, pan1.Width, pan1.Height, _mediaItemsArrayNum, hWnd, width, height);
                 if (result == 0)
                 {
+                    Marshal.FreeHGlobal(oldItemsArray);
                     // Unsubscribing first keeps repeated StartPlay calls from attaching the seek
                     // handler more than once.
                     PlayProgress.DragValueChanged -= new PlayProgressBar.DragValueChangedHandler(VideoTrack_TBar_DragValueChanged);
@@ -562,8 +566,8 @@ namespace VideoConVerterApp
 
         public void SetVideoTransitionStyle(StructDLL.MediaItem mediaItem, bool isWater = false, int ArryIndex = -1)
         {
-            // The same per-item rules as SetPlayStyle, applied to the video fades. The first and
-            // last items keep whatever the caller's struct holds.
+            // The same per-item rules as SetPlayStyle, applied to the video fades: the fade-in
+            // goes to the first item only and the fade-out to the last only.
             long fadeIn = mediaItem.Video_FadeIn_len;
             long fadeOut = mediaItem.Video_FadeOut_len;
             Object objItem;
@@ -583,10 +587,18 @@ namespace VideoConVerterApp
                     {
                         mediaItem.Video_FadeIn_len = 0;
                     }
+                    else
+                    {
+                        mediaItem.Video_FadeIn_len = fadeIn;
+                    }
 
                     if (i != _mediaItemsArrayNum - 1)
                     {
                         mediaItem.Video_FadeOut_len = 0;
+                    }
+                    else
+                    {
+                        mediaItem.Video_FadeOut_len = fadeOut;
                     }
 
                     if (!isWater)
@@ -964,6 +976,8 @@ namespace VideoConVerterApp
             IntPtr intPtr2 = IntPtr.Zero;
 
             int result = FuncDLL.getMetaDataInfo(intPtr, ref intPtr2, intPtr1);
+            Marshal.FreeHGlobal(intPtr);
+            Marshal.FreeHGlobal(intPtr1);
             if (result == 0)
             {
                 info = (StructDLL.MetaDataInfos)Marshal.PtrToStructure(intPtr2, typeof(StructDLL.MetaDataInfos));

@@ -56,7 +56,7 @@ namespace VideoConVerterApp.Tests
         }
 
         [Fact]
-        public void AnEmptyOutputFolderFailsTheStartWithAMessageAndLoadsAgainAfterASave()
+        public void AnEmptyOutputFolderFailsTheRunWithAMessageAndLoadsAgainAfterASave()
         {
             _window.Add(Media.Tone);
             Ui.On(_window.Form, () => Ui.Field<TextBox>(_window.Form, "OutputPathText").Text = "");
@@ -64,8 +64,9 @@ namespace VideoConVerterApp.Tests
             var box = Ui.WaitForm<Form>(f => f.GetType().Name == "MessageBoxForm");
             Assert.StartsWith("Failed to convert.", Ui.Field<string>(box, "msgbox_text"));
             Ui.Close(box);
-            Ui.Press(Ui.Field<XuImageButton>(_window.Form, "StopBtn"));
-            Ui.WaitUntil(() => Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled), "run not ended by the stop");
+            // The failed start ends the run by itself, with no Stop.
+            Ui.WaitUntil(() => Ui.On(_window.Form, () => Ui.Field<XuImageButton>(_window.Form, "ConvertBtn").Enabled), "run not ended after the failed start");
+            Assert.False(ConverterManager.IsConverting);
 
             ProjectInfoManager.SysSetInfo.SaveSteup();
             ProjectInfoManager.SysSetInfo.LoadSysSetInfo();

@@ -240,31 +240,28 @@ namespace VideoConVerterApp.Convercer
             // later read returns 1 again until StartConvert clears the queue.
             private get
             {
-                if (_functionIdens.Count == 0)
+                // The count is checked, and the list read, under the lock that the setter adds
+                // and pulses under, so a code queued before the Wait is not missed.
+                lock(_waitIdentity)
                 {
-                    lock(_waitIdentity)
+                    if (_functionIdens.Count == 0)
                     {
-                        // The count is checked outside the lock, so a code added between the check
-                        // and the Wait brings its PulseAll before the Wait starts. The reader then
-                        // waits until the next code arrives.
                         System.Threading.Monitor.Wait(_waitIdentity);
                     }
+                    int ident = _functionIdens[0];
+                    if (ident != 1)
+                    {
+                        _functionIdens.RemoveAt(0);
+                    }
+                    return ident;
                 }
-                int ident = _functionIdens[0];
-                if (ident != 1)
-                {
-                    _functionIdens.RemoveAt(0);
-                }
-                return ident;
             }
 
             set
             {
-                // The add happens outside the lock, so the list is not protected against adds and
-                // removes on different threads.
-                _functionIdens.Add(value);
                 lock (_waitIdentity)
                 {
+                    _functionIdens.Add(value);
                     System.Threading.Monitor.PulseAll(_waitIdentity);
                 }
             }
@@ -284,7 +281,10 @@ namespace VideoConVerterApp.Convercer
             _convertIndex = -1;
             // Leftover codes from an earlier run, including a code 1 that was never removed, would
             // otherwise drive this run.
-            _functionIdens.Clear();
+            lock (_waitIdentity)
+            {
+                _functionIdens.Clear();
+            }
             ConvertNext();
             // Runs on the calling thread and blocks it until IsConverting drops to false, either
             // because nothing convertible is left or because StopConverterAll ran.
@@ -418,6 +418,8 @@ namespace VideoConVerterApp.Convercer
                 catch (Exception ex)
                 {
                     MessageBox.Show("Failed to convert.\n" + ex.Message);
+                    // A start that throws ends the run as failed, as the engine's failure code does.
+                    FunctionIdens = 1;
                 }
             }
         }
@@ -464,18 +466,16 @@ namespace VideoConVerterApp.Convercer
 
         #region SetStringToUTF8.
         /// <summary>
-        /// Turns the string from the system ANSI code page into UTF-8 bytes. Characters that do not
-        /// exist in that code page are lost before the conversion. An empty string gives null.
+        /// Turns the string into UTF-8 bytes. An empty string gives null.
         /// </summary>
         private static byte[] SetStringToUTF8(String resouceString)
         {
             byte[] bytes = null;
-            int reslength = Encoding.Default.GetByteCount(resouceString);
+            int reslength = Encoding.UTF8.GetByteCount(resouceString);
             if (reslength > 0)
             {
                 char[] dr = resouceString.ToCharArray();
-                byte[] resultBytes = Encoding.Default.GetBytes(dr);
-                byte[] tmpByte = Encoding.Convert(Encoding.Default, Encoding.UTF8, resultBytes);
+                byte[] tmpByte = Encoding.UTF8.GetBytes(dr);
                 return tmpByte;
             }
             return bytes;
@@ -522,8 +522,10 @@ namespace VideoConVerterApp.Convercer
                         {
                             string dn = System.IO.Path.GetDirectoryName(curFieldInfoItem.ToString());
                             string name = System.IO.Path.GetFileNameWithoutExtension(curFieldInfoItem.ToString());
-                            System.Drawing.Image img = System.Drawing.Image.FromFile(curFieldInfoItem.ToString());
-                            img.Save(dn + System.IO.Path.DirectorySeparatorChar + name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                            using (System.Drawing.Image img = System.Drawing.Image.FromFile(curFieldInfoItem.ToString()))
+                            {
+                                img.Save(dn + System.IO.Path.DirectorySeparatorChar + name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                            }
                             curFieldInfoItem = dn + System.IO.Path.DirectorySeparatorChar + name + ".jpg";
                         }
                     }
@@ -538,12 +540,11 @@ namespace VideoConVerterApp.Convercer
                     {
                         infoArr[count] = new MetaDataInfo();
                         infoArr[count].key = curType;
-                        // Each value is copied into a fixed 4096-byte buffer. UTF-8 longer than
-                        // that throws IndexOutOfRange, and a null result from SetStringToUTF8
-                        // throws NullReferenceException.
+                        // Each value is copied into a fixed 4096-byte buffer; longer UTF-8 is cut
+                        // so that the last byte stays the terminating zero.
                         byte[] value = new byte[4096];
                         byte[] curbt = SetStringToUTF8(curFieldInfoItem.ToString());
-                        for (int i = 0; i < curbt.Length; i++)
+                        for (int i = 0; i < curbt.Length && i < value.Length - 1; i++)
                         {
                             value[i] = curbt[i];
                         }
@@ -574,12 +575,12 @@ namespace VideoConVerterApp.Convercer
                 infos.metaDataInfoArr = infoArr;
                 int length = System.Runtime.InteropServices.Marshal.SizeOf(typeof(MetaDataInfos));
                 IntPtr infoPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(length);
-                // The unmanaged memory for the struct and for the file name is not freed in this
-                // method.
                 System.Runtime.InteropServices.Marshal.StructureToPtr(infos, infoPtr, true);
                 string outPath = VideoPlay.TrimString(filePath, Encoding.Unicode.GetByteCount(filePath));
                 IntPtr outFileName = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(outPath);
                 int ret = FuncDLL.SetMetaDataInfo(outFileName, infoPtr);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(outFileName);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(infoPtr);
                 return ret;
             }
             // -9999 stands for "no item"; the native call is never made in that case.
@@ -616,12 +617,10 @@ namespace VideoConVerterApp.Convercer
                         // 10 min = 600,000,000. GetTotalTime is treated as being in the same unit.
                         double time = playItem.SplitByTime * 60 * 1000000L;
                         blockCount = (double)playItem.GetTotalTime() / time;
-                        // The remainder is taken by the minute count, not by 1, so rounding up
-                        // happens only in some cases. For example, 2.5 blocks with 10-minute
-                        // splits stays at 2.5.
-                        if (blockCount % playItem.SplitByTime > 0)
+                        // A last, shorter part counts as a block: 2.5 blocks become 3.
+                        if (blockCount % 1 > 0)
                         {
-                            blockCount++;
+                            blockCount = Math.Ceiling(blockCount);
                         }
                     }
                     else
@@ -644,11 +643,15 @@ namespace VideoConVerterApp.Convercer
                 else
                 {
                     int fi = 0;
-                    // Runs at least once. Each pass writes the same output path blockCount times,
-                    // rounded up when fractional.
+                    // Runs at least once, then once for each further split part, which the engine
+                    // names <name>_2.<ext>, <name>_3.<ext> and so on.
                     do
                     {
                         string filePath = playItem.VideoOutFileNameEX;
+                        if (fi > 0)
+                        {
+                            filePath = filePath.Insert(filePath.Length - Path.GetExtension(filePath).Length, "_" + (fi + 1));
+                        }
                         SetMediaMetaInfo(playItem, filePath);
                         fi++;
                     }
