@@ -19,7 +19,8 @@ namespace VideoConVerterApp.Tests
 {
     /// <summary>
     /// The download window opened from the main window, fed URLs of a local HTTP server that
-    /// serves a generated clip, a page holding it, a page with no video and a text file.
+    /// serves a generated clip, a page holding it, a page with no video, a text file and an
+    /// empty file.
     /// </summary>
     public class DownloadTests : IDisposable
     {
@@ -43,6 +44,7 @@ namespace VideoConVerterApp.Tests
             _files["/page.html"] = Encoding.UTF8.GetBytes("<html><head><title>Test page</title></head><body><video controls><source src=\"clip.mp4\" type=\"video/mp4\"></video></body></html>");
             _files["/empty.html"] = Encoding.UTF8.GetBytes("<html><head><title>No video</title></head><body>text</body></html>");
             _files["/text.txt"] = Encoding.UTF8.GetBytes("no video here");
+            _files["/empty.mp4"] = new byte[0];
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             _url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
@@ -219,6 +221,16 @@ namespace VideoConVerterApp.Tests
             Downloaded("clip.mp4");
             Assert.Equal("bytes=" + kept + "-", _ranges.Last());
             Assert.Equal(_clip, File.ReadAllBytes(Path.Combine(_dir, "Download", "clip.mp4")));
+            Close();
+        }
+
+        [Fact]
+        public void AnEmptyFileDownloadsAndItsRowStillPaints()
+        {
+            Open();
+            // While it downloads, the row's progress bar is drawn against the file's size: 0.
+            Paste("empty.mp4");
+            Assert.Empty(File.ReadAllBytes(Downloaded("empty.mp4").FileName));
             Close();
         }
 

@@ -513,9 +513,14 @@ namespace VideoConVerterApp.CustContrls
             set
             {
                 // A non-null thumbnail is copied with Clone and its size is cached. Later changes
-                // to the caller's image do not show in this row.
+                // to the caller's image do not show in this row. The row's previous copy is
+                // released.
                 if (_videoThumbnails == null || value == null || (!_videoThumbnails.Equals(value)))
                 {
+                    if (_videoThumbnails != null)
+                    {
+                        _videoThumbnails.Dispose();
+                    }
                     if (value != null)
                     {
                         _videoThumbnails = value.Clone() as Image;
@@ -598,7 +603,10 @@ namespace VideoConVerterApp.CustContrls
             string res;
             // CutOff depends on VideoTitleRectangle.Width, so the rectangle should be set before
             // the title. Otherwise the width used is the default empty width.
-            _videoTitle.CutOff(CreateGraphics(), Font, VideoTitleRectangle.Width, ".", out res);
+            using (Graphics g = CreateGraphics())
+            {
+                _videoTitle.CutOff(g, Font, VideoTitleRectangle.Width, ".", out res);
+            }
             _videoTitle = res;
             Invalidate(_videoTitleRectangle);
         }
@@ -1785,11 +1793,12 @@ namespace VideoConVerterApp.CustContrls
         }
 
         /// <summary>
-        /// A new brush is created on each color change, so text drawn afterwards uses the current
-        /// ForeColor.
+        /// A new brush replaces the old one on each color change, so text drawn afterwards uses
+        /// the current ForeColor.
         /// </summary>
         private void DRMListViewItem_ForeColorChanged(object sender, EventArgs e)
         {
+            _foreBrush.Dispose();
             _foreBrush = new SolidBrush(ForeColor);
         }
 
@@ -2143,6 +2152,7 @@ namespace VideoConVerterApp.CustContrls
                 bool bnPause_down = false;
                 bool bnReparse_down = false;
                 bool bnOpenFile_down = false;
+                bool bnImport_down = false;
                 if (_btn_close_visible && _btn_close_enabled && _btn_close_rec.Contains(e.Location))
                 {
                     bnClose_down = true;
@@ -2163,6 +2173,11 @@ namespace VideoConVerterApp.CustContrls
                 {
                     bnOpenFile_down = true;
                 }
+                else if (_btn_import_visible && _btn_import_enabled && _btn_import_rec.Contains(e.Location))
+                {
+                    bnImport_down = true;
+                }
+                Btn_import_mouseDown = bnImport_down;
                 Btn_openFile_mouseDown = bnOpenFile_down;
                 Btn_reparse_mouseDown = bnReparse_down;
                 Btn_Pause_mouseDown = bnPause_down;
@@ -2181,6 +2196,7 @@ namespace VideoConVerterApp.CustContrls
             Btn_Pause_mouseDown = false;
             Btn_reparse_mouseDown = false;
             Btn_openFile_mouseDown = false;
+            Btn_import_mouseDown = false;
             base.OnMouseUp(e);
         }
         #endregion
@@ -2346,8 +2362,8 @@ namespace VideoConVerterApp.CustContrls
                     // The fill width is proportional to the value over the range. With a 300-pixel
                     // bar, a value of 25 and a maximum of 100 (the minimum is always 0), the
                     // filled width is 75. Integer arithmetic truncates, so 1/3 of 100 pixels gives
-                    // 33.
-                    foreRec.Width = (int)(foreRec.Width * _proValue / (_pro_maxValue - _pro_minValue));
+                    // 33. An empty range (a maximum of 0, e.g. an empty file) shows no fill.
+                    foreRec.Width = (_pro_maxValue > _pro_minValue) ? (int)(foreRec.Width * _proValue / (_pro_maxValue - _pro_minValue)) : 0;
                     LogManager.WriteLineDebug("foreRec.Width:" + foreRec.Width + ";");
                     if (foreRec.IntersectsWith(tempRec))
                     {
@@ -2440,7 +2456,13 @@ namespace VideoConVerterApp.CustContrls
             if (disposing)
             {
                 if (components != null)
+                {
                     components.Dispose();
+                }
+                // The wait animation's timer, the tooltip and the text brush belong to the row.
+                _pro_timer.Dispose();
+                _toolTip.Dispose();
+                _foreBrush.Dispose();
             }
             base.Dispose(disposing);
         }
