@@ -238,11 +238,17 @@ namespace VideoConVerterApp.CustContrls
 				if (p != null)
 				{
 					int index = _imageList.IndexOf(p);
-					// The delete button is detached first so it is not disposed along with its
-					// parent thumbnail.
+					// The delete button and the selection border are detached first so they are
+					// not disposed along with their parent thumbnail.
 					DeleteBtn.Parent = null;
+					_btPicBorderBox.Parent = null;
 					ShowPicPanel.Controls.Remove(p);
 					_imageList.Remove(p);
+					// As in Clear, the shared placeholder thumbnails are not disposed.
+					if (p.Image != PlayListView.ListItemsThumbnailVideo && p.Image != PlayListView.ListItemsThumbnailAudio)
+					{
+						p.Image.Dispose();
+					}
 					p.Dispose();
 					for (int i = index; i < _imageList.Count; i++)
 					{
@@ -396,6 +402,9 @@ namespace VideoConVerterApp.CustContrls
 
 			if (ShowPicPanel.Width <= ImageBorderPan.Width)
 			{
+				// The strip fits: the thumb goes back to the start, which puts the strip back at
+				// the left edge of the view.
+				RollPicLocationX = ImageBorderPan.Left;
 				RollPic.Visible = false;
 			}
 			else
