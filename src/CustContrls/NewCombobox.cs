@@ -29,7 +29,11 @@ namespace VideoConVerterApp.CustContrls
             {
                 _selectedItemColor = value;
                 // The highlight brush is rebuilt whenever the colour is set, so it always matches
-                // SelectedItemColor.
+                // SelectedItemColor. The old brush is released.
+                if (_brush_item_back != null)
+                {
+                    _brush_item_back.Dispose();
+                }
                 _brush_item_back = new SolidBrush(_selectedItemColor);
             }
         }
@@ -71,8 +75,9 @@ namespace VideoConVerterApp.CustContrls
 
 
             e.Graphics.FillRectangle(back_brush, e.Bounds);
-            // A zero rectangle stands in when there is no image, so the text starts at x = 2.
-            Rectangle image_rect = new Rectangle(0, 0, 0, 0);
+            // A zero-width rectangle at the row's left edge stands in when there is no image, so
+            // the text starts 2 pixels into the row.
+            Rectangle image_rect = new Rectangle(e.Bounds.X, e.Bounds.Y, 0, e.Bounds.Height);
 
             //图片
             if (ShowImage)
@@ -99,6 +104,8 @@ namespace VideoConVerterApp.CustContrls
             sf.LineAlignment = System.Drawing.StringAlignment.Center;
             SolidBrush TextBrush = new SolidBrush(font_color);
             e.Graphics.DrawString(strText, e.Font, TextBrush, text_rect, sf);
+            TextBrush.Dispose();
+            sf.Dispose();
 
             base.OnDrawItem(e);
         }
