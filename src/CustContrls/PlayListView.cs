@@ -504,22 +504,25 @@ namespace VideoConVerterApp.CustContrls
                 path = System.Text.Encoding.Default.GetString(info.metaDataInfoArr[index].value).TrimEnd('\0');
                 if (path != ""&&System.IO.File.Exists(path.Trim()))
                 {
-                    System.Drawing.Image audioIcon = System.Drawing.Image.FromFile(path);
-                    if (audioIcon != null)
+                    // The image is only opened to check it, and closed again so the file is not
+                    // kept locked.
+                    using (System.Drawing.Image audioIcon = System.Drawing.Image.FromFile(path))
                     {
-                        metaInfo.ImagePath = path;
-                        return;
+                        if (audioIcon != null)
+                        {
+                            metaInfo.ImagePath = path;
+                            return;
+                        }
                     }
                 }
 
             }
             else
             {
-                // Other tag values arrive as UTF-8 and are converted to the default code page
-                // before decoding.
-                byte[] bytes = System.Text.Encoding.Convert(System.Text.Encoding.UTF8, System.Text.Encoding.Default,
-                    info.metaDataInfoArr[index].value);
-                string title = System.Text.Encoding.Default.GetString(bytes).TrimEnd('\0');
+                // Other tag values arrive as UTF-8 and are decoded as such, so characters outside
+                // the default code page are kept.
+                byte[] bytes = info.metaDataInfoArr[index].value;
+                string title = System.Text.Encoding.UTF8.GetString(bytes).TrimEnd('\0');
                 if (metaDataTypeInfo.key == StructDLL.MetadataType.TITLE)
                 {
                     metaInfo.Title = title;
@@ -656,12 +659,17 @@ namespace VideoConVerterApp.CustContrls
                 int i = tempIndex;
                 // tempIndex now points at the item that followed the deleted one. If the deleted
                 // item was last, tempIndex equals Count, so the search walks backwards. Otherwise
-                // it walks forwards to the nearest visible item.
+                // it walks forwards to the nearest visible item, and turns back at the end. With
+                // no visible item left, nothing is selected.
                 int step = (i == ItemsList.Count) ? -1 : 1;
-                while (SelectedItem == null)
+                while (SelectedItem == null && i >= 0)
                 {
                     // Keeps the index inside the list when the search starts at or passes the end.
-                    if (i == ItemsList.Count) i--;
+                    if (i == ItemsList.Count)
+                    {
+                        i--;
+                        step = -1;
+                    }
                     if (ItemsList[i].Visible) SelectedItem = ItemsList[i];
                     i += step;
                 }
