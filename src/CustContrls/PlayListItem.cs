@@ -982,6 +982,7 @@ namespace VideoConVerterApp.CustContrls
                 VideoPlay.TrimString(ext, Encoding.Unicode.GetByteCount(ext));
                 IntPtr IExt = Marshal.StringToHGlobalAnsi(ext);
                 MetaInfoSupport = FuncDLL.CheckFile(IExt);
+                Marshal.FreeHGlobal(IExt);
                 if (IsShowMetaBtn)
                 {
                     if (MetaInfoSupport == 0)
@@ -1430,6 +1431,12 @@ namespace VideoConVerterApp.CustContrls
 
         private void SetHook()
         {
+            // A hook still installed (the editor reopened while it is open) is removed first, so
+            // its handle is not lost with it still running.
+            if (_hMouseHook > 0)
+            {
+                FuncDLL.UnhookWindowsHookEx(_hMouseHook);
+            }
             _mouseHookProcedure = new FuncDLL.HookProc(MouseHookProc);
 
             // Installs a global low-level mouse hook (module handle zero, thread zero) so a click
@@ -1515,6 +1522,7 @@ namespace VideoConVerterApp.CustContrls
                         // The hook is removed whenever the editor hides, including when the commit
                         // above throws.
                         FuncDLL.UnhookWindowsHookEx(_hMouseHook);
+                        _hMouseHook = 0;
                     }
                 }
             }
@@ -1873,6 +1881,13 @@ namespace VideoConVerterApp.CustContrls
             {
                 return;
             }
+            // The images built for the previous profile are released.
+            if (ConvertTypeBtn.MouNormal != null)
+            {
+                ConvertTypeBtn.MouNormal.Dispose();
+                ConvertTypeBtn.MouMouseOn.Dispose();
+                ConvertTypeBtn.MouMouseDown.Dispose();
+            }
             // Three state images are built with the profile icon centred. The pressed image shifts
             // the icon 1 pixel right and down to look pushed in.
             Bitmap normalImage = new Bitmap(ConvertTypeBtn.Width, ConvertTypeBtn.Height);
@@ -1895,6 +1910,9 @@ namespace VideoConVerterApp.CustContrls
             mouseDownGraphics.DrawImage(_convertTypeImage, (mouseDownImage.Width - _convertTypeImage.Width) / 2 + 1, (mouseDownImage.Height - _convertTypeImage.Height) / 2 + 1);
             ConvertTypeBtn.MouMouseOn = mouseOnImage;
             ConvertTypeBtn.MouMouseDown = mouseDownImage;
+            normalGraphics.Dispose();
+            mouseOnGraphics.Dispose();
+            mouseDownGraphics.Dispose();
         }
 
         /// <summary>
@@ -2020,6 +2038,9 @@ namespace VideoConVerterApp.CustContrls
             }
             tempGraphics.Dispose();
             tempBitmapLeft.Dispose();
+            tempGraphics2.Dispose();
+            tempBitmapLeft2.Dispose();
+            tb.Dispose();
             centerGraphics.Dispose();
             centerBitmap.Dispose();
             resultGraphics.Dispose();
