@@ -76,18 +76,26 @@ namespace VideoConVerterApp.CustContrls
             }
             else
             {
-                e.Graphics.FillRectangle(new SolidBrush(ColumnsHeaderBackColor), e.Bounds);
+                using (SolidBrush backBrush = new SolidBrush(ColumnsHeaderBackColor))
+                {
+                    e.Graphics.FillRectangle(backBrush, e.Bounds);
+                }
             }
             //绘制表头右边分隔线
             try
             {
-                LinearGradientBrush pen1 = new LinearGradientBrush(e.Bounds, Color.FromArgb(44, 105, 140), Color.FromArgb(30, 135, 174), LinearGradientMode.Vertical);
-                LinearGradientBrush pen2 = new LinearGradientBrush(e.Bounds, Color.FromArgb(30, 135, 174), Color.FromArgb(44, 105, 140), LinearGradientMode.Vertical);
-                // The separator is split at half of Bottom - 1, and each half uses a gradient in
-                // the opposite direction. Bottom is an absolute coordinate, so this is the
-                // midpoint only when the header starts at Top 0.
-                e.Graphics.DrawLine(new Pen(pen1), e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, (e.Bounds.Bottom - 1)/2);
-                e.Graphics.DrawLine(new Pen(pen2), e.Bounds.Right - 1, (e.Bounds.Bottom - 1) / 2, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
+                using (LinearGradientBrush pen1 = new LinearGradientBrush(e.Bounds, Color.FromArgb(44, 105, 140), Color.FromArgb(30, 135, 174), LinearGradientMode.Vertical),
+                    pen2 = new LinearGradientBrush(e.Bounds, Color.FromArgb(30, 135, 174), Color.FromArgb(44, 105, 140), LinearGradientMode.Vertical))
+                {
+                    using (Pen linePen1 = new Pen(pen1), linePen2 = new Pen(pen2))
+                    {
+                        // The separator is split at half of Bottom - 1, and each half uses a
+                        // gradient in the opposite direction. Bottom is an absolute coordinate, so
+                        // this is the midpoint only when the header starts at Top 0.
+                        e.Graphics.DrawLine(linePen1, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, (e.Bounds.Bottom - 1)/2);
+                        e.Graphics.DrawLine(linePen2, e.Bounds.Right - 1, (e.Bounds.Bottom - 1) / 2, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -95,18 +103,28 @@ namespace VideoConVerterApp.CustContrls
                 MessageBox.Show("Failed to paint.\n" + ex.Message);
             }
             //绘制标题文字
-            PrintString(e.Graphics, new SolidBrush(ForeColor), e.Header.Text, e.Bounds, e.Font);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                PrintString(e.Graphics, textBrush, e.Header.Text, e.Bounds, e.Font);
+            }
         }
 
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
             if (e.Item.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(SelectedBackColor), e.Bounds);
+                using (SolidBrush selectedBrush = new SolidBrush(SelectedBackColor))
+                {
+                    e.Graphics.FillRectangle(selectedBrush, e.Bounds);
+                }
             }
-            // This rectangle is the whole row, so the item text is placed by the row's left edge.
-            Rectangle rect = new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
-            PrintString(e.Graphics, new SolidBrush(ForeColor), e.Item.Text, rect, Font);
+            // In the details view the item text is fitted to the first column, as the sub items
+            // are to theirs; in the other views to the item's bounds.
+            Rectangle rect = new Rectangle(e.Bounds.X, e.Bounds.Y, (View == View.Details && Columns.Count > 0) ? Columns[0].Width : e.Bounds.Width, e.Bounds.Height);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                PrintString(e.Graphics, textBrush, e.Item.Text, rect, Font);
+            }
         }
 
         protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
@@ -116,7 +134,10 @@ namespace VideoConVerterApp.CustContrls
             {
                 return;
             }
-            PrintString(e.Graphics, new SolidBrush(ForeColor), e.SubItem.Text, e.Bounds, Font);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                PrintString(e.Graphics, textBrush, e.SubItem.Text, e.Bounds, Font);
+            }
         }
 
         #region 绘制文字

@@ -13,9 +13,13 @@ namespace VideoConVerterApp.CustContrls
             // Shrinks by one pixel so the right and bottom strokes fall inside the given bounds
             // instead of one pixel outside.
             rectangle = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width - 1, rectangle.Height - 1);
-            // The pen and the path are not disposed here.
-            Pen borderPen = new Pen(borderColor, borderWidth);
-            g.DrawPath(borderPen, getRoundRectangle(rectangle, r));
+            using (Pen borderPen = new Pen(borderColor, borderWidth))
+            {
+                using (GraphicsPath path = getRoundRectangle(rectangle, r))
+                {
+                    g.DrawPath(borderPen, path);
+                }
+            }
         }
         /// <summary>
         /// Builds a closed outline clockwise from the top edge, with a quarter arc of radius r at
