@@ -75,23 +75,23 @@ namespace VideoConVerterApp
 
         private void OkBtn_Click(object sender, EventArgs e)
         {
+            // A combo with no selection (its saved value is not listed) keeps the saved value.
+            String SinkStr = Skin_Com.SelectedIndex < 0 ? ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr : ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
+            String LangStr = Lang_Com.SelectedIndex < 0 ? ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr : ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
             // The skin is re-applied to this dialog and the main window when the chosen skin or
             // language differs from the saved options. Otherwise only the values below are stored.
-            if (ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr
+            if (SinkStr != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr
                 ||
-                ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
+                LangStr != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
                 )
             {
-                String SinkStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
-                String LangStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
-
                 ElementObject.StartSetSkin(this, SinkStr, LangStr);
                 ElementObject.StartSetSkin(main, SinkStr, LangStr);
             }
             // The options are written back and saved after any re-skin, whether or not the skin
             // changed. The skin is kept as its folder name, the combo shows its caption.
-            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
-            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = SinkStr;
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr = LangStr;
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir = PicPathTextBox.Text;
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat = Format_Com.Text;
 
@@ -162,7 +162,7 @@ namespace VideoConVerterApp
 
             // The saved skin folder and language code are found in SinkArr and LangArr, whose order
             // the captions follow. IndexOf returns -1 when the saved value is not in the list,
-            // which leaves the combo box with no selection.
+            // which leaves the combo box with no selection; OK then keeps the saved value.
             Skin_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
             int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
             Lang_Com.SelectedIndex = index;

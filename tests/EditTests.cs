@@ -134,6 +134,10 @@ namespace VideoConVerterApp.Tests
             var info = ProjectInfoManager.SysSetInfo.SysUserSetInfo;
             info.LangArr.Add("fr_fr");
             info.LangArrCaption.Add("français");
+            // A saved language that is not listed leaves the combo empty; OK keeps it.
+            info.Options.LangStr = "de_de";
+            Close(Open<OptionForm>("OptionBtn"), "OkBtn");
+            Assert.Equal("de_de", info.Options.LangStr);
             info.Options.LangStr = "fr_fr";
             var add = Ui.Field<XuImageButton>(_window.Form, "AddBtn");
             int left = Ui.On(add, () => add.Left);
