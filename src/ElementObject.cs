@@ -342,10 +342,9 @@ namespace VideoConVerterApp
             }
             control.Enabled = ElementEnable;
 
-            // Visible is only assigned when it differs, so no layout or visibility events fire
-            // when nothing changes.
-            if (control.Visible != ElementVisable)
-                control.Visible = ElementVisable;
+            // Visible is always assigned: until the form is shown its controls all report false,
+            // so a node that hides a control would otherwise leave it showing.
+            control.Visible = ElementVisable;
 
             SetConFontPro(control);
             // BackColor is reset to "" for every node, so a control only gets a back colour when

@@ -49,6 +49,8 @@ namespace VideoConVerterApp.Tests
             PlayListItem row = _window.Add(Media.Clip)[0];
 
             var edit = Open<AdjustmentForm>("EditBtn");
+            // The skin, applied before the window shows, hides this list.
+            Assert.False(Ui.On(edit, () => Ui.Field<Control>(edit, "IMG_Glasses").Visible));
             Ui.On(edit, () => Ui.Field<NumericUpDown>(edit, "RightNum").Value = 160);
             Ui.Press(Ui.Field<XuImageButton>(edit, "ClockwiseVideoBtn"));
             Ui.Press(Ui.Field<XuImageButton>(edit, "TabAudioEffectBtn"));
