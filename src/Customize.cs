@@ -345,7 +345,8 @@ namespace VideoConVerterApp
             if (!FormStyleFunc.LoadSkinInfo(this))
             {
                 MessageBox.Show("Configuration file might be missing, please re-download the lateset installer file.", "Information");
-                this.Close();
+                // A Close before the window exists would dispose the dialog under its caller.
+                this.Load += (s, e) => this.Close();
             }
             // Send the picture to the back first so it sits behind every other control, including
             // the tree, which stays parented to the form.

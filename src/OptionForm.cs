@@ -19,12 +19,13 @@ namespace VideoConVerterApp
 
             main = sender;
 
-            // If the skin configuration fails to load, the user is told and Close is requested,
-            // but the rest of the constructor still runs.
+            // If the skin configuration fails to load, the user is told and the dialog closes once
+            // it has loaded: a Close before its window exists would dispose it under its caller.
+            // The rest of the constructor still runs.
             if (!FormStyleFunc.LoadSkinInfo(this))
             {
                 MessageBox.Show("Configuration file might be missing, please re-download the lateset installer file.", "Information");
-                Close();
+                Load += (s, e) => Close();
             }
 
             // Moving these controls onto the background picture lets their transparent backgrounds

@@ -35,7 +35,8 @@ namespace VideoConVerterApp
                         "Configuration file might be missing, please re-download the lateset installer file."
                         , "Information"
                     );
-                Close();
+                // A Close before the window exists would dispose the dialog under its caller.
+                Load += (s, e) => Close();
             }
 
             // MainImage is sent behind everything so the controls moved onto it below draw over

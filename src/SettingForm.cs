@@ -117,7 +117,8 @@ namespace VideoConVerterApp
 			if (!VideoConVerterApp.FormStyleFunc.LoadSkinInfo(this))
 			{
 				MessageBox.Show("Configuration file might be missing, please re-download the lateset installer file.", "Information");
-				Close();
+				// A Close before the window exists would dispose the dialog under its caller.
+				Load += (s, e) => Close();
 			}
             // The panels and buttons are reparented onto MainImage so that their transparent
             // backgrounds draw over the image rather than over the form.
