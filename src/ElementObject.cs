@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -186,13 +187,19 @@ namespace VideoConVerterApp
             // between forms.
             ElementObject em = new ElementObject(skinName, langName);
             em.targetForm = frm;
-            // On failure, the sheets are not disposed here.
-            if (!em.ChangeFrm())
-                return false;
-
-            // Disposal is safe at this point because every image handed to a control is a separate
-            // copy made by KiCut.
-            em.ClearBmp();
+            // The sheets are disposed whether skinning succeeds, fails or throws. Disposal is safe
+            // because every image handed to a control is a separate copy made by KiCut.
+            try
+            {
+                if (!em.ChangeFrm())
+                {
+                    return false;
+                }
+            }
+            finally
+            {
+                em.ClearBmp();
+            }
             return true;
         }
 
@@ -233,16 +240,17 @@ namespace VideoConVerterApp
             SetConSkinPro(con);
             if (con.Controls.Count > 0)
             {
-                try
+                foreach (Control s in con.Controls)
                 {
-                    foreach (Control s in con.Controls)
+                    // A child that fails is logged and its siblings are still skinned.
+                    try
                     {
                         ChangControl(s);
                     }
-                }
-                catch (Exception er)
-                {
-                    LogManager.WriteLineError("Failed to change control , error:" + er.Message + ".");
+                    catch (Exception er)
+                    {
+                        LogManager.WriteLineError("Failed to change control , error:" + er.Message + ".");
+                    }
                 }
             }
         }
@@ -751,9 +759,9 @@ namespace VideoConVerterApp
                         }
                     case "FontSize":
                         {
-                            // The size goes through Convert.ToInt32, so only whole numbers are
-                            // accepted. "9.5" throws.
-                            ElementFont.EFontSize = Convert.ToInt32(xSel.InnerText);
+                            // Fractional sizes such as "9.5" are read with a dot whatever the
+                            // culture.
+                            ElementFont.EFontSize = Convert.ToSingle(xSel.InnerText, System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         }
                     case "FontName":
@@ -1336,9 +1344,9 @@ namespace VideoConVerterApp
         }
 
         /// <summary>
-        /// Copies a sub-rectangle of b into a new bitmap with the same pixel format. The result
-        /// does not depend on b afterwards, so the source sheet can be disposed. A null source
-        /// gives null.
+        /// Copies a sub-rectangle of b into a new bitmap with the same pixel format, or 32-bit ARGB
+        /// for an indexed (palette) sheet, which Graphics cannot draw into. The result does not
+        /// depend on b afterwards, so the source sheet can be disposed. A null source gives null.
         /// </summary>
         public static void KiCut(out Bitmap Temp, Bitmap b, int StartX, int StartY, int iWidth, int iHeight)
         {
@@ -1369,7 +1377,7 @@ namespace VideoConVerterApp
             // also ends as null.
             try
             {
-                Temp = new Bitmap(iWidth, iHeight, b.PixelFormat);
+                Temp = new Bitmap(iWidth, iHeight, (b.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : b.PixelFormat);
                 Graphics g = Graphics.FromImage(Temp);
                 g.CompositingQuality = CompositingQuality.HighQuality;
                 g.SmoothingMode = SmoothingMode.HighQuality;

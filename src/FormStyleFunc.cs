@@ -139,9 +139,17 @@ namespace VideoConVerterApp
 
             lp.Add(new Point(0, nHeight - 10));
             Point[] points = lp.ToArray();
-            GraphicsPath graphicsPath = new GraphicsPath();
-            graphicsPath.AddPolygon(points);
-            sender.Region = new Region(graphicsPath);
+            // The region copies the path, so the path and the region it replaces are disposed.
+            using (GraphicsPath graphicsPath = new GraphicsPath())
+            {
+                graphicsPath.AddPolygon(points);
+                Region oldRegion = sender.Region;
+                sender.Region = new Region(graphicsPath);
+                if (oldRegion != null)
+                {
+                    oldRegion.Dispose();
+                }
+            }
         }
 
         /// <summary>

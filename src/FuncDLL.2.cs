@@ -538,12 +538,12 @@ namespace VideoConVerterApp
 
         private void SetControlWidth()//仅当item列表 大于自由区域宽度时 调整尺寸
         {
-            // Only ShowNameLab's AutoSize is reset here, so the other three labels, once clipped,
-            // stay fixed at their clipped width.
+            // Every label's AutoSize is reset first, so a label clipped earlier takes its natural
+            // width again before it is measured.
             this.ShowNameLab.AutoSize =
-                this.ShowNameLab.AutoSize =
-                this.ShowNameLab.AutoSize =
-                this.ShowNameLab.AutoSize = true;
+                this.ShowStartTimeLab.AutoSize =
+                this.ShowEndTimeLab.AutoSize =
+                this.ShowTimeLengthLab.AutoSize = true;
 
             // A label wider than its column is clipped to the column width; narrower labels keep
             // their natural size.

@@ -102,6 +102,7 @@ namespace VideoConVerterApp
 
 			if (b != null)
 				graphics.DrawImage(b, pvPoint);
+			ForeBrush.Dispose();
 		}
         protected override void OnMouseDown(MouseEventArgs mevent)
         {

@@ -108,6 +108,8 @@ namespace VideoConVerterApp
         private void GeneralBtn_Click(object sender, EventArgs e)
         {
             Bitmap Bbitmap = new Bitmap(FormatBtn.MouNormal);
+            // The copied image is replaced on all four states below, so it is released here.
+            FormatBtn.MouNormal.Dispose();
             FormatBtn.MouNormal = GeneralBtn.MouNormal;
             FormatBtn.MouMouseOn = GeneralBtn.MouNormal;
             FormatBtn.MouMouseDown = GeneralBtn.MouNormal;
@@ -132,6 +134,7 @@ namespace VideoConVerterApp
         private void FormatBtn_Click(object sender, EventArgs e)
         {
             Bitmap Cbitmap = new Bitmap(GeneralBtn.MouNormal);
+            GeneralBtn.MouNormal.Dispose();
             GeneralBtn.MouNormal = FormatBtn.MouNormal;
             GeneralBtn.MouMouseOn = FormatBtn.MouNormal;
             GeneralBtn.MouMouseDown = FormatBtn.MouNormal;

@@ -402,7 +402,7 @@ namespace VideoConVerterApp
             public static ShowMessage GetBox()
             {
                 // A dialog is created only when none exists yet. Otherwise the last instance,
-                // possibly one already closed by Show, is returned.
+                // possibly one already closed and disposed by Show, is returned.
                 if (showmsgfrm == null)
                 {
                     showmsgfrm = new ShowMessage();
@@ -444,6 +444,8 @@ namespace VideoConVerterApp
                 // The check state is read back whatever button closed the dialog. It is stored in
                 // the static IsChecked, so it is shared by every dialog.
                 IsChecked=showmsgfrm.ckb_messageNextShow.Checked;
+                // A closed modal dialog is not disposed by its closing, so it is disposed here.
+                showmsgfrm.Dispose();
                 if (isShowCheckBox == false)    // 外观文件中没有添加checkbox图标
                 {
                     // Retry comes only from MessageForm_Load when the skin fails to load. In that
