@@ -19,12 +19,13 @@ namespace VideoConVerterApp
 
             main = sender;
 
-            // If the skin configuration fails to load, the user is told and Close is requested,
-            // but the rest of the constructor still runs.
+            // If the skin configuration fails to load, the user is told and the dialog closes once
+            // it has loaded: a Close before its window exists would dispose it under its caller.
+            // The rest of the constructor still runs.
             if (!FormStyleFunc.LoadSkinInfo(this))
             {
                 MessageBox.Show("Configuration file might be missing, please re-download the lateset installer file.", "Information");
-                Close();
+                Load += (s, e) => Close();
             }
 
             // Moving these controls onto the background picture lets their transparent backgrounds
@@ -75,23 +76,23 @@ namespace VideoConVerterApp
 
         private void OkBtn_Click(object sender, EventArgs e)
         {
+            // A combo with no selection (its saved value is not listed) keeps the saved value.
+            String SinkStr = Skin_Com.SelectedIndex < 0 ? ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr : ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
+            String LangStr = Lang_Com.SelectedIndex < 0 ? ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr : ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
             // The skin is re-applied to this dialog and the main window when the chosen skin or
             // language differs from the saved options. Otherwise only the values below are stored.
-            if (ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr
+            if (SinkStr != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr
                 ||
-                ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex] != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
+                LangStr != ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr
                 )
             {
-                String SinkStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
-                String LangStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
-
                 ElementObject.StartSetSkin(this, SinkStr, LangStr);
                 ElementObject.StartSetSkin(main, SinkStr, LangStr);
             }
             // The options are written back and saved after any re-skin, whether or not the skin
             // changed. The skin is kept as its folder name, the combo shows its caption.
-            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr[Skin_Com.SelectedIndex];
-            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr[Lang_Com.SelectedIndex];
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr = SinkStr;
+            ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr = LangStr;
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir = PicPathTextBox.Text;
             ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat = Format_Com.Text;
 
@@ -107,6 +108,8 @@ namespace VideoConVerterApp
         private void GeneralBtn_Click(object sender, EventArgs e)
         {
             Bitmap Bbitmap = new Bitmap(FormatBtn.MouNormal);
+            // The copied image is replaced on all four states below, so it is released here.
+            FormatBtn.MouNormal.Dispose();
             FormatBtn.MouNormal = GeneralBtn.MouNormal;
             FormatBtn.MouMouseOn = GeneralBtn.MouNormal;
             FormatBtn.MouMouseDown = GeneralBtn.MouNormal;
@@ -131,6 +134,7 @@ namespace VideoConVerterApp
         private void FormatBtn_Click(object sender, EventArgs e)
         {
             Bitmap Cbitmap = new Bitmap(GeneralBtn.MouNormal);
+            GeneralBtn.MouNormal.Dispose();
             GeneralBtn.MouNormal = FormatBtn.MouNormal;
             GeneralBtn.MouMouseOn = FormatBtn.MouNormal;
             GeneralBtn.MouMouseDown = FormatBtn.MouNormal;
@@ -162,7 +166,7 @@ namespace VideoConVerterApp
 
             // The saved skin folder and language code are found in SinkArr and LangArr, whose order
             // the captions follow. IndexOf returns -1 when the saved value is not in the list,
-            // which leaves the combo box with no selection.
+            // which leaves the combo box with no selection; OK then keeps the saved value.
             Skin_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
             int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
             Lang_Com.SelectedIndex = index;

@@ -49,6 +49,8 @@ namespace VideoConVerterApp.Tests
             PlayListItem row = _window.Add(Media.Clip)[0];
 
             var edit = Open<AdjustmentForm>("EditBtn");
+            // The skin, applied before the window shows, hides this list.
+            Assert.False(Ui.On(edit, () => Ui.Field<Control>(edit, "IMG_Glasses").Visible));
             Ui.On(edit, () => Ui.Field<NumericUpDown>(edit, "RightNum").Value = 160);
             Ui.Press(Ui.Field<XuImageButton>(edit, "ClockwiseVideoBtn"));
             Ui.Press(Ui.Field<XuImageButton>(edit, "TabAudioEffectBtn"));
@@ -134,6 +136,10 @@ namespace VideoConVerterApp.Tests
             var info = ProjectInfoManager.SysSetInfo.SysUserSetInfo;
             info.LangArr.Add("fr_fr");
             info.LangArrCaption.Add("français");
+            // A saved language that is not listed leaves the combo empty; OK keeps it.
+            info.Options.LangStr = "de_de";
+            Close(Open<OptionForm>("OptionBtn"), "OkBtn");
+            Assert.Equal("de_de", info.Options.LangStr);
             info.Options.LangStr = "fr_fr";
             var add = Ui.Field<XuImageButton>(_window.Form, "AddBtn");
             int left = Ui.On(add, () => add.Left);
