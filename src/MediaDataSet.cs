@@ -484,9 +484,10 @@ namespace VideoConVerterApp
         /// </summary>
         private void SetPictureBoxImage(string filePath)
         {
-            // An empty path leaves both picture boxes as they are.
+            // An empty path (a removed cover) shows the "no cover" placeholder in both boxes.
             if (filePath == "")
             {
+                this.Audio_PicBox.Image = this.Video_PicBox.Image = this.TempPicBox.Image;
                 return;
             }
             // Image.FromFile throws for a missing or undecodable file, and the exception
@@ -748,15 +749,22 @@ namespace VideoConVerterApp
             {
 
                 string Truck = "";
-                // ToDBC turns full-width digits into ASCII first, because int.Parse accepts only
-                // ASCII digits. The parsed numbers are not used further. int.Parse throws
-                // FormatException for text that is not a number and OverflowException above
-                // 2147483647, and it runs before the isCan check.
+                // ToDBC turns full-width digits into ASCII first, because int.TryParse accepts
+                // only ASCII digits. The parsed numbers are not used further: text that is not a
+                // number, or is above 2147483647, is not stored. This runs before the isCan check.
                 Truck = ToDBC(Audio_Truck1_TextBox.Text);
-                int Track1Num = int.Parse(Truck);
+                int Track1Num;
+                if (!int.TryParse(Truck, out Track1Num))
+                {
+                    return;
+                }
 
                 Truck = ToDBC(Audio_Truck2_TextBox.Text);
-                int Track2Num = int.Parse(Truck);
+                int Track2Num;
+                if (!int.TryParse(Truck, out Track2Num))
+                {
+                    return;
+                }
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
@@ -781,10 +789,18 @@ namespace VideoConVerterApp
                 string Truck = "";
 
                 Truck = ToDBC(Audio_Truck1_TextBox.Text);
-                int Track1Num = int.Parse(Truck);
+                int Track1Num;
+                if (!int.TryParse(Truck, out Track1Num))
+                {
+                    return;
+                }
 
                 Truck = ToDBC(Audio_Truck2_TextBox.Text);
-                int Track2Num = int.Parse(Truck);
+                int Track2Num;
+                if (!int.TryParse(Truck, out Track2Num))
+                {
+                    return;
+                }
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
@@ -830,10 +846,18 @@ namespace VideoConVerterApp
                 string Truck = "";
 
                 Truck = ToDBC(Audio_Disk1_TextBox.Text);
-                int Track1Num = int.Parse(Truck);
+                int Track1Num;
+                if (!int.TryParse(Truck, out Track1Num))
+                {
+                    return;
+                }
 
                 Truck = ToDBC(Audio_Disk2_TextBox.Text);
-                int Track2Num = int.Parse(Truck);
+                int Track2Num;
+                if (!int.TryParse(Truck, out Track2Num))
+                {
+                    return;
+                }
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
@@ -853,10 +877,18 @@ namespace VideoConVerterApp
                 string Truck = "";
 
                 Truck = ToDBC(Audio_Disk1_TextBox.Text);
-                int Track1Num = int.Parse(Truck);
+                int Track1Num;
+                if (!int.TryParse(Truck, out Track1Num))
+                {
+                    return;
+                }
 
                 Truck = ToDBC(Audio_Disk2_TextBox.Text);
-                int Track2Num = int.Parse(Truck);
+                int Track2Num;
+                if (!int.TryParse(Truck, out Track2Num))
+                {
+                    return;
+                }
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
@@ -945,9 +977,12 @@ namespace VideoConVerterApp
                 // parallel.
                 _items[i].ItemConfigInfo.MetaDatInfo = this._itemOptions[i];
             }
-            // Only the item shown when OK is pressed is marked Selected. Other items keep their
-            // Selected value.
-            _items[this.ImgPreList.SelectedIndex].Selected = true;
+            // Only the item shown when OK is pressed is marked Selected, if one is shown. Other
+            // items keep their Selected value.
+            if (this.ImgPreList.SelectedIndex >= 0)
+            {
+                _items[this.ImgPreList.SelectedIndex].Selected = true;
+            }
             // As in Cancel, the handlers are stopped before the panels are cleared.
             this.isCan = false;
             this.ClearControlDataByPanel(Audio_Panel);
@@ -1132,9 +1167,9 @@ namespace VideoConVerterApp
                 if (temp != "")
                 {
                     // An Int32 payload is read as an index into _items, and that item's thumbnail
-                    // path is used. Negative indices are ignored.
+                    // path is used. Indices outside _items are ignored.
                     int playIndex = int.Parse(temp);
-                    if (_items.Count < playIndex || playIndex < 0)
+                    if (_items.Count <= playIndex || playIndex < 0)
                     {
                         return;
                     }

@@ -98,6 +98,33 @@ namespace VideoConVerterApp.Tests
             Close(editor, "CancelBtn");
         }
 
+        [Fact]
+        public void NumbersTooLongOrNotNumbersInTheTrackAndDiscBoxesAreNotKept()
+        {
+            var row = AddClip("numbers", "");
+            Edit(row, "OKBtn", ("Audio_Truck2_TextBox", "12"), ("Audio_Truck1_TextBox", "12345678901"), ("Audio_Disk2_TextBox", "2"), ("Audio_Disk1_TextBox", "1st"));
+            Assert.Null(row.ItemConfigInfo.MetaDatInfo.TruckNumber);
+            Assert.Null(row.ItemConfigInfo.MetaDatInfo.DiskNumber);
+        }
+
+        [Fact]
+        public void ACoverRemovedFromOneFileIsNotShownAgainAfterAnotherFileWithACover()
+        {
+            var row = AddClip("covered", "", Picture("covered", "green"));
+            window.Add(row.ItemConfigInfo.MediaItemInfo.FileName);
+            var editor = OpenEditor(row);
+            var list = Ui.Field<ImagePreviewList>(editor, "ImgPreList");
+            Ui.On(editor, () =>
+            {
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Field<XuImageButton>(editor, "Delete_Btn"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                int removed = list.SelectedIndex;
+                list.SelectedIndex = 1 - removed;
+                list.SelectedIndex = removed;
+            });
+            Assert.Same(Ui.Field<PictureBox>(editor, "TempPicBox").Image, Ui.Field<PictureBox>(editor, "Audio_PicBox").Image);
+            Close(editor, "CancelBtn");
+        }
+
         /// <summary>Makes a short clip with ffmpeg (tags as ffmpeg options, and a cover picture if given) and adds it as the only row.</summary>
         private PlayListItem AddClip(string name, string tags, string cover = null)
         {
