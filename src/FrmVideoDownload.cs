@@ -49,7 +49,7 @@ namespace VideoConVerterApp
         }
         /// <summary>
         /// Maps each running download's polling timer to its downloader, one entry per active
-        /// download.
+        /// download. The UI thread and the download and dispose threads use it under a lock on it.
         /// </summary>
         private Dictionary<System.Threading.Timer, VideoDownloader> _dicDownload = new Dictionary<System.Threading.Timer, VideoDownloader>();
 
@@ -367,9 +367,12 @@ namespace VideoConVerterApp
         private void FrmVideoDownload_Disposed(object sender, EventArgs e)
         {
             // Every running download is told to stop when the form is disposed.
-            foreach (VideoDownloader item in this._dicDownload.Values)
+            lock (this._dicDownload)
             {
-                item.About();
+                foreach (VideoDownloader item in this._dicDownload.Values)
+                {
+                    item.About();
+                }
             }
         }
 
@@ -996,13 +999,16 @@ namespace VideoConVerterApp
             {
                 case VideoItemStatus.DownloadRestart:
                 case VideoItemStatus.Downloading:
-                    foreach (System.Threading.Timer tm in this._dicDownload.Keys)
+                    lock (this._dicDownload)
                     {
-                        if (this._dicDownload[tm].Tag==pi)
+                        foreach (System.Threading.Timer tm in this._dicDownload.Keys)
                         {
-                            vd = this._dicDownload[tm];
-                            vd.About();
-                            break;
+                            if (this._dicDownload[tm].Tag==pi)
+                            {
+                                vd = this._dicDownload[tm];
+                                vd.About();
+                                break;
+                            }
                         }
                     }
                     break;
@@ -1048,12 +1054,15 @@ namespace VideoConVerterApp
             }
             // A ParseItem has at most one registered downloader; clicking again while one is
             // registered does nothing.
-            foreach (VideoDownloader vd in this._dicDownload.Values)
+            lock (this._dicDownload)
             {
-                //若已经存在
-                if (vd.Tag == pi)
+                foreach (VideoDownloader vd in this._dicDownload.Values)
                 {
-                    return;
+                    //若已经存在
+                    if (vd.Tag == pi)
+                    {
+                        return;
+                    }
                 }
             }
             // DownloadRestart shows progress and the pause button until the downloader reports its
@@ -1075,7 +1084,10 @@ namespace VideoConVerterApp
             // The timer polls every 500 ms from the start, with the downloader as its state. It is
             // keyed in _dicDownload and disposed when the download completes.
             System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.timer_Tick), vd1, 0, 500);
-            this._dicDownload.Add(timer, vd1);
+            lock (this._dicDownload)
+            {
+                this._dicDownload.Add(timer, vd1);
+            }
             System.Threading.Thread t = new System.Threading.Thread(new ThreadStart(vd1.Download));
             t.Start();
         }
@@ -1170,12 +1182,15 @@ namespace VideoConVerterApp
                 return;
             }
             //移除timer
-            if (this._dicDownload.ContainsValue(vd))
+            lock (this._dicDownload)
             {
-                var kvp = this._dicDownload.First(item => item.Value == vd);
-                System.Threading.Timer tm = kvp.Key;
-                tm.Dispose();
-                this._dicDownload.Remove(tm);
+                if (this._dicDownload.ContainsValue(vd))
+                {
+                    var kvp = this._dicDownload.First(item => item.Value == vd);
+                    System.Threading.Timer tm = kvp.Key;
+                    tm.Dispose();
+                    this._dicDownload.Remove(tm);
+                }
             }
             ParseItem pi = vd.Tag as ParseItem;
             if (pi == null)
@@ -1220,14 +1235,17 @@ namespace VideoConVerterApp
             {
                 return;
             }
-            foreach (VideoDownloader vd in this._dicDownload.Values)
+            lock (this._dicDownload)
             {
-                if (vd.Tag == pi)
+                foreach (VideoDownloader vd in this._dicDownload.Values)
                 {
-                    // Pausing only calls About; the status becomes Pause when the downloader
-                    // reports Abord on completion.
-                    vd.About();
-                    break;
+                    if (vd.Tag == pi)
+                    {
+                        // Pausing only calls About; the status becomes Pause when the downloader
+                        // reports Abord on completion.
+                        vd.About();
+                        break;
+                    }
                 }
             }
         }
