@@ -2584,6 +2584,11 @@ namespace VideoConVerterApp
 
         public DialogResult ShowDialog(List<PlayListItem> items, bool is3D = false)
 		{
+            // Closed in the constructor (no skin), the form is already disposed and is not shown.
+            if (this.IsDisposed)
+            {
+                return DialogResult.Cancel;
+            }
             // When the crop tab button has zero width, the skin hides it, so the audio tab opens
             // first.
             if (is3D) this.SetTab(this.Tab3DEffectPanel, this.Tab3DEffectBtn);
@@ -2779,6 +2784,7 @@ namespace VideoConVerterApp
 				{
 					len++;
 				}
+				graphics.Dispose();
 				this.TitleLab.Text = newTitle.Substring(0, newTitle.Length - len) + (len > 0 ? ".." : "");
 			}
 		}
@@ -3705,40 +3711,43 @@ namespace VideoConVerterApp
             StructDLL.WatermarkInfo watermarkInfoTemp = mediaItemTemp.WaterMarkInfo;
             StructDLL.TextInfo textInfoTemp = watermarkInfoTemp.fontInfo;
 
-            DRM.Controls.FontDialog fontDlg = new DRM.Controls.FontDialog();
-            // The dialog starts from the saved font, size, style and ARGB colour. The font style
-            // and colour casts assume the stored values use the System.Drawing encoding.
-            fontDlg.Font = new Font(textInfoTemp.fontName, (float)textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
-            fontDlg.FontColor = Color.FromArgb((int)textInfoTemp.fontColor);
-            fontDlg.StartPosition = FormStartPosition.CenterScreen;
-
-            DialogResult dr = DialogResult.Cancel;
-            // Errors from the font dialog are shown to the user and the edit is abandoned.
-            try
+            // The dialog is released when the method ends.
+            using (DRM.Controls.FontDialog fontDlg = new DRM.Controls.FontDialog())
             {
-                dr = fontDlg.ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-                return;
-            }
+                // The dialog starts from the saved font, size, style and ARGB colour. The font
+                // style and colour casts assume the stored values use the System.Drawing encoding.
+                fontDlg.Font = new Font(textInfoTemp.fontName, (float)textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
+                fontDlg.FontColor = Color.FromArgb((int)textInfoTemp.fontColor);
+                fontDlg.StartPosition = FormStartPosition.CenterScreen;
 
-            if (dr == DialogResult.OK)
-            {
-                textInfoTemp.fontName = fontDlg.Font.Name;
-                textInfoTemp.fontSize = (int)fontDlg.Font.Size;
-                textInfoTemp.fontStyle = (StructDLL.FontStyle)fontDlg.Font.Style;
-                textInfoTemp.fontColor = (uint)fontDlg.FontColor.ToArgb();
+                DialogResult dr = DialogResult.Cancel;
+                // Errors from the font dialog are shown to the user and the edit is abandoned.
+                try
+                {
+                    dr = fontDlg.ShowDialog();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
 
-                watermarkInfoTemp.watermartType = StructDLL.Water_Type.WATERMARK_TYPE_TEXT;
-                watermarkInfoTemp.fontInfo = textInfoTemp;
-                watermarkInfoTemp.m_changed_flag = StructDLL.WATERMARK_FLAG.WATERMARK_FLAG_CHANGE_IMAGE;
-                mediaItemTemp.WaterMarkInfo = watermarkInfoTemp;
+                if (dr == DialogResult.OK)
+                {
+                    textInfoTemp.fontName = fontDlg.Font.Name;
+                    textInfoTemp.fontSize = (int)fontDlg.Font.Size;
+                    textInfoTemp.fontStyle = (StructDLL.FontStyle)fontDlg.Font.Style;
+                    textInfoTemp.fontColor = (uint)fontDlg.FontColor.ToArgb();
 
-                this.isWater = true;
-                this.SaveConfigTemp(mediaItemTemp);
-                this.isWater = false;
+                    watermarkInfoTemp.watermartType = StructDLL.Water_Type.WATERMARK_TYPE_TEXT;
+                    watermarkInfoTemp.fontInfo = textInfoTemp;
+                    watermarkInfoTemp.m_changed_flag = StructDLL.WATERMARK_FLAG.WATERMARK_FLAG_CHANGE_IMAGE;
+                    mediaItemTemp.WaterMarkInfo = watermarkInfoTemp;
+
+                    this.isWater = true;
+                    this.SaveConfigTemp(mediaItemTemp);
+                    this.isWater = false;
+                }
             }
         }
 

@@ -31,16 +31,16 @@ namespace VideoConVerterApp
         private const int WM_SIZE = 0x0005;//窗口大小改变  
         /// <summary>
         /// CharSet.Auto marshals lParam as a UTF-16 string on Windows NT systems, which is the form
-        /// EM_SETCUEBANNER takes.
+        /// CB_SETCUEBANNER takes.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
         private static extern IntPtr SendMessage(System.Runtime.InteropServices.HandleRef hWnd, uint Msg, IntPtr wParam, string lParam);
 
-        static uint ECM_FIRST = 0x1500;
+        static uint CBM_FIRST = 0x1700;
         /// <summary>
-        /// ECM_FIRST + 1 gives 0x1501.
+        /// CBM_FIRST + 3 gives 0x1703, the cue banner message of a combo box.
         /// </summary>
-        static uint EM_SETCUEBANNER = ECM_FIRST + 1;
+        static uint CB_SETCUEBANNER = CBM_FIRST + 3;
 
         #endregion
         public MediaDataSet()
@@ -150,6 +150,11 @@ namespace VideoConVerterApp
         /// </summary>
         public DialogResult ShowDialog(List<PlayListItem> items,bool is3D = false)
         {
+            // Closed in the constructor (no skin), the form is already disposed and is not shown.
+            if (this.IsDisposed)
+            {
+                return DialogResult.Cancel;
+            }
             _items = new List<PlayListItem>();
             foreach (PlayListItem playListItem in items)
             {
@@ -341,8 +346,8 @@ namespace VideoConVerterApp
             //赋值风格下拉框
             string selectedText = data.Genre == null ?
                 StructDLL.GenreType[0] : data.Genre;
-            // wParam 1 asks for the cue text to stay visible while the control has focus.
-            SendMessage(new HandleRef(Audio_Gener_ComBox, this.Audio_Gener_ComBox.Handle), EM_SETCUEBANNER, (IntPtr)1, selectedText);
+            // CB_SETCUEBANNER takes no wParam: it must be 0.
+            SendMessage(new HandleRef(Audio_Gener_ComBox, this.Audio_Gener_ComBox.Handle), CB_SETCUEBANNER, IntPtr.Zero, selectedText);
 
             this.Audio_Gener_ComBox.Text = selectedText;
 
@@ -497,6 +502,7 @@ namespace VideoConVerterApp
             this.Video_PicBox.Image = null;
             // Both boxes get the same thumbnail, scaled to Audio_PicBox's size.
             this.Audio_PicBox.Image = this.Video_PicBox.Image = VideoPlay.ThumbAsJPG(fromImage, this.Audio_PicBox.Width, this.Audio_PicBox.Height, false);
+            fromImage.Dispose();
         }
         /// <summary>
         /// 保存新的图片并返回对应得绝对路径
@@ -1057,6 +1063,7 @@ namespace VideoConVerterApp
                         metaInfo.ImagePath = imgPathstr;
                     }
                     this.Video_PicBox.Image = this.Audio_PicBox.Image = VideoPlay.ThumbAsJPG(fromImage, this.Video_PicBox.Width, this.Video_PicBox.Height, false);
+                    fromImage.Dispose();
                 }
             }
             else
@@ -1180,7 +1187,10 @@ namespace VideoConVerterApp
             {
                 // Only Audio_PicBox is updated here, and the path is stored without checking
                 // isCan.
-                this.Audio_PicBox.Image = VideoPlay.ThumbAsJPG(Image.FromFile(value), this.Audio_PicBox.Width, this.Audio_PicBox.Height, false);
+                using (Image fromImage = Image.FromFile(value))
+                {
+                    this.Audio_PicBox.Image = VideoPlay.ThumbAsJPG(fromImage, this.Audio_PicBox.Width, this.Audio_PicBox.Height, false);
+                }
                 //赋值路径到变量
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count)

@@ -244,6 +244,7 @@ namespace VideoConVerterApp
             {
                 i++;
             }
+            g.Dispose();
 
             TitleLab.Text = temp.Substring(0, temp.Length - i) + (i > 0 ? ".." : "");
             // A time of zero means the file is shown in part-count mode. Any other time selects
@@ -355,6 +356,11 @@ namespace VideoConVerterApp
         /// </summary>
         public DialogResult ShowDialog(List<PlayListItem> items)
         {
+            // Closed in the constructor (no skin), the form is already disposed and is not shown.
+            if (this.IsDisposed)
+            {
+                return DialogResult.Cancel;
+            }
             _items = new List<PlayListItem>();
             _splitOption = new List<SplitOption>();
             foreach (var item in items)
