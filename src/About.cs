@@ -144,8 +144,8 @@ namespace VideoConVerterApp
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				UConut.ReleaseCapture();
-				UConut.SendMessage(this.Handle, 0x0112, 0xF012, 0);
+				Win32.ReleaseCapture();
+				Win32.SendMessage(this.Handle, 0x0112, 0xF012, 0);
 			}
 		}
 

@@ -2504,10 +2504,10 @@ namespace VideoConVerterApp
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				UConut.ReleaseCapture();
+				Win32.ReleaseCapture();
                 // Sending WM_SYSCOMMAND with 0xF012 (SC_MOVE with the caption hit code) lets the
                 // borderless window be dragged from the image or title.
-                UConut.SendMessage(base.Handle, 0x0112, 0xF012, 0);
+                Win32.SendMessage(base.Handle, 0x0112, 0xF012, 0);
 			}
 		}
 		private void TabAudioEffectBtn_Click(object sender, EventArgs e)

@@ -471,8 +471,8 @@ namespace VideoConVerterApp
                 // Release the mouse capture taken by the mouse-down, then send WM_SYSCOMMAND with
                 // SC_MOVE plus the caption hit code. This lets the left button drag the borderless
                 // form.
-                UConut.ReleaseCapture();
-                UConut.SendMessage(base.Handle, 0x112, 0xf012, 0);
+                Win32.ReleaseCapture();
+                Win32.SendMessage(base.Handle, 0x112, 0xf012, 0);
             }
         }
     }

@@ -147,8 +147,8 @@ namespace VideoConVerterApp
             {
                 // The form has no border, so pressing the left button on the title area starts a
                 // window move.
-                UConut.ReleaseCapture();
-                UConut.SendMessage(this.Handle, 0x0112/*WM_SYSCOMMAND*/, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
+                Win32.ReleaseCapture();
+                Win32.SendMessage(this.Handle, 0x0112/*WM_SYSCOMMAND*/, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
             }
         }
 

@@ -115,8 +115,8 @@ namespace VideoConVerterApp
         {
             if (e.Button == MouseButtons.Left)
             {
-                UConut.ReleaseCapture();
-                UConut.SendMessage(this.Handle, UConut.WM_SYSCOMMAND, 0xF012, 0);
+                Win32.ReleaseCapture();
+                Win32.SendMessage(this.Handle, Win32.WM_SYSCOMMAND, 0xF012, 0);
             }
         }
 

@@ -237,8 +237,8 @@ namespace VideoConVerterApp
             {
                 // Releasing capture and sending WM_SYSCOMMAND with 0xF012 (SC_MOVE plus HTCAPTION)
                 // lets the borderless form be dragged by MainImage as if by a title bar.
-                UConut.ReleaseCapture();
-                UConut.SendMessage(Handle, 0x0112, 0xf012, 0);//WM_SYSCOMMAND   
+                Win32.ReleaseCapture();
+                Win32.SendMessage(Handle, 0x0112, 0xf012, 0);//WM_SYSCOMMAND   
             }
         }
 

@@ -222,8 +222,8 @@ namespace VideoConVerterApp
         {
             if (e.Button == MouseButtons.Left)
             {
-                UConut.ReleaseCapture();
-                UConut.SendMessage(Handle, 0x112, 0xF012, 0);
+                Win32.ReleaseCapture();
+                Win32.SendMessage(Handle, 0x112, 0xF012, 0);
             }
         }
         #endregion "FORM EVENTS"

@@ -6,7 +6,7 @@ using DRM.MessagePro;
 
 namespace VideoConVerterApp
 {
-    internal static class UConut
+    internal static class Win32
     {
         public const int WM_SYSCOMMAND = 0x0112;//窗体
         public const int WM_SIZE = 0x0005;

@@ -80,11 +80,11 @@ namespace VideoConVerterApp
         {
             if (e.Button == MouseButtons.Left)
             {
-                UConut.ReleaseCapture();
+                Win32.ReleaseCapture();
                 // ReleaseCapture lets go of the mouse so that WM_SYSCOMMAND (0x112) with SC_MOVE
                 // plus HTCAPTION (0xF012) can start a window drag, as a title bar would, since the
                 // form has no border.
-                UConut.SendMessage(Handle, 0x112, 0xF012, 0);
+                Win32.SendMessage(Handle, 0x112, 0xF012, 0);
             }
         }
 

@@ -63,10 +63,10 @@ namespace VideoConVerterApp
         {
             if (e.Button == MouseButtons.Left)
             {
-                UConut.ReleaseCapture();
+                Win32.ReleaseCapture();
                 // With capture released, sending this system command lets Windows drag the
                 // borderless form as if its caption were grabbed.
-                UConut.SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE_HTCAPTION, 0);
+                Win32.SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE_HTCAPTION, 0);
             }
         }
 

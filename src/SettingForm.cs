@@ -149,10 +149,10 @@ namespace VideoConVerterApp
 		{
 			if (e.Button == System.Windows.Forms.MouseButtons.Left)
 			{
-				UConut.ReleaseCapture();
+				Win32.ReleaseCapture();
 				// This sends WM_SYSCOMMAND with the move-by-caption code, so that dragging the
 				// image moves the borderless form.
-				UConut.SendMessage(this.Handle, 0x112, 0xf012, 0);
+				Win32.SendMessage(this.Handle, 0x112, 0xf012, 0);
 			}
 		}
 

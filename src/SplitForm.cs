@@ -106,8 +106,8 @@ namespace VideoConVerterApp
             {
                 // Releasing mouse capture and sending SC_DRAGMOVE lets the borderless window be
                 // dragged by its title image.
-                UConut.ReleaseCapture();
-                UConut.SendMessage(this.Handle, WM_SYSCOMMAND, SC_DRAGMOVE, 0);
+                Win32.ReleaseCapture();
+                Win32.SendMessage(this.Handle, WM_SYSCOMMAND, SC_DRAGMOVE, 0);
             }
         }
 
