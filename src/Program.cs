@@ -15,12 +15,6 @@ namespace VideoConVerterApp
 
     internal static class Program
 	{
-		#region delegate declare
-
-		private static ThreadStart bf;
-
-		#endregion
-
 		private static void ExitHandle()
 		{
 			try
