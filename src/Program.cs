@@ -55,9 +55,9 @@ namespace VideoConVerterApp
 		/// ordinal and case-sensitive. A failed read or kill only shows a message, so startup goes
 		/// on.
 		/// </summary>
-		private static void KillEqualsProcess(Process[] pro_enc, string fileName)
+		private static void KillEqualsProcess(Process[] processes, string fileName)
 		{
-			foreach (var process in pro_enc)
+			foreach (var process in processes)
 			{
 				try
 				{
