@@ -131,8 +131,8 @@ namespace VideoConVerterApp
 				// A major version below 6 selects the xp build of libx265; 6 and above selects the
 				// _7 build. The chosen file overwrites libx265.dll beside the executable before
 				// any encoder runs, and a failed copy ends startup.
-				int isXp = int.Parse(Environment.OSVersion.Version.Major.ToString());
-				if (isXp < 6)
+				int osMajorVersion = Environment.OSVersion.Version.Major;
+				if (osMajorVersion < 6)
 				{
 					if (File.Exists(Application.StartupPath + @"\libx265_xp.dll"))
 					{
