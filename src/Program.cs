@@ -154,7 +154,7 @@ namespace VideoConVerterApp
 			}
 
 			// 初始化信息
-			var t = new Thread(delegate()
+			var initThread = new Thread(delegate()
 				{
 					try
 					{
@@ -187,10 +187,10 @@ namespace VideoConVerterApp
 						Application.Exit();
 					}
 				});
-			t.Start();
+			initThread.Start();
 
-			var mf = new MainForm();
-			Application.Run(mf);
+			var mainForm = new MainForm();
+			Application.Run(mainForm);
 			// Runs only after the main window's message loop has ended, so cleanup happens once
 			// per normal exit.
 			ExitHandle();
