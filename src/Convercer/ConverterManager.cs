@@ -391,7 +391,7 @@ namespace VideoConVerterApp.Convercer
                             converterRet = FuncDLL.StartConvert(pMediaItems, converterItemsInfo[_convertIndex].Length, pOption, IntPtr.Zero, 0, 0, curItem.Handle);
                             if (converterRet == 0)
                             {
-                                FuncDLL.SendMessage(curItem.Handle, 0x07EA, 0x0002, IntPtr.Zero);
+                                FuncDLL.SendMessage(curItem.Handle, PlayListItem.MSG_CONVERTER_CHANGE, (int)ConvertStates.CONVERTING, IntPtr.Zero);
                                 curItem.StopBtn.Enabled = true;
 
                                 // On a successful start no step code is queued; the next code has
@@ -400,7 +400,7 @@ namespace VideoConVerterApp.Convercer
                             }
                             else
                             {
-                                FuncDLL.SendMessage(curItem.Handle, 0x07EA, 0x0005, IntPtr.Zero);
+                                FuncDLL.SendMessage(curItem.Handle, PlayListItem.MSG_CONVERTER_CHANGE, (int)ConvertStates.FAILED, IntPtr.Zero);
                                 curItem.StopBtn.Enabled = true;
                             }
                         }
