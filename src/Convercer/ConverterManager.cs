@@ -58,7 +58,7 @@ namespace VideoConVerterApp.Convercer
         private MediaItem[][] converterItemsInfo;
         private ConvertOption[] converterItemsOption;
 
-        private static ProfileManager pro;
+        private static ProfileManager _convertProFile;
         #endregion
 
         #region Define construstion function.
@@ -796,11 +796,11 @@ namespace VideoConVerterApp.Convercer
     { 
 	        get
         {
-            return pro;
+            return _convertProFile;
         }
 	        set
         {
-            pro = value;
+            _convertProFile = value;
         }
     }
 
