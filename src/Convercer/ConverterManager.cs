@@ -475,8 +475,7 @@ namespace VideoConVerterApp.Convercer
             if (reslength > 0)
             {
                 char[] dr = resouceString.ToCharArray();
-                byte[] tmpByte = Encoding.UTF8.GetBytes(dr);
-                return tmpByte;
+                return Encoding.UTF8.GetBytes(dr);
             }
             return bytes;
         }
