@@ -474,8 +474,8 @@ namespace VideoConVerterApp.Convercer
             int reslength = Encoding.UTF8.GetByteCount(resouceString);
             if (reslength > 0)
             {
-                char[] dr = resouceString.ToCharArray();
-                return Encoding.UTF8.GetBytes(dr);
+                char[] chars = resouceString.ToCharArray();
+                return Encoding.UTF8.GetBytes(chars);
             }
             return bytes;
         }
