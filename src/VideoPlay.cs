@@ -34,7 +34,7 @@ namespace VideoConVerterApp
         /// <summary>
         /// Backing delegate for PlayStateChanged. The PlayState setter invokes it directly.
         /// </summary>
-        EventHandler bh;
+        EventHandler _playStateChanged;
 
         private PlayerState playState;
         public PlayProgressBar PlayProgress { get; set; }
@@ -88,33 +88,33 @@ namespace VideoConVerterApp
 
 
         /// <summary>
-        /// Lock-free add and remove. If another thread swapped bh between the read and the
-        /// CompareExchange, the loop retries against the newer delegate, so concurrent
+        /// Lock-free add and remove. If another thread swapped _playStateChanged between the read
+        /// and the CompareExchange, the loop retries against the newer delegate, so concurrent
         /// subscriptions are not lost.
         /// </summary>
         public event EventHandler PlayStateChanged
         {
             add
             {
-                EventHandler handler = bh;
+                EventHandler handler = _playStateChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler value2 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref bh, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _playStateChanged, value2, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove
             {
-                EventHandler handler = bh;
+                EventHandler handler = _playStateChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler value2 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref bh, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _playStateChanged, value2, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -203,9 +203,9 @@ namespace VideoConVerterApp
             set
             {
                 playState = value;
-                if (bh != null)
+                if (_playStateChanged != null)
                 {
-                    bh(this, new EventArgs());
+                    _playStateChanged(this, new EventArgs());
                 }
             }
         }
