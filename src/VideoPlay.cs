@@ -131,9 +131,6 @@ namespace VideoConVerterApp
 
             PlayProgress.MaxValue = GetDuration();
             PlayProgress.Value = curr;
-
-            long i = PlayProgress.Value;
-            long k = PlayProgress.MaxValue;
         }
 
         /// <summary>
