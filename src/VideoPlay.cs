@@ -659,9 +659,9 @@ namespace VideoConVerterApp
                     int imax = Convert.ToInt32(sListArry[sListArry.Count - 1]);
                     // Pads to five digits: 7 becomes "00008". A result over 99999 keeps only its
                     // last five digits, so 99999 + 1 gives "00000".
-                    string ssss = "00000" + Convert.ToString(imax + 1);
-                    ssss = ssss.Substring(ssss.Length - 5, 5);
-                    picName = SavePicPath + "\\" + ssss + "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat;
+                    string picNumber = "00000" + Convert.ToString(imax + 1);
+                    picNumber = picNumber.Substring(picNumber.Length - 5, 5);
+                    picName = SavePicPath + "\\" + picNumber + "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat;
                 }
                 else
                 {
