@@ -637,15 +637,15 @@ namespace VideoConVerterApp
             try
             {
                 string picName = "";
-                DirectoryInfo f = new DirectoryInfo(SavePicPath);
-                FileInfo[] sList = f.GetFiles();
+                DirectoryInfo picDir = new DirectoryInfo(SavePicPath);
+                FileInfo[] sList = picDir.GetFiles();
                 ArrayList sListArry = new ArrayList();
-                foreach (FileInfo ff in sList)
+                foreach (FileInfo file in sList)
                 {
-                    string strs = Path.GetFileNameWithoutExtension(ff.Name);
+                    string strs = Path.GetFileNameWithoutExtension(file.Name);
                     // Only names made entirely of digits with the configured picture extension
                     // (case-insensitive) count toward numbering.
-                    if (panduanStrIsNum(strs) && Path.GetExtension(ff.Name).ToLower() == "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat.ToLower())
+                    if (panduanStrIsNum(strs) && Path.GetExtension(file.Name).ToLower() == "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat.ToLower())
                     {
                         sListArry.Add(strs);
                     }
