@@ -958,7 +958,7 @@ namespace VideoConVerterApp
         {
             string path = TrimString(fileName, System.Text.Encoding.Unicode.GetByteCount(fileName));
 
-            IntPtr intPtr = Marshal.StringToHGlobalUni(path);
+            IntPtr fileNamePtr = Marshal.StringToHGlobalUni(path);
 
             if (!System.IO.Directory.Exists(ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture))
             {
@@ -967,17 +967,17 @@ namespace VideoConVerterApp
 
             string fileMetaDataNewPicture = ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture +
                                             System.IO.Path.GetFileNameWithoutExtension(fileName) + ".bmp";
-            string path1 = TrimString(fileMetaDataNewPicture, System.Text.Encoding.Unicode.GetByteCount(fileMetaDataNewPicture));
-            IntPtr intPtr1 = Marshal.StringToHGlobalUni(path1);
+            string picturePath = TrimString(fileMetaDataNewPicture, System.Text.Encoding.Unicode.GetByteCount(fileMetaDataNewPicture));
+            IntPtr picturePathPtr = Marshal.StringToHGlobalUni(picturePath);
 
-            IntPtr intPtr2 = IntPtr.Zero;
+            IntPtr infoPtr = IntPtr.Zero;
 
-            int result = FuncDLL.getMetaDataInfo(intPtr, ref intPtr2, intPtr1);
-            Marshal.FreeHGlobal(intPtr);
-            Marshal.FreeHGlobal(intPtr1);
+            int result = FuncDLL.getMetaDataInfo(fileNamePtr, ref infoPtr, picturePathPtr);
+            Marshal.FreeHGlobal(fileNamePtr);
+            Marshal.FreeHGlobal(picturePathPtr);
             if (result == 0)
             {
-                info = (StructDLL.MetaDataInfos)Marshal.PtrToStructure(intPtr2, typeof(StructDLL.MetaDataInfos));
+                info = (StructDLL.MetaDataInfos)Marshal.PtrToStructure(infoPtr, typeof(StructDLL.MetaDataInfos));
             }
             else
             {
