@@ -616,11 +616,8 @@ namespace VideoConVerterApp
         public StructDLL.MediaItem getItem(int ArrayIndex)
         {
 
-            StructDLL.MediaItem mediaItem;
             IntPtr ptr = new IntPtr((long)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * ArrayIndex);
-            Object objItem = Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
-            mediaItem = (StructDLL.MediaItem)objItem;
-            return mediaItem;
+            return (StructDLL.MediaItem)Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
         }
         /// <summary>
         /// 处理图片的调用
