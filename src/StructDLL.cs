@@ -275,7 +275,7 @@ namespace VideoConVerterApp
 
                     if (v > 1)
                     {
-                        v = ((float)v - 1) * 2 + 1;
+                        v = (v - 1) * 2 + 1;
                     }
                     return v;
                 }
@@ -284,7 +284,7 @@ namespace VideoConVerterApp
                     // Above 1 the value is compressed before storing, for example 2.0 becomes 1.5
                     // and is stored as 384; the getter expands it back to 2.0.
                     if (value > 1)
-                        value = ((float)value - 1) / 2 + 1;
+                        value = (value - 1) / 2 + 1;
                     // Adding 0.5 rounds to the nearest stored step, for example 0.5 is stored as
                     // 128.
                     m_volume = (int)(value * 256 + 0.5);
