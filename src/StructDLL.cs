@@ -224,10 +224,10 @@ namespace VideoConVerterApp
                 get { return m_satruation; }
                 set
                 {
-                    if (value > 200)
-                        value = 200;
-                    if (value < -200)
-                        value = -200;
+                    if (value > MaxViewValue)
+                        value = MaxViewValue;
+                    if (value < MinViewValue)
+                        value = MinViewValue;
 
                     m_satruation = value;
                 }
@@ -237,10 +237,10 @@ namespace VideoConVerterApp
                 get { return m_brightness; }
                 set
                 {
-                    if (value > 200)
-                        value = 200;
-                    if (value < -200)
-                        value = -200;
+                    if (value > MaxViewValue)
+                        value = MaxViewValue;
+                    if (value < MinViewValue)
+                        value = MinViewValue;
 
                     m_brightness = value;
                 }
@@ -250,10 +250,10 @@ namespace VideoConVerterApp
                 get { return m_Contrast; }
                 set
                 {
-                    if (value > 200)
-                        value = 200;
-                    if (value < -200)
-                        value = -200;
+                    if (value > MaxViewValue)
+                        value = MaxViewValue;
+                    if (value < MinViewValue)
+                        value = MinViewValue;
 
                     m_Contrast = value;
                 }
