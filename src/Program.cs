@@ -15,12 +15,6 @@ namespace VideoConVerterApp
 
     internal static class Program
 	{
-		#region delegate declare
-
-		private static ThreadStart bf;
-
-		#endregion
-
 		private static void ExitHandle()
 		{
 			try
@@ -61,9 +55,9 @@ namespace VideoConVerterApp
 		/// ordinal and case-sensitive. A failed read or kill only shows a message, so startup goes
 		/// on.
 		/// </summary>
-		private static void KillEqualsProcess(Process[] pro_enc, string fileName)
+		private static void KillEqualsProcess(Process[] processes, string fileName)
 		{
-			foreach (var process in pro_enc)
+			foreach (var process in processes)
 			{
 				try
 				{
@@ -137,8 +131,8 @@ namespace VideoConVerterApp
 				// A major version below 6 selects the xp build of libx265; 6 and above selects the
 				// _7 build. The chosen file overwrites libx265.dll beside the executable before
 				// any encoder runs, and a failed copy ends startup.
-				int isXp = int.Parse(Environment.OSVersion.Version.Major.ToString());
-				if (isXp < 6)
+				int osMajorVersion = Environment.OSVersion.Version.Major;
+				if (osMajorVersion < 6)
 				{
 					if (File.Exists(Application.StartupPath + @"\libx265_xp.dll"))
 					{
@@ -160,7 +154,7 @@ namespace VideoConVerterApp
 			}
 
 			// 初始化信息
-			var t = new Thread(delegate()
+			var initThread = new Thread(delegate()
 				{
 					try
 					{
@@ -193,10 +187,10 @@ namespace VideoConVerterApp
 						Application.Exit();
 					}
 				});
-			t.Start();
+			initThread.Start();
 
-			var mf = new MainForm();
-			Application.Run(mf);
+			var mainForm = new MainForm();
+			Application.Run(mainForm);
 			// Runs only after the main window's message loop has ended, so cleanup happens once
 			// per normal exit.
 			ExitHandle();

@@ -34,7 +34,7 @@ namespace VideoConVerterApp
         /// <summary>
         /// Backing delegate for PlayStateChanged. The PlayState setter invokes it directly.
         /// </summary>
-        EventHandler bh;
+        EventHandler _playStateChanged;
 
         private PlayerState playState;
         public PlayProgressBar PlayProgress { get; set; }
@@ -88,33 +88,33 @@ namespace VideoConVerterApp
 
 
         /// <summary>
-        /// Lock-free add and remove. If another thread swapped bh between the read and the
-        /// CompareExchange, the loop retries against the newer delegate, so concurrent
+        /// Lock-free add and remove. If another thread swapped _playStateChanged between the read
+        /// and the CompareExchange, the loop retries against the newer delegate, so concurrent
         /// subscriptions are not lost.
         /// </summary>
         public event EventHandler PlayStateChanged
         {
             add
             {
-                EventHandler handler = bh;
+                EventHandler handler = _playStateChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler value2 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref bh, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _playStateChanged, value2, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove
             {
-                EventHandler handler = bh;
+                EventHandler handler = _playStateChanged;
                 EventHandler handler2;
                 do
                 {
                     handler2 = handler;
                     EventHandler value2 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref bh, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _playStateChanged, value2, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -131,9 +131,6 @@ namespace VideoConVerterApp
 
             PlayProgress.MaxValue = GetDuration();
             PlayProgress.Value = curr;
-
-            long i = PlayProgress.Value;
-            long k = PlayProgress.MaxValue;
         }
 
         /// <summary>
@@ -203,9 +200,9 @@ namespace VideoConVerterApp
             set
             {
                 playState = value;
-                if (bh != null)
+                if (_playStateChanged != null)
                 {
-                    bh(this, new EventArgs());
+                    _playStateChanged(this, new EventArgs());
                 }
             }
         }
@@ -619,11 +616,8 @@ namespace VideoConVerterApp
         public StructDLL.MediaItem getItem(int ArrayIndex)
         {
 
-            StructDLL.MediaItem mediaItem;
             IntPtr ptr = new IntPtr((long)_pMediaItemsArray + Marshal.SizeOf(typeof(StructDLL.MediaItem)) * ArrayIndex);
-            Object objItem = Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
-            mediaItem = (StructDLL.MediaItem)objItem;
-            return mediaItem;
+            return (StructDLL.MediaItem)Marshal.PtrToStructure(ptr, typeof(StructDLL.MediaItem));
         }
         /// <summary>
         /// 处理图片的调用
@@ -640,15 +634,15 @@ namespace VideoConVerterApp
             try
             {
                 string picName = "";
-                DirectoryInfo f = new DirectoryInfo(SavePicPath);
-                FileInfo[] sList = f.GetFiles();
+                DirectoryInfo picDir = new DirectoryInfo(SavePicPath);
+                FileInfo[] sList = picDir.GetFiles();
                 ArrayList sListArry = new ArrayList();
-                foreach (FileInfo ff in sList)
+                foreach (FileInfo file in sList)
                 {
-                    string strs = Path.GetFileNameWithoutExtension(ff.Name);
+                    string strs = Path.GetFileNameWithoutExtension(file.Name);
                     // Only names made entirely of digits with the configured picture extension
                     // (case-insensitive) count toward numbering.
-                    if (panduanStrIsNum(strs) && Path.GetExtension(ff.Name).ToLower() == "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat.ToLower())
+                    if (panduanStrIsNum(strs) && Path.GetExtension(file.Name).ToLower() == "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat.ToLower())
                     {
                         sListArry.Add(strs);
                     }
@@ -662,9 +656,9 @@ namespace VideoConVerterApp
                     int imax = Convert.ToInt32(sListArry[sListArry.Count - 1]);
                     // Pads to five digits: 7 becomes "00008". A result over 99999 keeps only its
                     // last five digits, so 99999 + 1 gives "00000".
-                    string ssss = "00000" + Convert.ToString(imax + 1);
-                    ssss = ssss.Substring(ssss.Length - 5, 5);
-                    picName = SavePicPath + "\\" + ssss + "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat;
+                    string picNumber = "00000" + Convert.ToString(imax + 1);
+                    picNumber = picNumber.Substring(picNumber.Length - 5, 5);
+                    picName = SavePicPath + "\\" + picNumber + "." + ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.PicFormat;
                 }
                 else
                 {
@@ -961,7 +955,7 @@ namespace VideoConVerterApp
         {
             string path = TrimString(fileName, System.Text.Encoding.Unicode.GetByteCount(fileName));
 
-            IntPtr intPtr = Marshal.StringToHGlobalUni(path);
+            IntPtr fileNamePtr = Marshal.StringToHGlobalUni(path);
 
             if (!System.IO.Directory.Exists(ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture))
             {
@@ -970,17 +964,17 @@ namespace VideoConVerterApp
 
             string fileMetaDataNewPicture = ProjectInfoManager.SysSetInfo.SysUserSetInfo.MetaDataNewPicture +
                                             System.IO.Path.GetFileNameWithoutExtension(fileName) + ".bmp";
-            string path1 = TrimString(fileMetaDataNewPicture, System.Text.Encoding.Unicode.GetByteCount(fileMetaDataNewPicture));
-            IntPtr intPtr1 = Marshal.StringToHGlobalUni(path1);
+            string picturePath = TrimString(fileMetaDataNewPicture, System.Text.Encoding.Unicode.GetByteCount(fileMetaDataNewPicture));
+            IntPtr picturePathPtr = Marshal.StringToHGlobalUni(picturePath);
 
-            IntPtr intPtr2 = IntPtr.Zero;
+            IntPtr infoPtr = IntPtr.Zero;
 
-            int result = FuncDLL.getMetaDataInfo(intPtr, ref intPtr2, intPtr1);
-            Marshal.FreeHGlobal(intPtr);
-            Marshal.FreeHGlobal(intPtr1);
+            int result = FuncDLL.getMetaDataInfo(fileNamePtr, ref infoPtr, picturePathPtr);
+            Marshal.FreeHGlobal(fileNamePtr);
+            Marshal.FreeHGlobal(picturePathPtr);
             if (result == 0)
             {
-                info = (StructDLL.MetaDataInfos)Marshal.PtrToStructure(intPtr2, typeof(StructDLL.MetaDataInfos));
+                info = (StructDLL.MetaDataInfos)Marshal.PtrToStructure(infoPtr, typeof(StructDLL.MetaDataInfos));
             }
             else
             {

@@ -58,7 +58,7 @@ namespace VideoConVerterApp.Convercer
         private MediaItem[][] converterItemsInfo;
         private ConvertOption[] converterItemsOption;
 
-        private static ProfileManager pro;
+        private static ProfileManager _convertProFile;
         #endregion
 
         #region Define construstion function.
@@ -391,7 +391,7 @@ namespace VideoConVerterApp.Convercer
                             converterRet = FuncDLL.StartConvert(pMediaItems, converterItemsInfo[_convertIndex].Length, pOption, IntPtr.Zero, 0, 0, curItem.Handle);
                             if (converterRet == 0)
                             {
-                                FuncDLL.SendMessage(curItem.Handle, 0x07EA, 0x0002, IntPtr.Zero);
+                                FuncDLL.SendMessage(curItem.Handle, PlayListItem.MSG_CONVERTER_CHANGE, (int)ConvertStates.CONVERTING, IntPtr.Zero);
                                 curItem.StopBtn.Enabled = true;
 
                                 // On a successful start no step code is queued; the next code has
@@ -400,7 +400,7 @@ namespace VideoConVerterApp.Convercer
                             }
                             else
                             {
-                                FuncDLL.SendMessage(curItem.Handle, 0x07EA, 0x0005, IntPtr.Zero);
+                                FuncDLL.SendMessage(curItem.Handle, PlayListItem.MSG_CONVERTER_CHANGE, (int)ConvertStates.FAILED, IntPtr.Zero);
                                 curItem.StopBtn.Enabled = true;
                             }
                         }
@@ -474,9 +474,8 @@ namespace VideoConVerterApp.Convercer
             int reslength = Encoding.UTF8.GetByteCount(resouceString);
             if (reslength > 0)
             {
-                char[] dr = resouceString.ToCharArray();
-                byte[] tmpByte = Encoding.UTF8.GetBytes(dr);
-                return tmpByte;
+                char[] chars = resouceString.ToCharArray();
+                return Encoding.UTF8.GetBytes(chars);
             }
             return bytes;
         }
@@ -796,11 +795,11 @@ namespace VideoConVerterApp.Convercer
     { 
 	        get
         {
-            return pro;
+            return _convertProFile;
         }
 	        set
         {
-            pro = value;
+            _convertProFile = value;
         }
     }
 
