@@ -295,11 +295,11 @@ namespace VideoConVerterApp.CustContrls
                 {
                     // Subscribers get the previous state, because transitions such as ALLOWCONVERT
                     // depend on where they came from.
-                    ConvertStates osd = _convertState;
+                    ConvertStates oldState = _convertState;
                     _convertState = value;
                     if (ConvertStateChanged != null)
                     {
-                        ConvertStateChanged(this, osd);
+                        ConvertStateChanged(this, oldState);
                     }
                 }
             }
