@@ -159,7 +159,7 @@ namespace VideoConVerterApp.CustContrls
                 bool show = _isMouseEntered > 0;
                 // Hover buttons are only shown or hidden while the item is idle. During conversion
                 // the state handler owns them.
-                if ((int)ConvertState == (int)ConvertStates.DEFAULT)
+                if (ConvertState == ConvertStates.DEFAULT)
                 {
                     DisplayStatusChange(show);
                 }
@@ -1244,12 +1244,12 @@ namespace VideoConVerterApp.CustContrls
                 // Progress is capped one below the maximum so the bar only fills once
                 // ConvertSuccessed runs. With MaxValue 1000 and now 1000, the bar shows 999 and
                 // the label shows 999*100/1000 = 99%.
-                if (now >= (this.ConvertProgressBar.MaxValue))
+                if (now >= this.ConvertProgressBar.MaxValue)
                 {
-                    now = (long)(this.ConvertProgressBar.MaxValue - 1);
+                    now = this.ConvertProgressBar.MaxValue - 1;
                 }
-                this.labProgress.Text = string.Format("{0}%", ((now) * 100L) / sum);
-                this.ConvertProgressBar.Value = (now);
+                this.labProgress.Text = string.Format("{0}%", now * 100L / sum);
+                this.ConvertProgressBar.Value = now;
             }
         }
 
@@ -1416,7 +1416,7 @@ namespace VideoConVerterApp.CustContrls
         private void OutNameLab_MouseDown(object sender, MouseEventArgs e)
         {
             // Renaming is only allowed while the item is idle.
-            if ((int)ConvertState == (int)ConvertStates.DEFAULT)
+            if (ConvertState == ConvertStates.DEFAULT)
             {
                 // The item is selected first, the same way a click on any other part of the entry
                 // selects it.
@@ -2134,7 +2134,7 @@ namespace VideoConVerterApp.CustContrls
                     // metadata edit runs on a new thread with this item.
                     if (ItemConfigInfo.IsLoadMetaInfo)
                     {
-                        ConvertProgressBar.Value = (long)(ConvertProgressBar.MaxValue - 1);
+                        ConvertProgressBar.Value = ConvertProgressBar.MaxValue - 1;
                         thread = new Thread(new ParameterizedThreadStart(VideoConVerterApp.Convercer.ConverterManager.EditMediaMetaInfo));
                         thread.Start(this);
                     }
