@@ -1053,8 +1053,7 @@ namespace VideoConVerterApp.CustContrls
                     }
                     else if (temp == "Custom")
                     {
-                        StructDLL.MediaItem temp2 = ItemConfigInfo.MediaItemInfo;
-                        Options.Width = temp2.CropW;
+                        Options.Width = ItemConfigInfo.MediaItemInfo.CropW;
                         Options.Height = ItemConfigInfo.MediaItemInfo.CropH;
                     }
                     else if (temp == "Smart-Fit") { Options.Width = Options.Height = 0; }
@@ -1803,8 +1802,7 @@ namespace VideoConVerterApp.CustContrls
             }
             else
             {
-                StructDLL.MediaItem mediaItem = _itemConfigInfo.MediaItemInfo;
-                totalTime = mediaItem.MediaEndPos - _itemConfigInfo.MediaItemInfo.MediaStartPos;
+                totalTime = _itemConfigInfo.MediaItemInfo.MediaEndPos - _itemConfigInfo.MediaItemInfo.MediaStartPos;
             }
             return totalTime;
         }
