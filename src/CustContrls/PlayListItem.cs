@@ -1621,11 +1621,11 @@ namespace VideoConVerterApp.CustContrls
 
         private void ConvertTypeBtn_MouseClick(object sender, MouseEventArgs e)
         {
-            Point temppoint = this.PointToScreen(ConvertTypeBtn.Location);
+            Point buttonPoint = this.PointToScreen(ConvertTypeBtn.Location);
             // The profile popup opens to the right of the button in the left half of the primary
             // screen, and is shifted 430 pixels left otherwise.
-            int num = temppoint.X < (Screen.PrimaryScreen.WorkingArea.Width / 2) ? ConvertTypeBtn.Width : -430;
-            ConverterManager.ConvertProFile.Show(new Point(temppoint.X + num, temppoint.Y), ConverterTypeId);
+            int offsetX = buttonPoint.X < (Screen.PrimaryScreen.WorkingArea.Width / 2) ? ConvertTypeBtn.Width : -430;
+            ConverterManager.ConvertProFile.Show(new Point(buttonPoint.X + offsetX, buttonPoint.Y), ConverterTypeId);
         }
 
         private void StopBtn_Click(object sender, EventArgs e)
