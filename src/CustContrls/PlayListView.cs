@@ -337,9 +337,9 @@ namespace VideoConVerterApp.CustContrls
             listItem.ConvertStateChanged += new PlayListItem.StateChangeHandler(listItem_ConvertStateChanged);
 
             int itemsCout = 0;
-            foreach (var listItem1 in this.ItemsList)
+            foreach (var item in this.ItemsList)
             {
-                if (listItem1.Visible)
+                if (item.Visible)
                     itemsCout ++;
             }
             // Places the new item below the visible items, minus the scroll offset to get client
@@ -442,9 +442,9 @@ namespace VideoConVerterApp.CustContrls
             pli.ConvertStateChanged += new PlayListItem.StateChangeHandler(listItem_ConvertStateChanged);
             pli.MateButtonClick += new EventHandler(listItem_metaInfoClicks);
             int itemsCout = 0;
-            foreach (var listItem1 in this.ItemsList)
+            foreach (var item in this.ItemsList)
             {
-                if (listItem1.Visible)
+                if (item.Visible)
                     itemsCout++;
             }
             pli.IsShowMetaBtn = isShowMetaBtn;
