@@ -84,10 +84,10 @@ namespace VideoConVerterApp.CustContrls
             //绘制表头右边分隔线
             try
             {
-                using (LinearGradientBrush pen1 = new LinearGradientBrush(e.Bounds, Color.FromArgb(44, 105, 140), Color.FromArgb(30, 135, 174), LinearGradientMode.Vertical),
-                    pen2 = new LinearGradientBrush(e.Bounds, Color.FromArgb(30, 135, 174), Color.FromArgb(44, 105, 140), LinearGradientMode.Vertical))
+                using (LinearGradientBrush brush1 = new LinearGradientBrush(e.Bounds, Color.FromArgb(44, 105, 140), Color.FromArgb(30, 135, 174), LinearGradientMode.Vertical),
+                    brush2 = new LinearGradientBrush(e.Bounds, Color.FromArgb(30, 135, 174), Color.FromArgb(44, 105, 140), LinearGradientMode.Vertical))
                 {
-                    using (Pen linePen1 = new Pen(pen1), linePen2 = new Pen(pen2))
+                    using (Pen linePen1 = new Pen(brush1), linePen2 = new Pen(brush2))
                     {
                         // The separator is split at half of Bottom - 1, and each half uses a
                         // gradient in the opposite direction. Bottom is an absolute coordinate, so
