@@ -98,7 +98,7 @@ namespace VideoConVerterApp.CustContrls
             }
 
             //文字
-            Rectangle text_rect = new Rectangle(image_rect.Right + 2, image_rect.Y, e.Bounds.Width - image_rect.Width - 2, e.Bounds.Height - -2);
+            Rectangle text_rect = new Rectangle(image_rect.Right + 2, image_rect.Y, e.Bounds.Width - image_rect.Width - 2, e.Bounds.Height + 2);
             string strText = Items[e.Index].ToString();
             System.Drawing.StringFormat sf = new System.Drawing.StringFormat();
             sf.LineAlignment = System.Drawing.StringAlignment.Center;
