@@ -63,7 +63,7 @@ namespace VideoConVerterApp
 				pvPoint = new Point(0, (this.Height - NoBtn.Normal.Height) / 2 + 1);
 			else
 				pvPoint = new Point(0, 5);
-			Bitmap b = null;
+			Bitmap image = null;
 
 			// The unchecked state draws the No set and the checked state the Yes set; a state with
 			// no image draws nothing over the base rendering.
@@ -75,14 +75,14 @@ namespace VideoConVerterApp
 					// painting visible.
 					if (IsEnter)
 						if (IsDown)
-							b = NoBtn.MouseDown;
+							image = NoBtn.MouseDown;
 						else
-							b = NoBtn.MouseOn;
+							image = NoBtn.MouseOn;
                     else if (NoBtn.Normal != null)
-                        b = NoBtn.Normal;
+                        image = NoBtn.Normal;
 				}
                 else if (NoBtn.Disabled != null)
-                    b = NoBtn.Disabled;
+                    image = NoBtn.Disabled;
 			}
 			else
 			{
@@ -90,18 +90,18 @@ namespace VideoConVerterApp
 				{
 					if (IsEnter)
 						if (IsDown)
-							b = YesBtn.MouseDown;
+							image = YesBtn.MouseDown;
 						else
-							b = YesBtn.MouseOn;
+							image = YesBtn.MouseOn;
                     else if (YesBtn.Normal != null)
-                        b = YesBtn.Normal;
+                        image = YesBtn.Normal;
 				}
                 else if (YesBtn.Disabled != null)
-                    b = YesBtn.Disabled;
+                    image = YesBtn.Disabled;
 			}
 
-			if (b != null)
-				graphics.DrawImage(b, pvPoint);
+			if (image != null)
+				graphics.DrawImage(image, pvPoint);
 			ForeBrush.Dispose();
 		}
         protected override void OnMouseDown(MouseEventArgs mevent)
