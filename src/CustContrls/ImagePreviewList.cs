@@ -195,12 +195,12 @@ namespace VideoConVerterApp.CustContrls
 		{
 			PictureBox pbTemp = new PictureBox();
 			pbTemp.Size = ElementImgSize;
-			int nTemp = 0;
+			int count = 0;
 			foreach (PictureBox p in _imageList)
-				nTemp++;
+				count++;
 			// Each thumbnail sits at count * (width + spacing) + spacing; e.g. width 80, spacing
 			// 2, third item lands at x = 2 * 82 + 2 = 166.
-			int nXpos = nTemp * (pbTemp.Width + ElementSpacing) + ElementSpacing;
+			int nXpos = count * (pbTemp.Width + ElementSpacing) + ElementSpacing;
 			pbTemp.Location = new Point(nXpos,0);
 			pbTemp.Click += new EventHandler(pbTemp_Click);
 			pbTemp.BackColor = Color.Black;
@@ -338,20 +338,20 @@ namespace VideoConVerterApp.CustContrls
 				int itemLeft = SelectedItem.Left;
 				int panLeft = ShowPicPanel.Left;
 				int panWidth = ImageBorderPan.Width;
-				int temp = 0;
+				int shift = 0;
 				if (itemLeft < -panLeft)
 				{
 					// Converts the strip distance hidden off the left edge into thumb pixels,
 					// rounded; the result is negative so the thumb moves left.
-					temp = (int)((panLeft + itemLeft) / rollProportion + 0.5);
+					shift = (int)((panLeft + itemLeft) / rollProportion + 0.5);
 				}
 				else if (itemLeft > panWidth - panLeft - SelectedItem.Width)
 				{
 					// Same conversion for a thumbnail cut off at the right edge, moving the thumb
 					// right.
-					temp = (int)((itemLeft - (panWidth - panLeft - SelectedItem.Width)) / rollProportion + 0.5);
+					shift = (int)((itemLeft - (panWidth - panLeft - SelectedItem.Width)) / rollProportion + 0.5);
 				}
-				RollPicLocationX += temp;
+				RollPicLocationX += shift;
 				this.Refresh();
 			}
 		}
@@ -376,8 +376,8 @@ namespace VideoConVerterApp.CustContrls
 				{
 					// Thumb offset times the ratio gives strip offset; e.g. offset 50 at ratio 2.0
 					// shifts the strip 100 pixels left.
-					int temp = Convert.ToInt32((value - ImageBorderPan.Left) * rollProportion);
-					ShowPicPanel.Left = -temp;
+					int stripOffset = Convert.ToInt32((value - ImageBorderPan.Left) * rollProportion);
+					ShowPicPanel.Left = -stripOffset;
 					RollPic.Left = value;
 				}
 			}
