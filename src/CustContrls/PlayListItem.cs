@@ -1490,8 +1490,8 @@ namespace VideoConVerterApp.CustContrls
             {
                 try
                 {
-                    PlayListView s = this.Parent as PlayListView;
-                    if (s != null)
+                    PlayListView listView = this.Parent as PlayListView;
+                    if (listView != null)
                     {
                         // A blank name is ignored and the old name is kept.
                         if (!string.IsNullOrEmpty(OutNameText.Text.Trim()))
@@ -1504,10 +1504,10 @@ namespace VideoConVerterApp.CustContrls
                                 // span. VideoTimespan is copied out, changed and stored back
                                 // because it is handled by value here.
                                 int index = GroupParentItem.GroupSubItems.IndexOf(this);
-                                VideoTimespan v = GroupParentItem._mediaTimespans[index];
+                                VideoTimespan span = GroupParentItem._mediaTimespans[index];
 
-                                v.OutName = VideoOutName;
-                                GroupParentItem._mediaTimespans[index] = v;
+                                span.OutName = VideoOutName;
+                                GroupParentItem._mediaTimespans[index] = span;
                             }
                         }
                     }
