@@ -159,7 +159,7 @@ namespace VideoConVerterApp.CustContrls
                 bool show = _isMouseEntered > 0;
                 // Hover buttons are only shown or hidden while the item is idle. During conversion
                 // the state handler owns them.
-                if ((int)ConvertState == (int)ConvertStates.DEFAULT)
+                if (ConvertState == ConvertStates.DEFAULT)
                 {
                     DisplayStatusChange(show);
                 }
@@ -295,11 +295,11 @@ namespace VideoConVerterApp.CustContrls
                 {
                     // Subscribers get the previous state, because transitions such as ALLOWCONVERT
                     // depend on where they came from.
-                    ConvertStates osd = _convertState;
+                    ConvertStates oldState = _convertState;
                     _convertState = value;
                     if (ConvertStateChanged != null)
                     {
-                        ConvertStateChanged(this, osd);
+                        ConvertStateChanged(this, oldState);
                     }
                 }
             }
@@ -1053,8 +1053,7 @@ namespace VideoConVerterApp.CustContrls
                     }
                     else if (temp == "Custom")
                     {
-                        StructDLL.MediaItem temp2 = ItemConfigInfo.MediaItemInfo;
-                        Options.Width = temp2.CropW;
+                        Options.Width = ItemConfigInfo.MediaItemInfo.CropW;
                         Options.Height = ItemConfigInfo.MediaItemInfo.CropH;
                     }
                     else if (temp == "Smart-Fit") { Options.Width = Options.Height = 0; }
@@ -1244,12 +1243,12 @@ namespace VideoConVerterApp.CustContrls
                 // Progress is capped one below the maximum so the bar only fills once
                 // ConvertSuccessed runs. With MaxValue 1000 and now 1000, the bar shows 999 and
                 // the label shows 999*100/1000 = 99%.
-                if (now >= (this.ConvertProgressBar.MaxValue))
+                if (now >= this.ConvertProgressBar.MaxValue)
                 {
-                    now = (long)(this.ConvertProgressBar.MaxValue - 1);
+                    now = this.ConvertProgressBar.MaxValue - 1;
                 }
-                this.labProgress.Text = string.Format("{0}%", ((now) * 100L) / sum);
-                this.ConvertProgressBar.Value = (now);
+                this.labProgress.Text = string.Format("{0}%", now * 100L / sum);
+                this.ConvertProgressBar.Value = now;
             }
         }
 
@@ -1416,7 +1415,7 @@ namespace VideoConVerterApp.CustContrls
         private void OutNameLab_MouseDown(object sender, MouseEventArgs e)
         {
             // Renaming is only allowed while the item is idle.
-            if ((int)ConvertState == (int)ConvertStates.DEFAULT)
+            if (ConvertState == ConvertStates.DEFAULT)
             {
                 // The item is selected first, the same way a click on any other part of the entry
                 // selects it.
@@ -1491,8 +1490,8 @@ namespace VideoConVerterApp.CustContrls
             {
                 try
                 {
-                    PlayListView s = this.Parent as PlayListView;
-                    if (s != null)
+                    PlayListView listView = this.Parent as PlayListView;
+                    if (listView != null)
                     {
                         // A blank name is ignored and the old name is kept.
                         if (!string.IsNullOrEmpty(OutNameText.Text.Trim()))
@@ -1505,10 +1504,10 @@ namespace VideoConVerterApp.CustContrls
                                 // span. VideoTimespan is copied out, changed and stored back
                                 // because it is handled by value here.
                                 int index = GroupParentItem.GroupSubItems.IndexOf(this);
-                                VideoTimespan v = GroupParentItem._mediaTimespans[index];
+                                VideoTimespan span = GroupParentItem._mediaTimespans[index];
 
-                                v.OutName = VideoOutName;
-                                GroupParentItem._mediaTimespans[index] = v;
+                                span.OutName = VideoOutName;
+                                GroupParentItem._mediaTimespans[index] = span;
                             }
                         }
                     }
@@ -1622,11 +1621,11 @@ namespace VideoConVerterApp.CustContrls
 
         private void ConvertTypeBtn_MouseClick(object sender, MouseEventArgs e)
         {
-            Point temppoint = this.PointToScreen(ConvertTypeBtn.Location);
+            Point buttonPoint = this.PointToScreen(ConvertTypeBtn.Location);
             // The profile popup opens to the right of the button in the left half of the primary
             // screen, and is shifted 430 pixels left otherwise.
-            int num = temppoint.X < (Screen.PrimaryScreen.WorkingArea.Width / 2) ? ConvertTypeBtn.Width : -430;
-            ConverterManager.ConvertProFile.Show(new Point(temppoint.X + num, temppoint.Y), ConverterTypeId);
+            int offsetX = buttonPoint.X < (Screen.PrimaryScreen.WorkingArea.Width / 2) ? ConvertTypeBtn.Width : -430;
+            ConverterManager.ConvertProFile.Show(new Point(buttonPoint.X + offsetX, buttonPoint.Y), ConverterTypeId);
         }
 
         private void StopBtn_Click(object sender, EventArgs e)
@@ -1803,8 +1802,7 @@ namespace VideoConVerterApp.CustContrls
             }
             else
             {
-                StructDLL.MediaItem mediaItem = _itemConfigInfo.MediaItemInfo;
-                totalTime = mediaItem.MediaEndPos - _itemConfigInfo.MediaItemInfo.MediaStartPos;
+                totalTime = _itemConfigInfo.MediaItemInfo.MediaEndPos - _itemConfigInfo.MediaItemInfo.MediaStartPos;
             }
             return totalTime;
         }
@@ -2134,7 +2132,7 @@ namespace VideoConVerterApp.CustContrls
                     // metadata edit runs on a new thread with this item.
                     if (ItemConfigInfo.IsLoadMetaInfo)
                     {
-                        ConvertProgressBar.Value = (long)(ConvertProgressBar.MaxValue - 1);
+                        ConvertProgressBar.Value = ConvertProgressBar.MaxValue - 1;
                         thread = new Thread(new ParameterizedThreadStart(VideoConVerterApp.Convercer.ConverterManager.EditMediaMetaInfo));
                         thread.Start(this);
                     }
