@@ -3204,14 +3204,14 @@ namespace VideoConVerterApp
                 this.SaveConfigTemp(track.Tag.ToString(), (int)track.Value / 100f);
                 if (this.TabAudioEffectPanel.Visible)
                 {
-                    string cdox = track.Value + "%";
+                    string volumeText = track.Value + "%";
                     // Above 100, the label shows half the extra amount. For example, track 300
                     // shows (300 - 100) / 2 + 100 = 200%.
                     if (track.Value > 100)
                     {
-                        cdox = ((track.Value - 100) / 2 + 100) + "%";
+                        volumeText = ((track.Value - 100) / 2 + 100) + "%";
                     }
-                    this.VolumeValueLab.Text = cdox;
+                    this.VolumeValueLab.Text = volumeText;
                     // This centres the label over the slider knob.
                     this.VolumeValueLab.Left = track.Left + track.ValueBtnRectangle.Left - ((this.VolumeValueLab.Width - track.ValueBtnRectangle.Width) >> 1);
                     // The label stays for 1200 ms. Each 100 ms tick subtracts 100, so the timer
