@@ -3529,13 +3529,13 @@ namespace VideoConVerterApp
 		{
 			StructDLL.MediaItem mediaItemTemp = _itemOptions[ImgPreList.SelectedIndex];
 			StructDLL.WatermarkInfo watermarkInfoTemp = mediaItemTemp.WaterMarkInfo;
-			NewRadioButton r = sender as NewRadioButton;
+			NewRadioButton radioButton = sender as NewRadioButton;
 
-			if (r != null)
+			if (radioButton != null)
 			{
 				StructDLL.Water_Type rbType = StructDLL.Water_Type.WATERMARK_TYPE_NONE;
 
-				if (r.Name == "rbNone")
+				if (radioButton.Name == "rbNone")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 0;
 					this.ImageWaterBtn.Enabled = this.WaterText.Enabled = this.WaterFontBtn.Enabled = false;
@@ -3543,7 +3543,7 @@ namespace VideoConVerterApp
 
 					rbType = StructDLL.Water_Type.WATERMARK_TYPE_NONE;
 				}
-				else if (r.Name == "rbImageType")
+				else if (radioButton.Name == "rbImageType")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 1;
 					// Image is chosen but no file has been picked yet, so the player is told there
@@ -3559,7 +3559,7 @@ namespace VideoConVerterApp
 					this.ImageWaterBtn.Enabled = this.Transparency_Track.Enabled = true;
 					this.WaterText.Enabled = this.WaterFontBtn.Enabled = false;
 				}
-				else if (r.Name == "rbTextType")
+				else if (radioButton.Name == "rbTextType")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 2;
 					// The same rule applies to text: an empty text box means no watermark reaches
