@@ -2507,7 +2507,7 @@ namespace VideoConVerterApp
 				UConut.ReleaseCapture();
                 // Sending WM_SYSCOMMAND with 0xF012 (SC_MOVE with the caption hit code) lets the
                 // borderless window be dragged from the image or title.
-                UConut.SendMessage(base.Handle, 0x0112, 0xF012, 0);
+                UConut.SendMessage(base.Handle, UConut.WM_SYSCOMMAND, 0xF012, 0);
 			}
 		}
 		private void TabAudioEffectBtn_Click(object sender, EventArgs e)

@@ -238,7 +238,7 @@ namespace VideoConVerterApp
                 // Releasing capture and sending WM_SYSCOMMAND with 0xF012 (SC_MOVE plus HTCAPTION)
                 // lets the borderless form be dragged by MainImage as if by a title bar.
                 UConut.ReleaseCapture();
-                UConut.SendMessage(Handle, 0x0112, 0xf012, 0);//WM_SYSCOMMAND   
+                UConut.SendMessage(Handle, UConut.WM_SYSCOMMAND, 0xf012, 0);
             }
         }
 
