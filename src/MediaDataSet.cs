@@ -26,7 +26,7 @@ namespace VideoConVerterApp
         /// </summary>
         private List<PlayListItem> _items;
         private List<StructDLL.MetaData> _itemOptions;
-        bool isCan = false;
+        bool canStoreEdits = false;
         int isMouseEntered = 0;
         private const int WM_SIZE = 0x0005;//窗口大小改变  
         /// <summary>
@@ -302,14 +302,14 @@ namespace VideoConVerterApp
             {
                 try
                 {
-                    // Handlers that copy box text into _itemOptions return early while isCan is
+                    // Handlers that copy box text into _itemOptions return early while canStoreEdits is
                     // false, so clearing the panels here leaves the stored entry of the item being
                     // left or entered untouched.
-                    isCan = false;
+                    canStoreEdits = false;
                     ClearControlDataByPanel(Audio_Panel);
                     ClearControlDataByPanel(Video_Panel);
                     //初始化获取文件媒体信息index
-                    isCan = true;
+                    canStoreEdits = true;
                     string fileName = _items[this.ImgPreList.SelectedIndex].ItemConfigInfo.MediaItemInfo.FileName;
                     // An item with an empty file name gets cleared boxes and is not marked
                     // IsLoadMetaInfo.
@@ -545,7 +545,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -562,7 +562,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -577,7 +577,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -598,7 +598,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -613,7 +613,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -628,7 +628,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -656,7 +656,7 @@ namespace VideoConVerterApp
                 //赋值路径到变量
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -673,7 +673,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
 
                 return;
@@ -689,7 +689,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -704,7 +704,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -719,7 +719,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -734,7 +734,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -757,7 +757,7 @@ namespace VideoConVerterApp
                 string Truck = "";
                 // ToDBC turns full-width digits into ASCII first, because int.TryParse accepts
                 // only ASCII digits. The parsed numbers are not used further: text that is not a
-                // number, or is above 2147483647, is not stored. This runs before the isCan check.
+                // number, or is above 2147483647, is not stored. This runs before the canStoreEdits check.
                 Truck = ToDBC(Audio_Truck1_TextBox.Text);
                 int Track1Num;
                 if (!int.TryParse(Truck, out Track1Num))
@@ -774,7 +774,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -810,7 +810,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -867,7 +867,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -898,7 +898,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -915,7 +915,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -930,7 +930,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -964,10 +964,10 @@ namespace VideoConVerterApp
         /// </summary>
         private void CancelBtn_Click(Object sender, EventArgs e)
         {
-            // isCan goes false before clearing so the handlers leave _itemOptions alone. The
+            // canStoreEdits goes false before clearing so the handlers leave _itemOptions alone. The
             // caller's items are untouched, because only OK copies edits back. ExitBtn also uses
             // this handler.
-            this.isCan = false;
+            this.canStoreEdits = false;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
             this.Close();
@@ -990,7 +990,7 @@ namespace VideoConVerterApp
                 _items[this.ImgPreList.SelectedIndex].Selected = true;
             }
             // As in Cancel, the handlers are stopped before the panels are cleared.
-            this.isCan = false;
+            this.canStoreEdits = false;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
 
@@ -1002,17 +1002,17 @@ namespace VideoConVerterApp
         /// </summary>
         private void Reset_Button_Click(Object sender, EventArgs e)
         {
-            // isCan is false only during a panel clear or after Cancel or OK, so this button does
+            // canStoreEdits is false only during a panel clear or after Cancel or OK, so this button does
             // nothing before the first selection has loaded.
             if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
             {
                 return;
             }
-            // With isCan true, the clear and the fills below run the TextChanged handlers against
+            // With canStoreEdits true, the clear and the fills below run the TextChanged handlers against
             // the current entry. The assignment at the end then replaces that entry.
-            this.isCan = true;
+            this.canStoreEdits = true;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
             this.Audio_PicBox.Image = this.Video_PicBox.Image = this.TempPicBox.Image;
@@ -1186,7 +1186,7 @@ namespace VideoConVerterApp
             if (value != "")
             {
                 // Only Audio_PicBox is updated here, and the path is stored without checking
-                // isCan.
+                // canStoreEdits.
                 using (Image fromImage = Image.FromFile(value))
                 {
                     this.Audio_PicBox.Image = VideoPlay.ThumbAsJPG(fromImage, this.Audio_PicBox.Width, this.Audio_PicBox.Height, false);
@@ -1225,7 +1225,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
