@@ -55,15 +55,15 @@ namespace VideoConVerterApp
 
             Audio_Gener_ComBox.ImeMode = System.Windows.Forms.ImeMode.On;
             //为音频ComBox框添加下拉列表
-            List<PublicUntility.ListItem> itemTst = new List<PublicUntility.ListItem>();
+            List<PublicUntility.ListItem> genreItems = new List<PublicUntility.ListItem>();
             foreach (string genre in StructDLL.GenreType)
             {
                 // Key and value are both the genre string, so SelectedValue can be set from a
                 // genre name.
                 PublicUntility.ListItem item = new PublicUntility.ListItem(genre, genre);
-                itemTst.Add(item);
+                genreItems.Add(item);
             }
-            Audio_Gener_ComBox.DataSource = itemTst;
+            Audio_Gener_ComBox.DataSource = genreItems;
             Audio_Gener_ComBox.DisplayMember = "key";
             Audio_Gener_ComBox.ValueMember = "value";
 
