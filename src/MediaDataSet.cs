@@ -375,7 +375,7 @@ namespace VideoConVerterApp
             //赋值音轨dialog框
             if (data.TruckNumber != null)
             {
-                string[] strs = data.TruckNumber.ToString().Split('/');
+                string[] strs = data.TruckNumber.Split('/');
                 if (strs.Length > 0)
                 {
                     this.Audio_Truck1_TextBox.Text = strs[0];
@@ -1089,7 +1089,7 @@ namespace VideoConVerterApp
                 {
                     // A genre of "none" from the file shows and stores the first entry of the
                     // genre list.
-                    this.Audio_Gener_ComBox.Text = metaInfo.Genre = (mediaStr == "none" ? StructDLL.GenreType[0] : mediaStr); ;
+                    this.Audio_Gener_ComBox.Text = metaInfo.Genre = (mediaStr == "none" ? StructDLL.GenreType[0] : mediaStr);
                 }
                 else if (metaDataTypeInfo.key == StructDLL.MetadataType.COMPOSER)
                 {
@@ -1108,7 +1108,7 @@ namespace VideoConVerterApp
                     // Stored as read. The boxes get the parts on either side of '/', as in
                     // GetDataByMetaData.
                     metaInfo.TruckNumber = mediaStr;
-                    string[] strs = mediaStr.ToString().Split('/');
+                    string[] strs = mediaStr.Split('/');
                     if (strs.Length > 0)
                     {
                         this.Audio_Truck1_TextBox.Text = strs[0];
@@ -1118,7 +1118,7 @@ namespace VideoConVerterApp
                 else if (metaDataTypeInfo.key == StructDLL.MetadataType.DISKNUMBER)
                 {
                     metaInfo.DiskNumber = mediaStr;
-                    string[] strs = mediaStr.ToString().Split('/');
+                    string[] strs = mediaStr.Split('/');
                     if (strs.Length > 0)
                     {
                         this.Audio_Disk1_TextBox.Text = strs[0];
@@ -1233,7 +1233,7 @@ namespace VideoConVerterApp
             {
                 StructDLL.MetaData metaData = this._itemOptions[ImgPreList.SelectedIndex];
                 // Empty genre text is stored as the first genre.
-                metaData.Genre =(Audio_Gener_ComBox.Text == "" ? StructDLL.GenreType[0] : Audio_Gener_ComBox.Text.ToString());
+                metaData.Genre =(Audio_Gener_ComBox.Text == "" ? StructDLL.GenreType[0] : Audio_Gener_ComBox.Text);
                 this._itemOptions[ImgPreList.SelectedIndex] = metaData;
             }
         }
