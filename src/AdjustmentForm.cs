@@ -2806,7 +2806,7 @@ namespace VideoConVerterApp
                 this.TranFadeOut_Track.Value = mediaItem.Video_FadeOut_len * 100;
                 SetTab(this.TabAudioEffectPanel, this.TabAudioEffectBtn);
 
-                this.TabEffectBtn.Enabled = this.TabCropBtn.Enabled = this.Tab3DEffectBtn.Enabled = this.TabWatermarkBtn.Enabled = this.TabTranBtn.Enabled = false; ;
+                this.TabEffectBtn.Enabled = this.TabCropBtn.Enabled = this.Tab3DEffectBtn.Enabled = this.TabWatermarkBtn.Enabled = this.TabTranBtn.Enabled = false;
                 this.HorizontalVideoBtn.Enabled = this.VerticalVideoBtn.Enabled = this.ClockwiseVideoBtn.Enabled = this.AntiClockwiseVideoBtn.Enabled = false;
                 return;
             }
@@ -3716,7 +3716,7 @@ namespace VideoConVerterApp
             {
                 // The dialog starts from the saved font, size, style and ARGB colour. The font
                 // style and colour casts assume the stored values use the System.Drawing encoding.
-                fontDlg.Font = new Font(textInfoTemp.fontName, (float)textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
+                fontDlg.Font = new Font(textInfoTemp.fontName, textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
                 fontDlg.FontColor = Color.FromArgb((int)textInfoTemp.fontColor);
                 fontDlg.StartPosition = FormStartPosition.CenterScreen;
 
