@@ -2507,7 +2507,7 @@ namespace VideoConVerterApp
 				Win32.ReleaseCapture();
                 // Sending WM_SYSCOMMAND with 0xF012 (SC_MOVE with the caption hit code) lets the
                 // borderless window be dragged from the image or title.
-                Win32.SendMessage(base.Handle, 0x0112, 0xF012, 0);
+                Win32.SendMessage(base.Handle, Win32.WM_SYSCOMMAND, 0xF012, 0);
 			}
 		}
 		private void TabAudioEffectBtn_Click(object sender, EventArgs e)
@@ -2806,7 +2806,7 @@ namespace VideoConVerterApp
                 this.TranFadeOut_Track.Value = mediaItem.Video_FadeOut_len * 100;
                 SetTab(this.TabAudioEffectPanel, this.TabAudioEffectBtn);
 
-                this.TabEffectBtn.Enabled = this.TabCropBtn.Enabled = this.Tab3DEffectBtn.Enabled = this.TabWatermarkBtn.Enabled = this.TabTranBtn.Enabled = false; ;
+                this.TabEffectBtn.Enabled = this.TabCropBtn.Enabled = this.Tab3DEffectBtn.Enabled = this.TabWatermarkBtn.Enabled = this.TabTranBtn.Enabled = false;
                 this.HorizontalVideoBtn.Enabled = this.VerticalVideoBtn.Enabled = this.ClockwiseVideoBtn.Enabled = this.AntiClockwiseVideoBtn.Enabled = false;
                 return;
             }
@@ -3204,14 +3204,14 @@ namespace VideoConVerterApp
                 this.SaveConfigTemp(track.Tag.ToString(), (int)track.Value / 100f);
                 if (this.TabAudioEffectPanel.Visible)
                 {
-                    string cdox = track.Value + "%";
+                    string volumeText = track.Value + "%";
                     // Above 100, the label shows half the extra amount. For example, track 300
                     // shows (300 - 100) / 2 + 100 = 200%.
                     if (track.Value > 100)
                     {
-                        cdox = ((track.Value - 100) / 2 + 100) + "%";
+                        volumeText = ((track.Value - 100) / 2 + 100) + "%";
                     }
-                    this.VolumeValueLab.Text = cdox;
+                    this.VolumeValueLab.Text = volumeText;
                     // This centres the label over the slider knob.
                     this.VolumeValueLab.Left = track.Left + track.ValueBtnRectangle.Left - ((this.VolumeValueLab.Width - track.ValueBtnRectangle.Width) >> 1);
                     // The label stays for 1200 ms. Each 100 ms tick subtracts 100, so the timer
@@ -3529,13 +3529,13 @@ namespace VideoConVerterApp
 		{
 			StructDLL.MediaItem mediaItemTemp = _itemOptions[ImgPreList.SelectedIndex];
 			StructDLL.WatermarkInfo watermarkInfoTemp = mediaItemTemp.WaterMarkInfo;
-			NewRadioButton r = sender as NewRadioButton;
+			NewRadioButton radioButton = sender as NewRadioButton;
 
-			if (r != null)
+			if (radioButton != null)
 			{
 				StructDLL.Water_Type rbType = StructDLL.Water_Type.WATERMARK_TYPE_NONE;
 
-				if (r.Name == "rbNone")
+				if (radioButton.Name == "rbNone")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 0;
 					this.ImageWaterBtn.Enabled = this.WaterText.Enabled = this.WaterFontBtn.Enabled = false;
@@ -3543,7 +3543,7 @@ namespace VideoConVerterApp
 
 					rbType = StructDLL.Water_Type.WATERMARK_TYPE_NONE;
 				}
-				else if (r.Name == "rbImageType")
+				else if (radioButton.Name == "rbImageType")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 1;
 					// Image is chosen but no file has been picked yet, so the player is told there
@@ -3559,7 +3559,7 @@ namespace VideoConVerterApp
 					this.ImageWaterBtn.Enabled = this.Transparency_Track.Enabled = true;
 					this.WaterText.Enabled = this.WaterFontBtn.Enabled = false;
 				}
-				else if (r.Name == "rbTextType")
+				else if (radioButton.Name == "rbTextType")
 				{
 					_itemWaterSelect[ImgPreList.SelectedIndex] = 2;
 					// The same rule applies to text: an empty text box means no watermark reaches
@@ -3716,7 +3716,7 @@ namespace VideoConVerterApp
             {
                 // The dialog starts from the saved font, size, style and ARGB colour. The font
                 // style and colour casts assume the stored values use the System.Drawing encoding.
-                fontDlg.Font = new Font(textInfoTemp.fontName, (float)textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
+                fontDlg.Font = new Font(textInfoTemp.fontName, textInfoTemp.fontSize, (FontStyle)textInfoTemp.fontStyle);
                 fontDlg.FontColor = Color.FromArgb((int)textInfoTemp.fontColor);
                 fontDlg.StartPosition = FormStartPosition.CenterScreen;
 

@@ -26,7 +26,7 @@ namespace VideoConVerterApp
         /// </summary>
         private List<PlayListItem> _items;
         private List<StructDLL.MetaData> _itemOptions;
-        bool isCan = false;
+        bool canStoreEdits = false;
         int isMouseEntered = 0;
         private const int WM_SIZE = 0x0005;//窗口大小改变  
         /// <summary>
@@ -55,15 +55,15 @@ namespace VideoConVerterApp
 
             Audio_Gener_ComBox.ImeMode = System.Windows.Forms.ImeMode.On;
             //为音频ComBox框添加下拉列表
-            List<PublicUntility.ListItem> itemTst = new List<PublicUntility.ListItem>();
+            List<PublicUntility.ListItem> genreItems = new List<PublicUntility.ListItem>();
             foreach (string genre in StructDLL.GenreType)
             {
                 // Key and value are both the genre string, so SelectedValue can be set from a
                 // genre name.
                 PublicUntility.ListItem item = new PublicUntility.ListItem(genre, genre);
-                itemTst.Add(item);
+                genreItems.Add(item);
             }
-            Audio_Gener_ComBox.DataSource = itemTst;
+            Audio_Gener_ComBox.DataSource = genreItems;
             Audio_Gener_ComBox.DisplayMember = "key";
             Audio_Gener_ComBox.ValueMember = "value";
 
@@ -238,7 +238,7 @@ namespace VideoConVerterApp
                 // Releasing capture and sending WM_SYSCOMMAND with 0xF012 (SC_MOVE plus HTCAPTION)
                 // lets the borderless form be dragged by MainImage as if by a title bar.
                 Win32.ReleaseCapture();
-                Win32.SendMessage(Handle, 0x0112, 0xf012, 0);//WM_SYSCOMMAND   
+                Win32.SendMessage(Handle, Win32.WM_SYSCOMMAND, 0xf012, 0);
             }
         }
 
@@ -302,14 +302,14 @@ namespace VideoConVerterApp
             {
                 try
                 {
-                    // Handlers that copy box text into _itemOptions return early while isCan is
+                    // Handlers that copy box text into _itemOptions return early while canStoreEdits is
                     // false, so clearing the panels here leaves the stored entry of the item being
                     // left or entered untouched.
-                    isCan = false;
+                    canStoreEdits = false;
                     ClearControlDataByPanel(Audio_Panel);
                     ClearControlDataByPanel(Video_Panel);
                     //初始化获取文件媒体信息index
-                    isCan = true;
+                    canStoreEdits = true;
                     string fileName = _items[this.ImgPreList.SelectedIndex].ItemConfigInfo.MediaItemInfo.FileName;
                     // An item with an empty file name gets cleared boxes and is not marked
                     // IsLoadMetaInfo.
@@ -375,7 +375,7 @@ namespace VideoConVerterApp
             //赋值音轨dialog框
             if (data.TruckNumber != null)
             {
-                string[] strs = data.TruckNumber.ToString().Split('/');
+                string[] strs = data.TruckNumber.Split('/');
                 if (strs.Length > 0)
                 {
                     this.Audio_Truck1_TextBox.Text = strs[0];
@@ -545,7 +545,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -562,7 +562,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -577,7 +577,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -598,7 +598,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -613,7 +613,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -628,7 +628,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -656,7 +656,7 @@ namespace VideoConVerterApp
                 //赋值路径到变量
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -673,7 +673,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
 
                 return;
@@ -689,7 +689,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -704,7 +704,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -719,7 +719,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -734,7 +734,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -757,7 +757,7 @@ namespace VideoConVerterApp
                 string Truck = "";
                 // ToDBC turns full-width digits into ASCII first, because int.TryParse accepts
                 // only ASCII digits. The parsed numbers are not used further: text that is not a
-                // number, or is above 2147483647, is not stored. This runs before the isCan check.
+                // number, or is above 2147483647, is not stored. This runs before the canStoreEdits check.
                 Truck = ToDBC(Audio_Truck1_TextBox.Text);
                 int Track1Num;
                 if (!int.TryParse(Truck, out Track1Num))
@@ -774,7 +774,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -810,7 +810,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -867,7 +867,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -898,7 +898,7 @@ namespace VideoConVerterApp
 
                 if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
                 {
                     return;
                 }
@@ -915,7 +915,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -930,7 +930,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -964,10 +964,10 @@ namespace VideoConVerterApp
         /// </summary>
         private void CancelBtn_Click(Object sender, EventArgs e)
         {
-            // isCan goes false before clearing so the handlers leave _itemOptions alone. The
+            // canStoreEdits goes false before clearing so the handlers leave _itemOptions alone. The
             // caller's items are untouched, because only OK copies edits back. ExitBtn also uses
             // this handler.
-            this.isCan = false;
+            this.canStoreEdits = false;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
             this.Close();
@@ -990,7 +990,7 @@ namespace VideoConVerterApp
                 _items[this.ImgPreList.SelectedIndex].Selected = true;
             }
             // As in Cancel, the handlers are stopped before the panels are cleared.
-            this.isCan = false;
+            this.canStoreEdits = false;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
 
@@ -1002,17 +1002,17 @@ namespace VideoConVerterApp
         /// </summary>
         private void Reset_Button_Click(Object sender, EventArgs e)
         {
-            // isCan is false only during a panel clear or after Cancel or OK, so this button does
+            // canStoreEdits is false only during a panel clear or after Cancel or OK, so this button does
             // nothing before the first selection has loaded.
             if (this.ImgPreList.SelectedIndex < 0 ||
                     this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                    isCan == false)
+                    canStoreEdits == false)
             {
                 return;
             }
-            // With isCan true, the clear and the fills below run the TextChanged handlers against
+            // With canStoreEdits true, the clear and the fills below run the TextChanged handlers against
             // the current entry. The assignment at the end then replaces that entry.
-            this.isCan = true;
+            this.canStoreEdits = true;
             this.ClearControlDataByPanel(Audio_Panel);
             this.ClearControlDataByPanel(Video_Panel);
             this.Audio_PicBox.Image = this.Video_PicBox.Image = this.TempPicBox.Image;
@@ -1089,7 +1089,7 @@ namespace VideoConVerterApp
                 {
                     // A genre of "none" from the file shows and stores the first entry of the
                     // genre list.
-                    this.Audio_Gener_ComBox.Text = metaInfo.Genre = (mediaStr == "none" ? StructDLL.GenreType[0] : mediaStr); ;
+                    this.Audio_Gener_ComBox.Text = metaInfo.Genre = (mediaStr == "none" ? StructDLL.GenreType[0] : mediaStr);
                 }
                 else if (metaDataTypeInfo.key == StructDLL.MetadataType.COMPOSER)
                 {
@@ -1108,7 +1108,7 @@ namespace VideoConVerterApp
                     // Stored as read. The boxes get the parts on either side of '/', as in
                     // GetDataByMetaData.
                     metaInfo.TruckNumber = mediaStr;
-                    string[] strs = mediaStr.ToString().Split('/');
+                    string[] strs = mediaStr.Split('/');
                     if (strs.Length > 0)
                     {
                         this.Audio_Truck1_TextBox.Text = strs[0];
@@ -1118,7 +1118,7 @@ namespace VideoConVerterApp
                 else if (metaDataTypeInfo.key == StructDLL.MetadataType.DISKNUMBER)
                 {
                     metaInfo.DiskNumber = mediaStr;
-                    string[] strs = mediaStr.ToString().Split('/');
+                    string[] strs = mediaStr.Split('/');
                     if (strs.Length > 0)
                     {
                         this.Audio_Disk1_TextBox.Text = strs[0];
@@ -1186,7 +1186,7 @@ namespace VideoConVerterApp
             if (value != "")
             {
                 // Only Audio_PicBox is updated here, and the path is stored without checking
-                // isCan.
+                // canStoreEdits.
                 using (Image fromImage = Image.FromFile(value))
                 {
                     this.Audio_PicBox.Image = VideoPlay.ThumbAsJPG(fromImage, this.Audio_PicBox.Width, this.Audio_PicBox.Height, false);
@@ -1225,7 +1225,7 @@ namespace VideoConVerterApp
         {
             if (this.ImgPreList.SelectedIndex < 0 ||
                 this.ImgPreList.SelectedIndex >= this._itemOptions.Count ||
-                isCan == false)
+                canStoreEdits == false)
             {
                 return;
             }
@@ -1233,7 +1233,7 @@ namespace VideoConVerterApp
             {
                 StructDLL.MetaData metaData = this._itemOptions[ImgPreList.SelectedIndex];
                 // Empty genre text is stored as the first genre.
-                metaData.Genre =(Audio_Gener_ComBox.Text == "" ? StructDLL.GenreType[0] : Audio_Gener_ComBox.Text.ToString());
+                metaData.Genre =(Audio_Gener_ComBox.Text == "" ? StructDLL.GenreType[0] : Audio_Gener_ComBox.Text);
                 this._itemOptions[ImgPreList.SelectedIndex] = metaData;
             }
         }
