@@ -148,7 +148,7 @@ namespace VideoConVerterApp
                 // The form has no border, so pressing the left button on the title area starts a
                 // window move.
                 UConut.ReleaseCapture();
-                UConut.SendMessage(this.Handle, 0x0112/*WM_SYSCOMMAND*/, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
+                UConut.SendMessage(this.Handle, UConut.WM_SYSCOMMAND, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
             }
         }
 
