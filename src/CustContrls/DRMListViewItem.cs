@@ -1451,7 +1451,7 @@ namespace VideoConVerterApp.CustContrls
         /// <summary>
         /// The minimum is fixed at 0 and ProMinValue is read-only.
         /// </summary>
-        private const long _pro_minValue = (long)0;
+        private const long _pro_minValue = 0;
 
         private int _pro_waiting_left;
 
@@ -1763,7 +1763,7 @@ namespace VideoConVerterApp.CustContrls
                 MsgBox.Show("Information", ex.Message, PicType.error, MessageBoxButtons.OK, false);
             }
 
-            _pro_maxValue = (long)100;
+            _pro_maxValue = 100;
             _btn_close_enabled = true;
             _btn_download_enabled = true;
             _btn_Pause_enabled = true;
