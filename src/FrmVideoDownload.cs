@@ -621,7 +621,7 @@ namespace VideoConVerterApp
                     // For example, 5242880 bytes downloaded of 10485760 shows "5.00 Mb/ 10.00 Mb".
                     // A size of 0 shows "0 Mb", and a negative, unknown size shows "?? Mb".
                     txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
-                    txt += (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", (double)vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : "?? Mb"));
+                    txt += (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : "?? Mb"));
                     item.LabFileProgressText = txt;
                 }
                 item.ProValue = pi.FileDownloaded;
@@ -689,7 +689,7 @@ namespace VideoConVerterApp
                 {
                     max = vInfo.VideoSize;
                 }
-                text = (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", (double)vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : text));
+                text = (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : text));
                 txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
                 txt += text;
             }
