@@ -357,11 +357,11 @@ namespace VideoConVerterApp
         }
         private void ChangeControlsByList()
         {
-            bool flag = this._videoItems.Count > 0;
+            bool hasItems = this._videoItems.Count > 0;
             // Import All needs at least one item and import permission; the context menu appears
             // only when the list is not empty.
-            this.btn_importAll.Enabled = flag && this.CanImport;
-            this.lsv_videoInfo.ContextMenuStrip = flag ? this.contextMenuStrip1 : null;
+            this.btn_importAll.Enabled = hasItems && this.CanImport;
+            this.lsv_videoInfo.ContextMenuStrip = hasItems ? this.contextMenuStrip1 : null;
         }
 
         private void FrmVideoDownload_Disposed(object sender, EventArgs e)
@@ -643,10 +643,10 @@ namespace VideoConVerterApp
         {
             DRMListViewItem li = null;
             // The row is matched by reference on Tag, and the first match is used.
-            var tmp = this.lsv_videoInfo.Controls.Find(con => con.Tag == pi);
-            if (tmp != null && tmp.Length > 0)
+            var found = this.lsv_videoInfo.Controls.Find(con => con.Tag == pi);
+            if (found != null && found.Length > 0)
             {
-                li = tmp[0] as DRMListViewItem;
+                li = found[0] as DRMListViewItem;
             }
             return li;
         }
@@ -839,15 +839,15 @@ namespace VideoConVerterApp
                     // "C:\v\clip.mp4". If that exists, "clip(1).mp4", "clip(2).mp4" and so on are
                     // tried. If the move throws, FileName keeps the .tmp name.
                     string name = pi.FileName.Substring(0, pi.FileName.LastIndexOf(".tmp"));
-                    string str = name;
+                    string newName = name;
                     int i = 1;
-                    while (File.Exists(str))
+                    while (File.Exists(newName))
                     {
-                        str = name.Insert(name.LastIndexOf('.'), "(" + i + ")");
+                        newName = name.Insert(name.LastIndexOf('.'), "(" + i + ")");
                         i++;
                     }
-                    File.Move(pi.FileName, str);
-                    pi.FileName = str;
+                    File.Move(pi.FileName, newName);
+                    pi.FileName = newName;
                 }
                 catch (Exception ex)
                 {
@@ -1076,19 +1076,19 @@ namespace VideoConVerterApp
             #endregion
             // SelectedIndex must point into Info here.
             VideoInfo vInfo = pi.Info[pi.SelectedIndex];
-            VideoDownloader vd1 = new VideoDownloader(vInfo.DownloadUrl, pi.FileName);
-            vd1.StartDownload += new EventHandler(this.vd_StartDownload);
-            vd1.DownloadComplete += new DownloadCompleteEventHandler(this.vd_DownloadComplete);
-            vd1.Tag = pi;
+            VideoDownloader downloader = new VideoDownloader(vInfo.DownloadUrl, pi.FileName);
+            downloader.StartDownload += new EventHandler(this.vd_StartDownload);
+            downloader.DownloadComplete += new DownloadCompleteEventHandler(this.vd_DownloadComplete);
+            downloader.Tag = pi;
 
             // The timer polls every 500 ms from the start, with the downloader as its state. It is
             // keyed in _dicDownload and disposed when the download completes.
-            System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.timer_Tick), vd1, 0, 500);
+            System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.timer_Tick), downloader, 0, 500);
             lock (this._dicDownload)
             {
-                this._dicDownload.Add(timer, vd1);
+                this._dicDownload.Add(timer, downloader);
             }
-            System.Threading.Thread t = new System.Threading.Thread(new ThreadStart(vd1.Download));
+            System.Threading.Thread t = new System.Threading.Thread(new ThreadStart(downloader.Download));
             t.Start();
         }
         private void UpdateFileName(ParseItem pi, string downloadPath)
