@@ -83,11 +83,9 @@ namespace VideoConVerterApp
             switch (m.Msg)
             {
                 case WM_SIZE:
-                    IntPtr wparam = m.WParam;
-                    int wp = wparam.ToInt32();
                     // A wParam of 0 is SIZE_RESTORED. The form turns invisible and StartTimer
                     // fades it back in.
-                    if (wp == 0)
+                    if (m.WParam.ToInt32() == 0)
                     {
                         this.Opacity = 0;
                         this.StartTimer.Enabled = true;
@@ -235,8 +233,7 @@ namespace VideoConVerterApp
         private void btn_paste_Click(object sender, EventArgs e)
         {
             string url = null;
-            IDataObject iData = null;
-            iData = Clipboard.GetDataObject();
+            IDataObject iData = Clipboard.GetDataObject();
             // Under Mono an empty clipboard gives no data object.
             if (iData != null && (iData.GetDataPresent(DataFormats.Text) || iData.GetDataPresent(DataFormats.OemText) || iData.GetDataPresent(DataFormats.StringFormat)))
             {
@@ -599,8 +596,7 @@ namespace VideoConVerterApp
             {
                 return;
             }
-            bool isNullOrEmpty = false;
-            isNullOrEmpty = string.IsNullOrEmpty(propertyName);
+            bool isNullOrEmpty = string.IsNullOrEmpty(propertyName);
             // Property names are matched by substring, and a null or empty name refreshes every
             // part of the row.
             if (isNullOrEmpty || propertyName.Contains("Info") || propertyName.Contains("SelectedIndex"))
@@ -609,18 +605,16 @@ namespace VideoConVerterApp
             }
             if (isNullOrEmpty || propertyName.Contains("SiteID"))
             {
-                Image site = this.GetSiteImage(pi.SiteID);
-                item.WebSiteThumbnails = site;
+                item.WebSiteThumbnails = this.GetSiteImage(pi.SiteID);
             }
             if (isNullOrEmpty || propertyName.Contains("FileDownloaded"))
             {
                 if (pi.Info != null && pi.Info.Count > 0 && pi.SelectedIndex >= 0 && pi.SelectedIndex < pi.Info.Count)
                 {
                     VideoInfo vInfo = pi.Info[pi.SelectedIndex];
-                    string txt = null;
                     // For example, 5242880 bytes downloaded of 10485760 shows "5.00 Mb/ 10.00 Mb".
                     // A size of 0 shows "0 Mb", and a negative, unknown size shows "?? Mb".
-                    txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
+                    string txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
                     txt += (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : "?? Mb"));
                     item.LabFileProgressText = txt;
                 }
@@ -1186,8 +1180,7 @@ namespace VideoConVerterApp
             {
                 if (this._dicDownload.ContainsValue(vd))
                 {
-                    var kvp = this._dicDownload.First(item => item.Value == vd);
-                    System.Threading.Timer tm = kvp.Key;
+                    System.Threading.Timer tm = this._dicDownload.First(item => item.Value == vd).Key;
                     tm.Dispose();
                     this._dicDownload.Remove(tm);
                 }
