@@ -157,7 +157,7 @@ namespace VideoConVerterApp
                 if(item is DRMListViewItem)
                 {
                     DRMListViewItem lvi = (DRMListViewItem)item;
-                    ParseItem pi = (item as DRMListViewItem).Tag as ParseItem;
+                    ParseItem pi = lvi.Tag as ParseItem;
                     if (pi != null)
                     {
                         // A null property name refreshes every part of the row.
