@@ -83,11 +83,9 @@ namespace VideoConVerterApp
             switch (m.Msg)
             {
                 case WM_SIZE:
-                    IntPtr wparam = m.WParam;
-                    int wp = wparam.ToInt32();
                     // A wParam of 0 is SIZE_RESTORED. The form turns invisible and StartTimer
                     // fades it back in.
-                    if (wp == 0)
+                    if (m.WParam.ToInt32() == 0)
                     {
                         this.Opacity = 0;
                         this.StartTimer.Enabled = true;
@@ -148,7 +146,7 @@ namespace VideoConVerterApp
                 // The form has no border, so pressing the left button on the title area starts a
                 // window move.
                 Win32.ReleaseCapture();
-                Win32.SendMessage(this.Handle, 0x0112/*WM_SYSCOMMAND*/, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
+                Win32.SendMessage(this.Handle, Win32.WM_SYSCOMMAND, 0xF012/*SC_MOVE+HTCAPTION*/, 0);
             }
         }
 
@@ -159,7 +157,7 @@ namespace VideoConVerterApp
                 if(item is DRMListViewItem)
                 {
                     DRMListViewItem lvi = (DRMListViewItem)item;
-                    ParseItem pi = (item as DRMListViewItem).Tag as ParseItem;
+                    ParseItem pi = lvi.Tag as ParseItem;
                     if (pi != null)
                     {
                         // A null property name refreshes every part of the row.
@@ -235,8 +233,7 @@ namespace VideoConVerterApp
         private void btn_paste_Click(object sender, EventArgs e)
         {
             string url = null;
-            IDataObject iData = null;
-            iData = Clipboard.GetDataObject();
+            IDataObject iData = Clipboard.GetDataObject();
             // Under Mono an empty clipboard gives no data object.
             if (iData != null && (iData.GetDataPresent(DataFormats.Text) || iData.GetDataPresent(DataFormats.OemText) || iData.GetDataPresent(DataFormats.StringFormat)))
             {
@@ -357,11 +354,11 @@ namespace VideoConVerterApp
         }
         private void ChangeControlsByList()
         {
-            bool flag = this._videoItems.Count > 0;
+            bool hasItems = this._videoItems.Count > 0;
             // Import All needs at least one item and import permission; the context menu appears
             // only when the list is not empty.
-            this.btn_importAll.Enabled = flag && this.CanImport;
-            this.lsv_videoInfo.ContextMenuStrip = flag ? this.contextMenuStrip1 : null;
+            this.btn_importAll.Enabled = hasItems && this.CanImport;
+            this.lsv_videoInfo.ContextMenuStrip = hasItems ? this.contextMenuStrip1 : null;
         }
 
         private void FrmVideoDownload_Disposed(object sender, EventArgs e)
@@ -599,8 +596,7 @@ namespace VideoConVerterApp
             {
                 return;
             }
-            bool isNullOrEmpty = false;
-            isNullOrEmpty = string.IsNullOrEmpty(propertyName);
+            bool isNullOrEmpty = string.IsNullOrEmpty(propertyName);
             // Property names are matched by substring, and a null or empty name refreshes every
             // part of the row.
             if (isNullOrEmpty || propertyName.Contains("Info") || propertyName.Contains("SelectedIndex"))
@@ -609,19 +605,17 @@ namespace VideoConVerterApp
             }
             if (isNullOrEmpty || propertyName.Contains("SiteID"))
             {
-                Image site = this.GetSiteImage(pi.SiteID);
-                item.WebSiteThumbnails = site;
+                item.WebSiteThumbnails = this.GetSiteImage(pi.SiteID);
             }
             if (isNullOrEmpty || propertyName.Contains("FileDownloaded"))
             {
                 if (pi.Info != null && pi.Info.Count > 0 && pi.SelectedIndex >= 0 && pi.SelectedIndex < pi.Info.Count)
                 {
                     VideoInfo vInfo = pi.Info[pi.SelectedIndex];
-                    string txt = null;
                     // For example, 5242880 bytes downloaded of 10485760 shows "5.00 Mb/ 10.00 Mb".
                     // A size of 0 shows "0 Mb", and a negative, unknown size shows "?? Mb".
-                    txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
-                    txt += (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", (double)vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : "?? Mb"));
+                    string txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
+                    txt += (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : "?? Mb"));
                     item.LabFileProgressText = txt;
                 }
                 item.ProValue = pi.FileDownloaded;
@@ -643,10 +637,10 @@ namespace VideoConVerterApp
         {
             DRMListViewItem li = null;
             // The row is matched by reference on Tag, and the first match is used.
-            var tmp = this.lsv_videoInfo.Controls.Find(con => con.Tag == pi);
-            if (tmp != null && tmp.Length > 0)
+            var found = this.lsv_videoInfo.Controls.Find(con => con.Tag == pi);
+            if (found != null && found.Length > 0)
             {
-                li = tmp[0] as DRMListViewItem;
+                li = found[0] as DRMListViewItem;
             }
             return li;
         }
@@ -689,7 +683,7 @@ namespace VideoConVerterApp
                 {
                     max = vInfo.VideoSize;
                 }
-                text = (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", (double)vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : text));
+                text = (vInfo.VideoSize > 0 ? string.Format("{0:f2} Mb", vInfo.VideoSize / 1024.0 / 1024.0) : (vInfo.VideoSize == 0 ? "0 Mb" : text));
                 txt = string.Format("{0:f2} Mb/ ", pi.FileDownloaded / 1024.0 / 1024.0);
                 txt += text;
             }
@@ -839,15 +833,15 @@ namespace VideoConVerterApp
                     // "C:\v\clip.mp4". If that exists, "clip(1).mp4", "clip(2).mp4" and so on are
                     // tried. If the move throws, FileName keeps the .tmp name.
                     string name = pi.FileName.Substring(0, pi.FileName.LastIndexOf(".tmp"));
-                    string str = name;
+                    string newName = name;
                     int i = 1;
-                    while (File.Exists(str))
+                    while (File.Exists(newName))
                     {
-                        str = name.Insert(name.LastIndexOf('.'), "(" + i + ")");
+                        newName = name.Insert(name.LastIndexOf('.'), "(" + i + ")");
                         i++;
                     }
-                    File.Move(pi.FileName, str);
-                    pi.FileName = str;
+                    File.Move(pi.FileName, newName);
+                    pi.FileName = newName;
                 }
                 catch (Exception ex)
                 {
@@ -1076,19 +1070,19 @@ namespace VideoConVerterApp
             #endregion
             // SelectedIndex must point into Info here.
             VideoInfo vInfo = pi.Info[pi.SelectedIndex];
-            VideoDownloader vd1 = new VideoDownloader(vInfo.DownloadUrl, pi.FileName);
-            vd1.StartDownload += new EventHandler(this.vd_StartDownload);
-            vd1.DownloadComplete += new DownloadCompleteEventHandler(this.vd_DownloadComplete);
-            vd1.Tag = pi;
+            VideoDownloader downloader = new VideoDownloader(vInfo.DownloadUrl, pi.FileName);
+            downloader.StartDownload += new EventHandler(this.vd_StartDownload);
+            downloader.DownloadComplete += new DownloadCompleteEventHandler(this.vd_DownloadComplete);
+            downloader.Tag = pi;
 
             // The timer polls every 500 ms from the start, with the downloader as its state. It is
             // keyed in _dicDownload and disposed when the download completes.
-            System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.timer_Tick), vd1, 0, 500);
+            System.Threading.Timer timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.timer_Tick), downloader, 0, 500);
             lock (this._dicDownload)
             {
-                this._dicDownload.Add(timer, vd1);
+                this._dicDownload.Add(timer, downloader);
             }
-            System.Threading.Thread t = new System.Threading.Thread(new ThreadStart(vd1.Download));
+            System.Threading.Thread t = new System.Threading.Thread(new ThreadStart(downloader.Download));
             t.Start();
         }
         private void UpdateFileName(ParseItem pi, string downloadPath)
@@ -1186,8 +1180,7 @@ namespace VideoConVerterApp
             {
                 if (this._dicDownload.ContainsValue(vd))
                 {
-                    var kvp = this._dicDownload.First(item => item.Value == vd);
-                    System.Threading.Timer tm = kvp.Key;
+                    System.Threading.Timer tm = this._dicDownload.First(item => item.Value == vd).Key;
                     tm.Dispose();
                     this._dicDownload.Remove(tm);
                 }
