@@ -1278,10 +1278,10 @@ namespace VideoConVerterApp
 
         /// <summary>
         /// Cuts one button state out of the sprite sheet chosen by ElementPicType. The parameter
-        /// ENormal hides the constant of the same name and carries the state index: 0 normal, 1
-        /// hover, 2 down, 3 disabled. The rectangle Eimage holds all four states side by side.
+        /// state is the state index: 0 normal, 1 hover, 2 down, 3 disabled. The rectangle Eimage
+        /// holds all four states side by side.
         /// </summary>
-        private Bitmap GetPicBmp(int ENormal, RElement Eimage)
+        private Bitmap GetPicBmp(int state, RElement Eimage)
         {
             // ElementPicType is 1-based, taken from the node's "PicName". It must be 1, 2 or 3. A
             // value of 0 indexes -1 and throws. A slot whose file was missing gives a null source,
@@ -1307,7 +1307,7 @@ namespace VideoConVerterApp
                     ichg = ElementPos.Height;
                 }
                 Bitmap DestBitmap;
-                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + ENormal * ichg, Eimage.Width, ichg);
+                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + state * ichg, Eimage.Width, ichg);
                 return DestBitmap;
             }
             else
@@ -1323,7 +1323,7 @@ namespace VideoConVerterApp
                     ichg = ElementPos.Width;
                 }
                 Bitmap bmp;
-                KiCut(out bmp, srcBmp, Eimage.left + ENormal * ichg, Eimage.Top, ichg, Eimage.Height);
+                KiCut(out bmp, srcBmp, Eimage.left + state * ichg, Eimage.Top, ichg, Eimage.Height);
                 return bmp;
             }
         }
