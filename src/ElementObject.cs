@@ -1295,9 +1295,9 @@ namespace VideoConVerterApp
                 // The state height is a quarter of the strip when the strip divides evenly. For a
                 // strip at Top 40 with Height 80, each state is 20 high, and hover (1) is cut from
                 // Y 60.
-                if (Eimage.Height % 4 == 0)
+                if (Eimage.Height % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Height / 4;
+                    ichg = Eimage.Height / BtnShowStatCount;
                 }
                 else
                 {
@@ -1314,9 +1314,9 @@ namespace VideoConVerterApp
             {
                 // Same rule across the width. For Left 10 and Width 120, each state is 30 wide,
                 // and down (2) starts at X 70.
-                if (Eimage.Width % 4 == 0)
+                if (Eimage.Width % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Width / 4;
+                    ichg = Eimage.Width / BtnShowStatCount;
                 }
                 else
                 {
