@@ -1287,7 +1287,7 @@ namespace VideoConVerterApp
             // value of 0 indexes -1 and throws. A slot whose file was missing gives a null source,
             // and KiCut then returns null.
             Bitmap srcBmp = PicArray[ElementPicType - 1];
-            int ichg = 0;
+            int cellSize = 0;
             // A non-zero PicGetTag stacks the four states vertically. Zero lines them up
             // horizontally.
             if (Convert.ToBoolean(PicGetTag))
@@ -1297,17 +1297,17 @@ namespace VideoConVerterApp
                 // Y 60.
                 if (Eimage.Height % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Height / BtnShowStatCount;
+                    cellSize = Eimage.Height / BtnShowStatCount;
                 }
                 else
                 {
                     // When the strip height is not a multiple of 4, the control's own height from
                     // the XML sets the step instead, so the sheet must then be laid out in
                     // control-sized cells.
-                    ichg = ElementPos.Height;
+                    cellSize = ElementPos.Height;
                 }
                 Bitmap DestBitmap;
-                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + state * ichg, Eimage.Width, ichg);
+                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + state * cellSize, Eimage.Width, cellSize);
                 return DestBitmap;
             }
             else
@@ -1316,14 +1316,14 @@ namespace VideoConVerterApp
                 // and down (2) starts at X 70.
                 if (Eimage.Width % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Width / BtnShowStatCount;
+                    cellSize = Eimage.Width / BtnShowStatCount;
                 }
                 else
                 {
-                    ichg = ElementPos.Width;
+                    cellSize = ElementPos.Width;
                 }
                 Bitmap bmp;
-                KiCut(out bmp, srcBmp, Eimage.left + state * ichg, Eimage.Top, ichg, Eimage.Height);
+                KiCut(out bmp, srcBmp, Eimage.left + state * cellSize, Eimage.Top, cellSize, Eimage.Height);
                 return bmp;
             }
         }
