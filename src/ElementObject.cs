@@ -608,15 +608,15 @@ namespace VideoConVerterApp
         }
 
         /// <summary>
-        /// Returns the first child of FileS whose Name attribute equals p, or null. A child without
-        /// a Name attribute throws.
+        /// Returns the first child of FileS whose Name attribute equals controlName, or null. A
+        /// child without a Name attribute throws.
         /// </summary>
-        private XmlNode GetSelXmlN(string p)
+        private XmlNode GetSelXmlN(string controlName)
         {
             XmlNode r = null;
             foreach (XmlNode s in NodeList)
             {
-                if (s.Attributes["Name"].Value == p)
+                if (s.Attributes["Name"].Value == controlName)
                 {
                     r = s;
                     break;
