@@ -1211,12 +1211,12 @@ namespace VideoConVerterApp
         }
 
         /// <summary>
-        /// With p true, this clears the sheet paths, the main rectangles, the style and the flags
-        /// as well. The default call only clears BackColor and MoveText.
+        /// With clearAll true, this clears the sheet paths, the main rectangles, the style and the
+        /// flags as well. The default call only clears BackColor and MoveText.
         /// </summary>
-        private void ClearData(bool p = false)
+        private void ClearData(bool clearAll = false)
         {
-            if (p)
+            if (clearAll)
             {
                 // Uses "\0" rather than empty. File.Exists is false for it, so a cleared slot
                 // opens no sheet.
