@@ -599,10 +599,10 @@ namespace VideoConVerterApp
             // so far in this form, in reading order.
             if (control is DRMImageList)
             {
-                var v= control as DRMImageList;
+                var imageList= control as DRMImageList;
                 foreach (var item in lstIMG)
                 {
-                    v.ImageList.Add(GetPicBmpT(item));
+                    imageList.ImageList.Add(GetPicBmpT(item));
                 }
             }
         }
