@@ -246,7 +246,6 @@ namespace VideoConVerterApp
             if (control is System.Windows.Forms.RadioButton)
             {
                 string key = prefix + "Caption";
-                langList.IndexOf(key);
                 //检查特殊的文字内容（radioButton）
                 if (langList.IndexOf(key) >= 0)
                 {
