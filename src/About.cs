@@ -145,7 +145,7 @@ namespace VideoConVerterApp
 			if (e.Button == MouseButtons.Left)
 			{
 				UConut.ReleaseCapture();
-				UConut.SendMessage(this.Handle, 0x0112, 0xF012, 0);
+				UConut.SendMessage(this.Handle, UConut.WM_SYSCOMMAND, 0xF012, 0);
 			}
 		}
 

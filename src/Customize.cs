@@ -472,7 +472,7 @@ namespace VideoConVerterApp
                 // SC_MOVE plus the caption hit code. This lets the left button drag the borderless
                 // form.
                 UConut.ReleaseCapture();
-                UConut.SendMessage(base.Handle, 0x112, 0xf012, 0);
+                UConut.SendMessage(base.Handle, UConut.WM_SYSCOMMAND, 0xf012, 0);
             }
         }
     }

@@ -223,7 +223,7 @@ namespace VideoConVerterApp
             if (e.Button == MouseButtons.Left)
             {
                 UConut.ReleaseCapture();
-                UConut.SendMessage(Handle, 0x112, 0xF012, 0);
+                UConut.SendMessage(Handle, UConut.WM_SYSCOMMAND, 0xF012, 0);
             }
         }
         #endregion "FORM EVENTS"

@@ -84,7 +84,7 @@ namespace VideoConVerterApp
                 // ReleaseCapture lets go of the mouse so that WM_SYSCOMMAND (0x112) with SC_MOVE
                 // plus HTCAPTION (0xF012) can start a window drag, as a title bar would, since the
                 // form has no border.
-                UConut.SendMessage(Handle, 0x112, 0xF012, 0);
+                UConut.SendMessage(Handle, UConut.WM_SYSCOMMAND, 0xF012, 0);
             }
         }
 

@@ -152,7 +152,7 @@ namespace VideoConVerterApp
 				UConut.ReleaseCapture();
 				// This sends WM_SYSCOMMAND with the move-by-caption code, so that dragging the
 				// image moves the borderless form.
-				UConut.SendMessage(this.Handle, 0x112, 0xf012, 0);
+				UConut.SendMessage(this.Handle, UConut.WM_SYSCOMMAND, 0xf012, 0);
 			}
 		}
 
