@@ -337,12 +337,12 @@ namespace VideoConVerterApp
         /// </summary>
         protected override void DefWndProc(ref System.Windows.Forms.Message m)
         {
-            // 0x0005 is the Win32 WM_SIZE message, and a wParam of 0 means the window was
+            // For WM_SIZE, a wParam of 0 means the window was
             // restored. Each restore resets the opacity to 0 and restarts the fade. The message is
             // not passed to the base class in that case.
             switch (m.Msg)
             {
-                case 0x0005:
+                case UConut.WM_SIZE:
                     IntPtr wPara = m.WParam;
                     int wParaInt = wPara.ToInt32();
                     if (wParaInt == 0)
