@@ -107,9 +107,7 @@ namespace VideoConVerterApp
 			switch(m.Msg)
 			{
 				case WM_SIZE:
-					IntPtr mode = m.WParam;
-					int intMode = mode.ToInt32();
-					if( intMode == 0)
+					if( m.WParam.ToInt32() == 0)
 					{
 						this.Opacity = 0;
 						this.timer1.Enabled = true;

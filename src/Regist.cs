@@ -78,9 +78,7 @@ namespace VideoConVerterApp
             switch (m.Msg)
             {
                 case WM_SIZE:
-                    IntPtr intptr = m.WParam;
-                    int iValue = intptr.ToInt32();
-                    if (iValue == 0)
+                    if (m.WParam.ToInt32() == 0)
                     {
                         // The window is hidden while the timer is armed, so a restore appears only
                         // once the next tick sets opacity back to 1.

@@ -343,9 +343,7 @@ namespace VideoConVerterApp
             switch (m.Msg)
             {
                 case UConut.WM_SIZE:
-                    IntPtr wPara = m.WParam;
-                    int wParaInt = wPara.ToInt32();
-                    if (wParaInt == 0)
+                    if (m.WParam.ToInt32() == 0)
                     {
                         this.Opacity = 0.0;
                         StartTimer.Enabled = true;
