@@ -393,31 +393,31 @@ namespace VideoConVerterApp
         public void CheckNodes(TreeNode checkRoot)
         {
             TreeNode parent;
-            foreach (TreeNode node2 in checkRoot.Nodes)
+            foreach (TreeNode child in checkRoot.Nodes)
             {
-                node2.Checked = checkRoot.Checked;
+                child.Checked = checkRoot.Checked;
             }
             if ((parent = checkRoot.Parent) != null)
             {
-                int num = 0;
-                foreach (TreeNode node3 in parent.Nodes)
+                int checkedCount = 0;
+                foreach (TreeNode sibling in parent.Nodes)
                 {
-                    if (node3.Checked)
+                    if (sibling.Checked)
                     {
-                        num++;
+                        checkedCount++;
                     }
                 }
-                if (num == 0)
+                if (checkedCount == 0)
                 {
                     parent.Checked = false;
                 }
-                if (num == parent.Nodes.Count)
+                if (checkedCount == parent.Nodes.Count)
                 {
                     parent.Checked = true;
                 }
                 // Image 2 of the state image list marks a parent whose children are only partly
                 // checked.
-                if ((num > 0) && (num < parent.Nodes.Count))
+                if ((checkedCount > 0) && (checkedCount < parent.Nodes.Count))
                 {
                     parent.StateImageIndex = 2;
                 }
