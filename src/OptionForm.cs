@@ -107,7 +107,7 @@ namespace VideoConVerterApp
         /// </summary>
         private void GeneralBtn_Click(object sender, EventArgs e)
         {
-            Bitmap Bbitmap = new Bitmap(FormatBtn.MouNormal);
+            Bitmap activeImage = new Bitmap(FormatBtn.MouNormal);
             // The copied image is replaced on all four states below, so it is released here.
             FormatBtn.MouNormal.Dispose();
             FormatBtn.MouNormal = GeneralBtn.MouNormal;
@@ -117,10 +117,10 @@ namespace VideoConVerterApp
             FormatBtn.Enabled = true;
 
 
-            GeneralBtn.MouNormal = Bbitmap;
-            GeneralBtn.MouMouseOn = Bbitmap;
-            GeneralBtn.MouMouseDown = Bbitmap;
-            GeneralBtn.MouDisabled = Bbitmap;
+            GeneralBtn.MouNormal = activeImage;
+            GeneralBtn.MouMouseOn = activeImage;
+            GeneralBtn.MouMouseDown = activeImage;
+            GeneralBtn.MouDisabled = activeImage;
             GeneralBtn.Enabled = false;
 
 
@@ -133,7 +133,7 @@ namespace VideoConVerterApp
         /// </summary>
         private void FormatBtn_Click(object sender, EventArgs e)
         {
-            Bitmap Cbitmap = new Bitmap(GeneralBtn.MouNormal);
+            Bitmap activeImage = new Bitmap(GeneralBtn.MouNormal);
             GeneralBtn.MouNormal.Dispose();
             GeneralBtn.MouNormal = FormatBtn.MouNormal;
             GeneralBtn.MouMouseOn = FormatBtn.MouNormal;
@@ -142,10 +142,10 @@ namespace VideoConVerterApp
             GeneralBtn.Enabled = true;
 
 
-            FormatBtn.MouNormal = Cbitmap;
-            FormatBtn.MouMouseOn = Cbitmap;
-            FormatBtn.MouMouseDown = Cbitmap;
-            FormatBtn.MouDisabled = Cbitmap;
+            FormatBtn.MouNormal = activeImage;
+            FormatBtn.MouMouseOn = activeImage;
+            FormatBtn.MouMouseDown = activeImage;
+            FormatBtn.MouDisabled = activeImage;
             FormatBtn.Enabled = false;
 
             GeneralPan.Visible = false;
