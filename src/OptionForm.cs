@@ -168,8 +168,7 @@ namespace VideoConVerterApp
             // the captions follow. IndexOf returns -1 when the saved value is not in the list,
             // which leaves the combo box with no selection; OK then keeps the saved value.
             Skin_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
-            int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
-            Lang_Com.SelectedIndex = index;
+            Lang_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
 
             PicPathTextBox.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir;
             // ToLower is needed because the format items are lowercase, so a saved "PNG" still
