@@ -661,7 +661,7 @@ namespace VideoConVerterApp
 		private void txt_Resolution_x_TextChanged(object sender, EventArgs e)
 		{
 			int x = _old_resolution_x;
-			bool b = true;
+			bool parsed = true;
 			try
 			{
 				if (txt_Resolution_x.Text.Trim() != "")
@@ -675,9 +675,9 @@ namespace VideoConVerterApp
 			}
 			catch
 			{
-				b = false;
+				parsed = false;
 			}
-			if (b)
+			if (parsed)
 			{
 				_last_resolution_x = x;
 				if (_set_resolution)
@@ -699,7 +699,7 @@ namespace VideoConVerterApp
 		private void txt_Resolution_y_TextChanged(object sender, EventArgs e)
 		{
 			int y = _old_resolution_y;
-			bool b = true;
+			bool parsed = true;
 			try
 			{
 				if (txt_Resolution_y.Text.Trim() != "")
@@ -713,9 +713,9 @@ namespace VideoConVerterApp
 			}
 			catch
 			{
-				b = false;
+				parsed = false;
 			}
-			if (b)
+			if (parsed)
 			{
 				_last_resolution_y = y;
 				if (_set_resolution)
