@@ -569,8 +569,7 @@ namespace VideoConVerterApp
 				if (!_already_custom)
 				{
 					int width, height;
-                    StructDLL.MediaItem mi = pli.ItemConfigInfo.MediaItemInfo;
-                    width = mi.CropW;
+                    width = pli.ItemConfigInfo.MediaItemInfo.CropW;
                     height=pli.ItemConfigInfo.MediaItemInfo.CropH;
                     VideoConVerterApp.Convercer.ConverterManager.CheckResolution(ref width, ref height, pli);
 					SetResolutionText(txt_Resolution_x, (_last_resolution_x = _old_resolution_x = width) + "");
