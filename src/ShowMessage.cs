@@ -438,7 +438,7 @@ namespace VideoConVerterApp
                         binding.ReadValue();
                     }
                 }
-                DialogResult r = showmsgfrm.ShowDialog();
+                DialogResult result = showmsgfrm.ShowDialog();
                 // The check state is read back whatever button closed the dialog. It is stored in
                 // the static IsChecked, so it is shared by every dialog.
                 IsChecked=showmsgfrm.ckb_messageNextShow.Checked;
@@ -449,13 +449,13 @@ namespace VideoConVerterApp
                     // Retry comes only from MessageForm_Load when the skin fails to load. In that
                     // case the same text is shown in the system message box, and its result is
                     // returned.
-                    if (r == DialogResult.Retry)
+                    if (result == DialogResult.Retry)
                     {
-                        r = MessageBox.Show(MessageBody, MessageTitle, messageboxbutton);
+                        result = MessageBox.Show(MessageBody, MessageTitle, messageboxbutton);
                     }
                 }
           
-                return r;
+                return result;
             }
         }
         #endregion
