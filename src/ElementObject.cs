@@ -11,7 +11,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using VideoConVerterApp.CustContrls;
-#pragma warning restore
 
 namespace VideoConVerterApp
 {
