@@ -107,9 +107,7 @@ namespace VideoConVerterApp
 			switch(m.Msg)
 			{
 				case WM_SIZE:
-					IntPtr mode = m.WParam;
-					int intMode = mode.ToInt32();
-					if( intMode == 0)
+					if( m.WParam.ToInt32() == 0)
 					{
 						this.Opacity = 0;
 						this.timer1.Enabled = true;
@@ -145,7 +143,7 @@ namespace VideoConVerterApp
 			if (e.Button == MouseButtons.Left)
 			{
 				Win32.ReleaseCapture();
-				Win32.SendMessage(this.Handle, 0x0112, 0xF012, 0);
+				Win32.SendMessage(this.Handle, Win32.WM_SYSCOMMAND, 0xF012, 0);
 			}
 		}
 

@@ -11,7 +11,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using VideoConVerterApp.CustContrls;
-#pragma warning restore
 
 namespace VideoConVerterApp
 {
@@ -599,24 +598,24 @@ namespace VideoConVerterApp
             // so far in this form, in reading order.
             if (control is DRMImageList)
             {
-                var v= control as DRMImageList;
+                var imageList= control as DRMImageList;
                 foreach (var item in lstIMG)
                 {
-                    v.ImageList.Add(GetPicBmpT(item));
+                    imageList.ImageList.Add(GetPicBmpT(item));
                 }
             }
         }
 
         /// <summary>
-        /// Returns the first child of FileS whose Name attribute equals p, or null. A child without
-        /// a Name attribute throws.
+        /// Returns the first child of FileS whose Name attribute equals controlName, or null. A
+        /// child without a Name attribute throws.
         /// </summary>
-        private XmlNode GetSelXmlN(string p)
+        private XmlNode GetSelXmlN(string controlName)
         {
             XmlNode r = null;
             foreach (XmlNode s in NodeList)
             {
-                if (s.Attributes["Name"].Value == p)
+                if (s.Attributes["Name"].Value == controlName)
                 {
                     r = s;
                     break;
@@ -1211,12 +1210,12 @@ namespace VideoConVerterApp
         }
 
         /// <summary>
-        /// With p true, this clears the sheet paths, the main rectangles, the style and the flags
-        /// as well. The default call only clears BackColor and MoveText.
+        /// With clearAll true, this clears the sheet paths, the main rectangles, the style and the
+        /// flags as well. The default call only clears BackColor and MoveText.
         /// </summary>
-        private void ClearData(bool p = false)
+        private void ClearData(bool clearAll = false)
         {
-            if (p)
+            if (clearAll)
             {
                 // Uses "\0" rather than empty. File.Exists is false for it, so a cleared slot
                 // opens no sheet.
@@ -1278,16 +1277,16 @@ namespace VideoConVerterApp
 
         /// <summary>
         /// Cuts one button state out of the sprite sheet chosen by ElementPicType. The parameter
-        /// ENormal hides the constant of the same name and carries the state index: 0 normal, 1
-        /// hover, 2 down, 3 disabled. The rectangle Eimage holds all four states side by side.
+        /// state is the state index: 0 normal, 1 hover, 2 down, 3 disabled. The rectangle Eimage
+        /// holds all four states side by side.
         /// </summary>
-        private Bitmap GetPicBmp(int ENormal, RElement Eimage)
+        private Bitmap GetPicBmp(int state, RElement Eimage)
         {
             // ElementPicType is 1-based, taken from the node's "PicName". It must be 1, 2 or 3. A
             // value of 0 indexes -1 and throws. A slot whose file was missing gives a null source,
             // and KiCut then returns null.
             Bitmap srcBmp = PicArray[ElementPicType - 1];
-            int ichg = 0;
+            int cellSize = 0;
             // A non-zero PicGetTag stacks the four states vertically. Zero lines them up
             // horizontally.
             if (Convert.ToBoolean(PicGetTag))
@@ -1295,35 +1294,35 @@ namespace VideoConVerterApp
                 // The state height is a quarter of the strip when the strip divides evenly. For a
                 // strip at Top 40 with Height 80, each state is 20 high, and hover (1) is cut from
                 // Y 60.
-                if (Eimage.Height % 4 == 0)
+                if (Eimage.Height % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Height / 4;
+                    cellSize = Eimage.Height / BtnShowStatCount;
                 }
                 else
                 {
                     // When the strip height is not a multiple of 4, the control's own height from
                     // the XML sets the step instead, so the sheet must then be laid out in
                     // control-sized cells.
-                    ichg = ElementPos.Height;
+                    cellSize = ElementPos.Height;
                 }
                 Bitmap DestBitmap;
-                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + ENormal * ichg, Eimage.Width, ichg);
+                KiCut(out DestBitmap, srcBmp, Eimage.left, Eimage.Top + state * cellSize, Eimage.Width, cellSize);
                 return DestBitmap;
             }
             else
             {
                 // Same rule across the width. For Left 10 and Width 120, each state is 30 wide,
                 // and down (2) starts at X 70.
-                if (Eimage.Width % 4 == 0)
+                if (Eimage.Width % BtnShowStatCount == 0)
                 {
-                    ichg = Eimage.Width / 4;
+                    cellSize = Eimage.Width / BtnShowStatCount;
                 }
                 else
                 {
-                    ichg = ElementPos.Width;
+                    cellSize = ElementPos.Width;
                 }
                 Bitmap bmp;
-                KiCut(out bmp, srcBmp, Eimage.left + ENormal * ichg, Eimage.Top, ichg, Eimage.Height);
+                KiCut(out bmp, srcBmp, Eimage.left + state * cellSize, Eimage.Top, cellSize, Eimage.Height);
                 return bmp;
             }
         }

@@ -107,7 +107,7 @@ namespace VideoConVerterApp
         /// </summary>
         private void GeneralBtn_Click(object sender, EventArgs e)
         {
-            Bitmap Bbitmap = new Bitmap(FormatBtn.MouNormal);
+            Bitmap activeImage = new Bitmap(FormatBtn.MouNormal);
             // The copied image is replaced on all four states below, so it is released here.
             FormatBtn.MouNormal.Dispose();
             FormatBtn.MouNormal = GeneralBtn.MouNormal;
@@ -117,10 +117,10 @@ namespace VideoConVerterApp
             FormatBtn.Enabled = true;
 
 
-            GeneralBtn.MouNormal = Bbitmap;
-            GeneralBtn.MouMouseOn = Bbitmap;
-            GeneralBtn.MouMouseDown = Bbitmap;
-            GeneralBtn.MouDisabled = Bbitmap;
+            GeneralBtn.MouNormal = activeImage;
+            GeneralBtn.MouMouseOn = activeImage;
+            GeneralBtn.MouMouseDown = activeImage;
+            GeneralBtn.MouDisabled = activeImage;
             GeneralBtn.Enabled = false;
 
 
@@ -133,7 +133,7 @@ namespace VideoConVerterApp
         /// </summary>
         private void FormatBtn_Click(object sender, EventArgs e)
         {
-            Bitmap Cbitmap = new Bitmap(GeneralBtn.MouNormal);
+            Bitmap activeImage = new Bitmap(GeneralBtn.MouNormal);
             GeneralBtn.MouNormal.Dispose();
             GeneralBtn.MouNormal = FormatBtn.MouNormal;
             GeneralBtn.MouMouseOn = FormatBtn.MouNormal;
@@ -142,10 +142,10 @@ namespace VideoConVerterApp
             GeneralBtn.Enabled = true;
 
 
-            FormatBtn.MouNormal = Cbitmap;
-            FormatBtn.MouMouseOn = Cbitmap;
-            FormatBtn.MouMouseDown = Cbitmap;
-            FormatBtn.MouDisabled = Cbitmap;
+            FormatBtn.MouNormal = activeImage;
+            FormatBtn.MouMouseOn = activeImage;
+            FormatBtn.MouMouseDown = activeImage;
+            FormatBtn.MouDisabled = activeImage;
             FormatBtn.Enabled = false;
 
             GeneralPan.Visible = false;
@@ -168,8 +168,7 @@ namespace VideoConVerterApp
             // the captions follow. IndexOf returns -1 when the saved value is not in the list,
             // which leaves the combo box with no selection; OK then keeps the saved value.
             Skin_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.SinkArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SkinStr);
-            int index = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
-            Lang_Com.SelectedIndex = index;
+            Lang_Com.SelectedIndex = ProjectInfoManager.SysSetInfo.SysUserSetInfo.LangArr.IndexOf(ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.LangStr);
 
             PicPathTextBox.Text = ProjectInfoManager.SysSetInfo.SysUserSetInfo.Options.SnapShotDir;
             // ToLower is needed because the format items are lowercase, so a saved "PNG" still
@@ -223,7 +222,7 @@ namespace VideoConVerterApp
             if (e.Button == MouseButtons.Left)
             {
                 Win32.ReleaseCapture();
-                Win32.SendMessage(Handle, 0x112, 0xF012, 0);
+                Win32.SendMessage(Handle, Win32.WM_SYSCOMMAND, 0xF012, 0);
             }
         }
         #endregion "FORM EVENTS"

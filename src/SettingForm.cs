@@ -152,7 +152,7 @@ namespace VideoConVerterApp
 				Win32.ReleaseCapture();
 				// This sends WM_SYSCOMMAND with the move-by-caption code, so that dragging the
 				// image moves the borderless form.
-				Win32.SendMessage(this.Handle, 0x112, 0xf012, 0);
+				Win32.SendMessage(this.Handle, Win32.WM_SYSCOMMAND, 0xf012, 0);
 			}
 		}
 
@@ -569,8 +569,7 @@ namespace VideoConVerterApp
 				if (!_already_custom)
 				{
 					int width, height;
-                    StructDLL.MediaItem mi = pli.ItemConfigInfo.MediaItemInfo;
-                    width = mi.CropW;
+                    width = pli.ItemConfigInfo.MediaItemInfo.CropW;
                     height=pli.ItemConfigInfo.MediaItemInfo.CropH;
                     VideoConVerterApp.Convercer.ConverterManager.CheckResolution(ref width, ref height, pli);
 					SetResolutionText(txt_Resolution_x, (_last_resolution_x = _old_resolution_x = width) + "");
@@ -661,7 +660,7 @@ namespace VideoConVerterApp
 		private void txt_Resolution_x_TextChanged(object sender, EventArgs e)
 		{
 			int x = _old_resolution_x;
-			bool b = true;
+			bool parsed = true;
 			try
 			{
 				if (txt_Resolution_x.Text.Trim() != "")
@@ -675,9 +674,9 @@ namespace VideoConVerterApp
 			}
 			catch
 			{
-				b = false;
+				parsed = false;
 			}
-			if (b)
+			if (parsed)
 			{
 				_last_resolution_x = x;
 				if (_set_resolution)
@@ -699,7 +698,7 @@ namespace VideoConVerterApp
 		private void txt_Resolution_y_TextChanged(object sender, EventArgs e)
 		{
 			int y = _old_resolution_y;
-			bool b = true;
+			bool parsed = true;
 			try
 			{
 				if (txt_Resolution_y.Text.Trim() != "")
@@ -713,9 +712,9 @@ namespace VideoConVerterApp
 			}
 			catch
 			{
-				b = false;
+				parsed = false;
 			}
-			if (b)
+			if (parsed)
 			{
 				_last_resolution_y = y;
 				if (_set_resolution)

@@ -337,15 +337,13 @@ namespace VideoConVerterApp
         /// </summary>
         protected override void DefWndProc(ref System.Windows.Forms.Message m)
         {
-            // 0x0005 is the Win32 WM_SIZE message, and a wParam of 0 means the window was
+            // For WM_SIZE, a wParam of 0 means the window was
             // restored. Each restore resets the opacity to 0 and restarts the fade. The message is
             // not passed to the base class in that case.
             switch (m.Msg)
             {
-                case 0x0005:
-                    IntPtr wPara = m.WParam;
-                    int wParaInt = wPara.ToInt32();
-                    if (wParaInt == 0)
+                case Win32.WM_SIZE:
+                    if (m.WParam.ToInt32() == 0)
                     {
                         this.Opacity = 0.0;
                         StartTimer.Enabled = true;
@@ -440,7 +438,7 @@ namespace VideoConVerterApp
                         binding.ReadValue();
                     }
                 }
-                DialogResult r = showmsgfrm.ShowDialog();
+                DialogResult result = showmsgfrm.ShowDialog();
                 // The check state is read back whatever button closed the dialog. It is stored in
                 // the static IsChecked, so it is shared by every dialog.
                 IsChecked=showmsgfrm.ckb_messageNextShow.Checked;
@@ -451,13 +449,13 @@ namespace VideoConVerterApp
                     // Retry comes only from MessageForm_Load when the skin fails to load. In that
                     // case the same text is shown in the system message box, and its result is
                     // returned.
-                    if (r == DialogResult.Retry)
+                    if (result == DialogResult.Retry)
                     {
-                        r = MessageBox.Show(MessageBody, MessageTitle, messageboxbutton);
+                        result = MessageBox.Show(MessageBody, MessageTitle, messageboxbutton);
                     }
                 }
           
-                return r;
+                return result;
             }
         }
         #endregion
