@@ -10,7 +10,7 @@ using Xunit;
 namespace VideoConVerterApp.Tests
 {
     /// <summary>
-    /// Edit with preview (J15), the main window's preview and snapshot (J16) and the options (J17),
+    /// Edit with preview, the main window's preview and snapshot and the options,
     /// opened from the main window's buttons.
     /// </summary>
     [Collection("main window")]

@@ -10,7 +10,7 @@ using Xunit;
 namespace VideoConVerterApp.Tests
 {
     /// <summary>
-    /// The tag editor (J18): a row's metadata button opens MediaDataSet on the playlist's rows, OK
+    /// The tag editor: a row's metadata button opens MediaDataSet on the playlist's rows, OK
     /// keeps the edits on the rows, and after a row's conversion they are written into the output.
     /// </summary>
     [Collection("main window")]
